@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Logic;
-using static RenvoLin.Logic.NovaraCp3000VarsStruct;
+using Solecis_Novara.Logic;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormCp3000ButtonFeedbackGrouping : Form
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using RenvoLin.Logic;
-using RenvoLin.Logic.SolveraVarsStruct;
-using RenvoLin.Interface;
-using RenvoLin.Library.DCS;
+using Solecis_Novara.Logic;
+using static Solecis_Novara.Logic.SolecisVarsStruct;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Library.DCS;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormDCSLibraryEditor : Form
     {
@@ -34,7 +34,7 @@ namespace RenvoLin.Forms
                 // Outside creation mode the status labels are hidden on every selection and shown
                 // again only for a CALLABEX-created model below. In creation mode they keep their
                 // last state.
-                if (m_CALLABEXLibraryCreationMode == false)
+                if (m_AMXLibraryCreationMode == false)
                 {
                     this.labelStatus.Visible = false;
                     this.labelStatusImage.Visible = false;
@@ -63,7 +63,7 @@ namespace RenvoLin.Forms
                             // deleted in creation mode.
                             if (m_DCSLibrary.DoesActiveManufacturerContainCallabexCreatedModel() == true)
                             {
-                                buttonDelete.Enabled = m_CALLABEXLibraryCreationMode;
+                                buttonDelete.Enabled = m_AMXLibraryCreationMode;
                             }
                             ClearAndEnableDeviceDefinition(false);
                             break;
@@ -77,7 +77,7 @@ namespace RenvoLin.Forms
                             buttonDelete.Enabled = true;
                             if (m_DCSLibrary.DoesActiveDeviceTypeContainCallabexCreatedModel() == true)
                             {
-                                buttonDelete.Enabled = m_CALLABEXLibraryCreationMode;
+                                buttonDelete.Enabled = m_AMXLibraryCreationMode;
                             }
                             break;
                         }
@@ -134,15 +134,15 @@ namespace RenvoLin.Forms
                             }
                             // A CALLABEX-created model can only be changed in creation mode. Paste
                             // is only narrowed here, never turned on.
-                            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX == true)
+                            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX == true)
                             {
-                                this.buttonAddMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                this.buttonAddMethod.Enabled = m_AMXLibraryCreationMode;
                                 SetButtonAddAVXApplicability();
-                                this.buttonDeleteMethod.Enabled = m_CALLABEXLibraryCreationMode;
-                                this.buttonDelete.Enabled = m_CALLABEXLibraryCreationMode;
+                                this.buttonDeleteMethod.Enabled = m_AMXLibraryCreationMode;
+                                this.buttonDelete.Enabled = m_AMXLibraryCreationMode;
                                 if (buttonPasteMethod.Enabled)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
                                 this.labelStatus.Visible = true;
                                 this.labelStatusImage.Visible = true;
@@ -197,7 +197,7 @@ namespace RenvoLin.Forms
                             // Allow for rename feature if in created and library edit mode, ie CALLABEX
                             if (m_DCSLibrary.DoesActiveManufacturerContainCallabexCreatedModel() == true)
                             {
-                                e.CancelEdit = this.m_CALLABEXLibraryCreationMode == false;
+                                e.CancelEdit = this.m_AMXLibraryCreationMode == false;
                             }
                             break;
                         }
@@ -206,16 +206,16 @@ namespace RenvoLin.Forms
                             // Allow for rename feature if in created and library edit mode, ie CALLABEX
                             if (m_DCSLibrary.DoesActiveDeviceTypeContainCallabexCreatedModel() == true)
                             {
-                                e.CancelEdit = this.m_CALLABEXLibraryCreationMode == false;
+                                e.CancelEdit = this.m_AMXLibraryCreationMode == false;
                             }
                             break;
                         }
                     case (int)LibraryTreeNodeTypes.NodeDeviceModel:
                         {
                             // Allow for rename feature if in created and library edit mode, ie CALLABEX
-                            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX == true)
+                            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX == true)
                             {
-                                e.CancelEdit = this.m_CALLABEXLibraryCreationMode == false;
+                                e.CancelEdit = this.m_AMXLibraryCreationMode == false;
                             }
                             break;
                         }

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Controls;
-using RenvoLin.Logic;
-using RenvoLin.Interface;
-using RenvoLin.Properties;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Properties;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormDCSLibraryEditor : Form
     {
@@ -286,9 +285,9 @@ namespace RenvoLin.Forms
 
                                 // For a model created by CALLABEX, paste is enabled only in
                                 // CALLABEX library creation mode, overriding the line above.
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
 
                                 dataGridViewCommands.Rows.Remove(Row);
@@ -313,9 +312,9 @@ namespace RenvoLin.Forms
                                 m_CopyDataListOfMethods.Add(statusname);
                                 buttonPasteMethod.Enabled = true;
 
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
 
                                 dataGridViewStatus.Rows.Remove(Row);
@@ -362,9 +361,9 @@ namespace RenvoLin.Forms
                                 m_CopyDataListOfMethods.Add(commandname);
                                 buttonPasteMethod.Enabled = true;
 
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
                             }
                         }
@@ -379,9 +378,9 @@ namespace RenvoLin.Forms
                                 m_CopyDataListOfMethods.Add(statusname);
                                 buttonPasteMethod.Enabled = true;
 
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
                             }
                         }
@@ -422,9 +421,9 @@ namespace RenvoLin.Forms
                                 m_CopyDataListOfMethods.Add(commanddataonly);
                                 buttonPasteMethod.Enabled = true;
 
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
                             }
                         }
@@ -439,9 +438,9 @@ namespace RenvoLin.Forms
                                 m_CopyDataListOfMethods.Add(statusdataonly);
                                 buttonPasteMethod.Enabled = true;
 
-                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                                 {
-                                    buttonPasteMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                                    buttonPasteMethod.Enabled = m_AMXLibraryCreationMode;
                                 }
                             }
                         }
@@ -827,9 +826,9 @@ namespace RenvoLin.Forms
         //2.0.13
         private void SetButtonAddAVXApplicability()
         {
-            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+            if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
             {
-                if(!m_CALLABEXLibraryCreationMode)
+                if(!m_AMXLibraryCreationMode)
                     buttonAddAvxMethod.Enabled = false; //only enable in methods if new CALLABEX library
                 else
                 {

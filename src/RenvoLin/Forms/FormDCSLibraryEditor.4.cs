@@ -1,12 +1,11 @@
 using System;
 using System.Resources;
 using System.Windows.Forms;
-using AMX.Controls;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormDCSLibraryEditor : System.Windows.Forms.Form
     {

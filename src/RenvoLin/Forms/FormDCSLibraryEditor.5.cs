@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using AMX;
-using AMX.Controls;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class FormDCSLibraryEditor : System.Windows.Forms.Form
 	{

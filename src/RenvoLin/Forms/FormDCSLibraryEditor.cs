@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Management;
-using AMX;
 
-using RenvoLin.Logic;
-using RenvoLin.Interface;
-using RenvoLin.Core;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Interface;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class FormDCSLibraryEditor : Form
 	{
@@ -586,7 +584,7 @@ namespace RenvoLin.Forms
 
 				// The saved setting is applied after the startup filter, so it replaces any
 				// connection type index that filter chose.
-				comboBoxConnectionType.SelectedIndex = RenvoLin.Properties.Settings.Default.DCSLibraryCommuncationType;
+				comboBoxConnectionType.SelectedIndex = Solecis_Novara.Properties.Settings.Default.DCSLibraryCommuncationType;
 
 				// The tree jumps to the display's model only when the existing display data is not
 				// being pushed into the grids.

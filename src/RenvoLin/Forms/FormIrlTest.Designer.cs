@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class FormIrlTest
     {

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormIrlTest : Form
     {

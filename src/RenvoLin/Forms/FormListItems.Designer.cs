@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class FormListItems
     {

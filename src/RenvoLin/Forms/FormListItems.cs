@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 using System.Drawing.Printing;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormListItems : Form
     {

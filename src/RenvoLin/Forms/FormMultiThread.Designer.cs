@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class FormMultiThread
     {

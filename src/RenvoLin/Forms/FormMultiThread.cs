@@ -5,10 +5,10 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Printing;
 
-using RenvoLin.Logic;
-using RenvoLin.Forms;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormMultiThread : Form
     {

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class FormNovaraCP3000ExpandScriptWindow
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class FormNovaraCP3000ExpandScriptWindow : Form
 	{

@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using RenvoLin.Controls;
-using RenvoLin.Logic;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms {
+namespace Solecis_Novara.Forms {
 	public partial class FormNovaraCp3000EditScriptEvent : Form {
 		/// <summary>
 		/// This selects the tab for the event's type and fills its controls. Any exception is shown

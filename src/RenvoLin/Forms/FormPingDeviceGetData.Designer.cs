@@ -1,4 +1,4 @@
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class FormPingDeviceGetData
     {
@@ -102,7 +102,7 @@ namespace RenvoLin.Forms
             // 
             // pictureBoxHelp
             // 
-            this.pictureBoxHelp.Image = global::RenvoLin.Properties.Resources.help;
+            this.pictureBoxHelp.Image = global::Solecis_Novara.Properties.Resources.help;
             this.pictureBoxHelp.Location = new System.Drawing.Point(17, 32);
             this.pictureBoxHelp.Name = "pictureBoxHelp";
             this.pictureBoxHelp.Size = new System.Drawing.Size(20, 21);

@@ -7,10 +7,10 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 
-using RenvoLin.Logic;
-using RenvoLin.Properties;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Properties;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class FormPingDeviceGetData : Form
     {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
-using RenvoLin.Interface;
-using RenvoLin.IO_Access;
-using RenvoLin.Logic.NovaraCp3000VarsStruct;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.IO_Access;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormSchedule : Form
     {

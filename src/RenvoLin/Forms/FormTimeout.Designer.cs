@@ -1,4 +1,4 @@
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class FormTimeout
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.IO_Access;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.IO_Access;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class FormTimeout : Form
     {

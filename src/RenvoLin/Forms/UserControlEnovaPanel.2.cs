@@ -1,12 +1,11 @@
 #pragma warning disable 1591
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     using System;
     using System.Windows.Forms;
     using System.IO.Ports;
-    using RenvoLin.Logic;
-    using AMX.Controls;
+    using Solecis_Novara.Logic;
     /// <summary>
     /// See EnovaPanel
     /// </summary>
@@ -155,7 +154,7 @@ namespace RenvoLin.Forms
                 // timer event.
                 const string THIS_FUNC_MSG_STRING = "Error in UserControlEnovaPanel_timerWaitForFeedback_Tick";
                 System.Windows.Forms.MessageBox.Show(THIS_FUNC_MSG_STRING, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(THIS_FUNC_MSG_STRING + "\r\n" + ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(THIS_FUNC_MSG_STRING + "\r\n" + ex.ToString());
             }
         }
 
@@ -224,11 +223,11 @@ namespace RenvoLin.Forms
             // when suppression is set.
             if ((m_RequestDataFromDeviceInProgress == false))
             {
-                if (RenvoLin.Properties.Settings.Default.PromptDisableWallplateButtonsEnova.ToString().ToUpper() == "FALSE" && m_SuppressDisableWallPlateMessage == false)
+                if (Solecis_Novara.Properties.Settings.Default.PromptDisableWallplateButtonsEnova.ToString().ToUpper() == "FALSE" && m_SuppressDisableWallPlateMessage == false)
                 {
-                    using (RenvoLin.Forms.formDontShowAgain FrmNote = new RenvoLin.Forms.formDontShowAgain("Disable Wall Plate Buttons",
+                    using (Solecis_Novara.Forms.formDontShowAgain FrmNote = new Solecis_Novara.Forms.formDontShowAgain("Disable Wall Plate Buttons",
                         new string[] { "Changes will not take effect until device has been programmed." },
-                        RenvoLin.Logic.CommonVars.eDontAskAgainValues.PromptDisableWallplateButtonsEnova, false))
+                        Solecis_Novara.Logic.CommonVars.eDontAskAgainValues.PromptDisableWallplateButtonsEnova, false))
                     {
                         FrmNote.ShowDialog();
                     }

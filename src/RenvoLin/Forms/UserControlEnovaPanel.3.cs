@@ -5,7 +5,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     /// <summary>
     /// UserControl for AMX AV Panel - Control interface for the enova AVX-400-SP device

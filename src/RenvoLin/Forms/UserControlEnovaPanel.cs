@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Net.Sockets;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class UserControlEnovaPanel : System.Windows.Forms.UserControl, System.Windows.Forms.IMessageFilter
 	{
@@ -44,7 +44,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_SendTrackbarDataToComQueue";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_UpdateTrackbarMouseup - " + aTrackBar.Name;
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace RenvoLin.Forms
 				aMsg = "Error in UserControlEnovaPanel_SetGuiToActiveInput";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 
 			return isSuccess;
@@ -153,7 +153,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_VerifyDisplayDelayTime";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_VerifyInputPrioritySelection";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -266,7 +266,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_FindIndexAndSetInputSelection";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -324,7 +324,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_SetLabelPortConnectionTextColor";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -430,7 +430,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_SetActiveInputConnType";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -460,7 +460,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_UpdateAmpOutEQGuiWithStructData";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -549,7 +549,7 @@ namespace RenvoLin.Forms
 				aMsg = "Error in UserControlEnovaPanel_CalculateTemperatureLampFormula";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 
 			return isSuccess;
@@ -596,7 +596,7 @@ namespace RenvoLin.Forms
 					// decides the return value.
 					m_DcsMainLogic.LoadEnovaAVXCustomCommandsFromXmlLibrary(ref m_DCSLibrary, m_DisplayModelID, ref m_DynamicCommandName, ref m_DynamicCommandData);
 
-					isSuccess = m_DcsMainLogic.LoadRs232DataFromDcsXmlLibraryFile(RenvoLin.Logic.CommonVars.DcsSystemDevices.enova_AVX_400_SP_Switcher, ref m_DCSLibrary, ref m_StructLibraryEnova, RenvoLin.Logic.CommonVars.DcsSystemTypes.Enova, m_DisplayModelID, false, false);
+					isSuccess = m_DcsMainLogic.LoadRs232DataFromDcsXmlLibraryFile(Solecis_Novara.Logic.CommonVars.DcsSystemDevices.enova_AVX_400_SP_Switcher, ref m_DCSLibrary, ref m_StructLibraryEnova, Solecis_Novara.Logic.CommonVars.DcsSystemTypes.Enova, m_DisplayModelID, false, false);
 				}
 				else
 				{
@@ -609,7 +609,7 @@ namespace RenvoLin.Forms
 				aMsg = "Error in UserControlEnovaPanel_ChangeAndLoadDisplayDataFromLibrary";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 			
 			return isSuccess;
@@ -640,7 +640,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_UpdateInputPriorityInputsGuiWithStructData";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -666,7 +666,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_UpdateInputVideoGainGuiWithStructData";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -689,7 +689,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_HideFormProgress";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -786,7 +786,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_SetNonCompositeControls";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 		}
 
@@ -888,7 +888,7 @@ namespace RenvoLin.Forms
 				string aMsg = "Error in UserControlEnovaPanel_ReadSpiDataFromDevice";
 
 				MessageBox.Show(aMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				m_SolveraMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
+				m_SolecisMainLogic.IOAccess.LogExceptionError(aMsg + Environment.NewLine + exc.ToString());
 			}
 
 			return isSuccess;

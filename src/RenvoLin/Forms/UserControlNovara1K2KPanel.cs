@@ -1,14 +1,12 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using RenvoLin.Library.DCS;
-using RenvoLin.Logic;
-using RenvoLin.Work;
-using RenvoLin.Dialogs;
+using Solecis_Novara.Library.DCS;
+using Solecis_Novara.Logic;
  
 
  
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
   ///<summary>
   /// Class that holds the contents of Novara Control Panel 1000/2000 from Solvera.
@@ -314,7 +312,7 @@ namespace RenvoLin.Forms
         //Record this as Device Selection if not already recorded from file loading
         if (m_RecentDeviceManufacturer.Length > 0 && m_RecentDeviceType.Length > 0 && m_RecentDeviceModel.Length > 0)
         {
-          RenvoLin.Logic.CommonVars.StructRecentDeviceLibrary sRDevLibrary = new RenvoLin.Logic.CommonVars.StructRecentDeviceLibrary();
+          Solecis_Novara.Logic.CommonVars.StructRecentDeviceLibrary sRDevLibrary = new Solecis_Novara.Logic.CommonVars.StructRecentDeviceLibrary();
           string devManTypeModelName = m_RecentDeviceManufacturer + " " + m_RecentDeviceType + " " + m_RecentDeviceModel;
 
           sRDevLibrary.DcsSystemType = Logic.CommonVars.DcsSystemTypes.Novara;
@@ -397,7 +395,7 @@ namespace RenvoLin.Forms
         }
         else if (tabControlFunctions.SelectedTab == tabPageInfrared)
         {
-          m_IrRsType = RenvoLin.Logic.CommonVars.DeviceFormatType.IR;
+          m_IrRsType = Solecis_Novara.Logic.CommonVars.DeviceFormatType.IR;
           // An empty device box on entering the IR or RS-232 tab opens the device selection right
           // away. The format type is set before that.
           if (comboBoxIRDevice.Text == string.Empty)
@@ -413,7 +411,7 @@ namespace RenvoLin.Forms
         }
         else if (tabControlFunctions.SelectedTab == tabPageRS232)
         {
-          m_IrRsType = RenvoLin.Logic.CommonVars.DeviceFormatType.Rs232;
+          m_IrRsType = Solecis_Novara.Logic.CommonVars.DeviceFormatType.Rs232;
           if (comboBoxRS232Device.Text == string.Empty)
           {
             buttonChangeDeviceRs232.PerformClick();
@@ -421,7 +419,7 @@ namespace RenvoLin.Forms
         }
         else
         {
-          m_IrRsType = RenvoLin.Logic.CommonVars.DeviceFormatType.NullType;
+          m_IrRsType = Solecis_Novara.Logic.CommonVars.DeviceFormatType.NullType;
         }
       }
       catch (Exception ex)
@@ -890,7 +888,7 @@ namespace RenvoLin.Forms
         // added to the project's EventList only after its commands are in place.
         if (GetEventForCurrentButton(ref m_EventStruct) < 0)
         {
-          RenvoLin.Logic.NovaraVarsStruct.StructEvent sEvent = new RenvoLin.Logic.NovaraVarsStruct.StructEvent();
+          Solecis_Novara.Logic.NovaraVarsStruct.StructEvent sEvent = new Solecis_Novara.Logic.NovaraVarsStruct.StructEvent();
           InitNewEventStruct(ref sEvent);
           m_EventStruct = sEvent;
           addNewEvent = true;
@@ -1108,11 +1106,11 @@ namespace RenvoLin.Forms
 
         if (this.m_SerialPortName.Length == 0)
         {
-          this.m_SerialPortName = m_SolveraMainLogic.GetPortnameForThisAttachedDevice("Novara Control Panel");
+          this.m_SerialPortName = m_SolecisMainLogic.GetPortnameForThisAttachedDevice("Novara Control Panel");
           this.CloseComPortAndDisableTimers();
           if (this.m_SerialPortName.Length > 0)
           {
-            m_SolveraMainLogic.IOAccess.SerialPortMain.PortName = this.m_SerialPortName;
+            m_SolecisMainLogic.IOAccess.SerialPortMain.PortName = this.m_SerialPortName;
           }
         }
         //This is incase there are no serial Novara devices detected.
@@ -1135,7 +1133,7 @@ namespace RenvoLin.Forms
         // read when the port is no longer open, and the catch then closes the port, stops the
         // timers and asks the user to rescan.
         radioButtonDebugPolling.Checked ^= true;
-        int bytes = m_SolveraMainLogic.IOAccess.SerialPortMain.BytesToRead;
+        int bytes = m_SolecisMainLogic.IOAccess.SerialPortMain.BytesToRead;
       }
       catch (Exception ex)
       {

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using ZeroconfService;
-using RenvoLin.Logic;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class UserControlNovaraCp3000 : System.Windows.Forms.UserControl, System.Windows.Forms.IMessageFilter
     {
@@ -308,7 +308,7 @@ namespace RenvoLin.Forms
             {
                 string errorMsg = "Error in populating event script in Novara CP3000";
                 MessageBox.Show(errorMsg, "Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
         }
 

@@ -8,17 +8,13 @@ using System.Timers;
 using System.IO;
 using System.Runtime.Serialization;
 using System.ServiceProcess;
-using RenvoLin.Classes;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
-using RenvoLin.Logic.NovaraCp3000VarsStruct;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
 using System.Threading;
-using RenvoLin.UserControls;
-using AMX.Controls;
-using RenvoLin.Dialogs;
 using System.Security.Permissions;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
     {

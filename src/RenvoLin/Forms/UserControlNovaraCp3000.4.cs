@@ -9,19 +9,17 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Novara;
-using RenvoLin;
+using Solecis_Novara;
 using ZeroconfService;
-using SevenZip;
-using RenvoLin.Logic;
-using RenvoLin.Forms;
-using RenvoLin.Properties;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Forms;
+using Solecis_Novara.Properties;
 
 // Windows.Forms' MouseWheel event will only direct events to the control that has the focus.
 // This overriden UserControl will pass mousewheel events to a control that has the cursor in
 // its area at the time of the mouse wheel event.
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     /// <summary>
     /// Summary description for UserControlNovaraCp3000.
@@ -486,7 +484,7 @@ namespace RenvoLin.Forms
                     SetCursorToDefault();
                     string message = "Error in send data to device in Novara CP3000";
                     MessageBox.Show(message, "Send Data To Device", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    m_SolveraMainLogic.IOAccess.LogExceptionError(message + "\r\n" + ex.ToString());
+                    m_SolecisMainLogic.IOAccess.LogExceptionError(message + "\r\n" + ex.ToString());
                 }
             return success;
         }
@@ -898,7 +896,7 @@ namespace RenvoLin.Forms
                 SetCursorToDefault();
                 string message = "Error converting device config. to bytes Novara CP3000.";
                 MessageBox.Show(message, "Program Device", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(message + "\r\n" + ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(message + "\r\n" + ex.ToString());
             }
         }
         #endregion Bytes Conversion

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using RenvoLin.Logic;
-using RenvoLin.Properties;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Properties;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class UserControlNovaraCp3000: UserControl, IMessageFilter 
     {
@@ -927,7 +927,7 @@ namespace RenvoLin.Forms
             {
                 string exMessage = "Error in Common control panel button click in Novara CP3000";
                 MessageBox.Show(exMessage, "Control Panel Button Click", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(exMessage + "\r\n" + ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(exMessage + "\r\n" + ex.ToString());
             }
         }
         /// <summary>

@@ -1,4 +1,4 @@
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     using System;
     using System.Collections.Generic;
@@ -8,10 +8,7 @@ namespace RenvoLin.Forms
     using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using GALLALIN_Controls;
-    using SevenZip;
-    using RenvoLin.AMXNXXProject;
-    using RenvoLin.Logic;
+    using Solecis_Novara.Logic;
     using ZeroconfService;
 
     public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
@@ -508,7 +505,7 @@ namespace RenvoLin.Forms
             }
         }
 
-        private void UpdateStatusDevice(RenvoLin.Logic.DeviceThreadObject deviceThreadObj)
+        private void UpdateStatusDevice(Solecis_Novara.Logic.DeviceThreadObject deviceThreadObj)
         {
             int devIdx = -1;
             string deviceName = string.Empty;
@@ -735,7 +732,7 @@ namespace RenvoLin.Forms
 
         private void LoadIrlFilePopulate(bool rePopulateDataOnly)
         {
-            RenvoLin.Logic.IrlData.IrInfo irlInfoList;
+            Solecis_Novara.IrlData.IrInfo irlInfoList;
             string displayMsg;
             try
             {
@@ -749,9 +746,9 @@ namespace RenvoLin.Forms
                     // port is left with an empty data object rather than the previously loaded
                     // file.
                     if (m_IrlPortNumber == 1)
-                        m_IrlFileDataPort1 = new RenvoLin.Logic.IrlData();
+                        m_IrlFileDataPort1 = new Solecis_Novara.IrlData();
                     else
-                        m_IrlFileDataPort2 = new RenvoLin.Logic.IrlData();
+                        m_IrlFileDataPort2 = new Solecis_Novara.IrlData();
 
                     try
                     {
@@ -795,7 +792,7 @@ namespace RenvoLin.Forms
                 if (m_IrlPortNumber == 1 && m_IrlFileDataPort1 == null || m_IrlPortNumber == 2 && m_IrlFileDataPort2 == null)
                     return;
 
-                irlInfoList = new RenvoLin.Logic.IrlData.IrInfo();
+                irlInfoList = new Solecis_Novara.IrlData.IrInfo();
 
                 if (m_IrlPortNumber == 1)
                 {
@@ -816,12 +813,12 @@ namespace RenvoLin.Forms
 
                 if (m_IrlPortNumber == 1)
                 {
-                    foreach (RenvoLin.Logic.IrlData.IrFunction item in m_IrlFileDataPort1.GetIrFunctions())
+                    foreach (Solecis_Novara.IrlData.IrFunction item in m_IrlFileDataPort1.GetIrFunctions())
                         comboBoxIRFunctionCode.Items.Add(item.FunctionNumber + " - " + item.Name);
                 }
                 else
                 {
-                    foreach (RenvoLin.Logic.IrlData.IrFunction item in m_IrlFileDataPort2.GetIrFunctions())
+                    foreach (Solecis_Novara.IrlData.IrFunction item in m_IrlFileDataPort2.GetIrFunctions())
                         comboBoxIRFunctionCode.Items.Add(item.FunctionNumber + " - " + item.Name);
                 }
 

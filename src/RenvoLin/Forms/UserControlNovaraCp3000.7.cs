@@ -1,14 +1,12 @@
-using AMXControls;
-using RenvoLin.DemoUserForm;
-using RenvoLin.Logic;
+using Solecis_Novara.Logic;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using static RenvoLin.Logic.NovaraCp3000VarsStruct;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
 	public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
 	{

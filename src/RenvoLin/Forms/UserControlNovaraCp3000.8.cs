@@ -4,17 +4,11 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
-using RenvoLin.Logic;
+using Solecis_Novara.Logic;
 using System.Security.Cryptography;
 using System.Text;
-using SevenZip;
-using AMX_Controls.Logic;
-using AMX_Controls.Logic.ANetDevice;
-using AMX_Controls.Logic.Virtual;
-using AMX_Controls.Logic.Virtual.Sender;
-using AMX_Controls.Logic.Virtual.Receiver;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
     {
@@ -134,7 +128,7 @@ namespace RenvoLin.Forms
             {
                 String StrExceptError = "Error in ComboBox event button number selection in Novara CP3000.";
                 MessageBox.Show(StrExceptError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(StrExceptError + "\r\n" + Ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(StrExceptError + "\r\n" + Ex.ToString());
             }
         }
 
@@ -455,7 +449,7 @@ namespace RenvoLin.Forms
             {
                 String StrExceptError = "Error in ComboBox event button number commited in Novara CP3000.";
                 MessageBox.Show(StrExceptError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(StrExceptError + "\r\n" + Ex.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(StrExceptError + "\r\n" + Ex.ToString());
             }
         }
 

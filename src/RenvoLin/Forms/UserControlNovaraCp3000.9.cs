@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
-using RenvoLin.Properties;
+using Solecis_Novara.Properties;
 using System.Collections.Generic;
-using CALLABEX_Device_Connect_Mon_Controls.Interfaces;
-using RenvoLin.Data;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 using System.Collections.Concurrent;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
     {
@@ -455,7 +453,7 @@ namespace RenvoLin.Forms
             {
                 errMsg = "Error in auto-generate button feedback grouping events in Novara CP3000.";
                 MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + excpt.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + excpt.ToString());
             }
             return (retEventList);
         }
@@ -493,7 +491,7 @@ namespace RenvoLin.Forms
             {
                 errMsg = "Error in expanding script window view in Novara CP3000.";
                 MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m_SolveraMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + excpt.ToString());
+                m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + excpt.ToString());
             }
 
         }

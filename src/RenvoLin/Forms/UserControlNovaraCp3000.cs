@@ -9,11 +9,11 @@ using System.Timers;
 using System.Windows.Forms;
 
 using ZeroconfService;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
-using RenvoLin.Serializer;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Serializer;
 
-namespace RenvoLin.Forms 
+namespace Solecis_Novara.Forms 
 {
     public partial class UserControlNovaraCp3000 : UserControl, IMessageFilter
     {
@@ -25,10 +25,10 @@ namespace RenvoLin.Forms
         private List<NovaraCp3000VarsStruct.StructButton> m_ButtonList = new List<NovaraCp3000VarsStruct.StructButton>();
         private List<NovaraCp3000VarsStruct.StructSimpleButton> m_SimpleButtonList = new List<NovaraCp3000VarsStruct.StructSimpleButton>();
         private List<NovaraCp3000VarsStruct.StructCp3000Timeout> m_TimeoutList = new List<NovaraCp3000VarsStruct.StructCp3000Timeout>();
-        private SolveraVarsStruct.StructDisplayDataLibrary m_StructLibraryCp3000 = new SolveraVarsStruct.StructDisplayDataLibrary();
+        private SolecisVarsStruct.StructDisplayDataLibrary m_StructLibraryCp3000 = new SolecisVarsStruct.StructDisplayDataLibrary();
         private ZeroconfService.NetServiceBrowser m_NsBrowser = new NetServiceBrowser();
         private IMiscFunctions m_MiscFunctions = new MiscFunctions();
-        private formSolveraMessage m_FormProgress = new formSolveraMessage();
+        private formSolecisMessage m_FormProgress = new formSolecisMessage();
         private CommonVars.DcsSystemDevices m_SystemDevice = CommonVars.DcsSystemDevices.NullDevice;
         private ArrayList m_WaitingAddNode = new ArrayList();
         private formNovaraCp3000AddItem m_FormAddItem = new formNovaraCp3000AddItem();
@@ -187,7 +187,7 @@ namespace RenvoLin.Forms
         private byte[] m_DeviceWebLogoBytesHeader = new byte[0];
 
         public UserControlNovaraCp3000(formDCSMain ptrMainForm, ref IFormSolMainLogic SolveraMainFormLogic, ref IDCSLibrary DcsLibrary, 
-            CommonVars.DcsSystemDevices systemDevices, ref formSolveraFindDevices formFindDevices,
+            CommonVars.DcsSystemDevices systemDevices, ref formSolecisFindDevices formFindDevices,
             ref IFormNovaraMainFormLogic formNovaraMainLogic)
         {
             // Must run first so that every designer control exists before any later step touches
@@ -195,7 +195,7 @@ namespace RenvoLin.Forms
             this.InitializeComponent();
 
             this.m_FormDcsMain = ptrMainForm;                                     
-            this.m_SolveraMainLogic = SolveraMainFormLogic;
+            this.m_SolecisMainLogic = SolveraMainFormLogic;
             this.m_DCSLibrary = DcsLibrary;
             this.m_SystemDevice = systemDevices;
             this.m_FormFindDevices = formFindDevices;
@@ -606,7 +606,7 @@ namespace RenvoLin.Forms
             {
                 string msg = "Error in updating device info. in Novara CP3000.";
                 MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolveraMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + e.ToString());
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + e.ToString());
             }
 
             return;
@@ -715,7 +715,7 @@ namespace RenvoLin.Forms
             {
                 string msg = "Error in refreshing DCS library in Novara CP3000.";
                 MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolveraMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + e.ToString());
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + e.ToString());
             }
             return retVal;
         }
@@ -762,7 +762,7 @@ namespace RenvoLin.Forms
 
                 System.Windows.Forms.MessageBox.Show(msg, "New Project File Error",
                      MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                this.m_SolveraMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + ex.ToString());
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(msg + "\r\n" + ex.ToString());
             }            
         }
 

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
     {
     public partial class formGalridexSelectDevice : Form
         {
@@ -29,9 +29,9 @@ namespace RenvoLin.Forms
         private Dictionary<string, int> m_IPManufacturers;
         private Dictionary<string, int> m_IPDeviceTypes;
         private Dictionary<string, int> m_IPDeviceModels;
-        private SolveraVarsStruct.StructIR m_StructIR;
-        private SolveraVarsStruct.StructIP m_StructIP;
-        private SolveraVarsStruct.StructRS232 m_StructRS232;
+        private SolecisVarsStruct.StructIR m_StructIR;
+        private SolecisVarsStruct.StructIP m_StructIP;
+        private SolecisVarsStruct.StructRS232 m_StructRS232;
         private string m_ModelText;
         private MiscFunctions m_MiscFunc = new MiscFunctions();
         private string m_DisplayRs232Manufacturer;
@@ -255,9 +255,9 @@ namespace RenvoLin.Forms
 
         private void InitializeVars()
             {
-            m_StructRS232 = new SolveraVarsStruct.StructRS232();
-            m_StructIR = new SolveraVarsStruct.StructIR();
-            m_StructIP = new SolveraVarsStruct.StructIP();
+            m_StructRS232 = new SolecisVarsStruct.StructRS232();
+            m_StructIR = new SolecisVarsStruct.StructIR();
+            m_StructIP = new SolecisVarsStruct.StructIP();
             m_ModelText = String.Empty;
             m_DeviceSelectedFilepath = String.Empty;
             m_DisplayRS232Models = new List<string>();
@@ -312,7 +312,7 @@ namespace RenvoLin.Forms
                             }
                         }
                     }
-                else if (m_LibraryType == CommonVars.DeviceFormatType.Ir)
+                else if (m_LibraryType == CommonVars.DeviceFormatType.IR)
                     {
                     if (m_IRManufacturers.Count > 0)
                         {
@@ -436,7 +436,7 @@ namespace RenvoLin.Forms
                         {
                         // Each pass overwrites the field, so after the loop it holds the last list
                         // entry.
-                        m_StructRS232 = (SolveraVarsStruct.StructRS232)m_SolveraMainFormLogic.VarsStruct.RS232List[x];
+                        m_StructRS232 = (SolecisVarsStruct.StructRS232)m_SolveraMainFormLogic.VarsStruct.RS232List[x];
                         // Several entries can share a manufacturer. The exact-match IndexOf check
                         // keeps each name once.
                         if (this.ComboBoxMake.Items.IndexOf(m_StructRS232.ManufacturerName) == -1)
@@ -445,11 +445,11 @@ namespace RenvoLin.Forms
                             }
                         }
                     }
-                else if (m_LibraryType == CommonVars.DeviceFormatType.Ir)
+                else if (m_LibraryType == CommonVars.DeviceFormatType.IR)
                     {
                     for (int x = 0; x < m_SolveraMainFormLogic.VarsStruct.StructIRList.Count; x++)
                         {
-                        m_StructIR = (SolveraVarsStruct.StructIR)m_SolveraMainFormLogic.VarsStruct.StructIRList[x];
+                        m_StructIR = (SolecisVarsStruct.StructIR)m_SolveraMainFormLogic.VarsStruct.StructIRList[x];
                         if (this.ComboBoxMake.Items.IndexOf(m_StructIR.ManName) == -1)
                             {
                             this.ComboBoxMake.Items.Add(m_StructIR.ManName);
@@ -460,7 +460,7 @@ namespace RenvoLin.Forms
                     {
                     for (int x = 0; x < m_SolveraMainFormLogic.VarsStruct.StructIPList.Count; x++)
                         {
-                        m_StructIP = (SolveraVarsStruct.StructIP)m_SolveraMainFormLogic.VarsStruct.StructIPList[x];
+                        m_StructIP = (SolecisVarsStruct.StructIP)m_SolveraMainFormLogic.VarsStruct.StructIPList[x];
                         if (this.ComboBoxMake.Items.IndexOf(m_StructIP.ManName) == -1)
                             {
                             this.ComboBoxMake.Items.Add(m_StructIP.ManName);
@@ -491,7 +491,7 @@ namespace RenvoLin.Forms
             try
                 {
                 // Any other library type keeps the designer title.
-                if (m_LibraryType == CommonVars.DeviceFormatType.Ir)
+                if (m_LibraryType == CommonVars.DeviceFormatType.IR)
                     {
                     groupBoxDeviceSelection.Text = "InfraRed Device Selection";
                     }
@@ -555,7 +555,7 @@ namespace RenvoLin.Forms
                             m_DisplayRs232Manufacturer = this.ComboBoxMake.Text;
                             }
                         }
-                    else if (m_LibraryType == CommonVars.DeviceFormatType.Ir)
+                    else if (m_LibraryType == CommonVars.DeviceFormatType.IR)
                         {
                         if (m_IRManufacturers.ContainsKey(this.ComboBoxMake.Text) == true)
                             {
@@ -715,7 +715,7 @@ namespace RenvoLin.Forms
                         }
                     }
 
-                if (m_LibraryType == CommonVars.DeviceFormatType.Ir)
+                if (m_LibraryType == CommonVars.DeviceFormatType.IR)
                     {
                     if (m_IRDeviceTypes.ContainsKey(this.ComboBoxType.Text) == true)
                         {

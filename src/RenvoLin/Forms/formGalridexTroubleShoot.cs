@@ -6,12 +6,12 @@ using System.Windows.Forms;
 
 #region Galridex Namespace References
 
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
 #endregion
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
     {
     public partial class formGalridexTroubleShoot : Form
         {

@@ -1,4 +1,4 @@
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class formNovaraCP3000TreeViews
     {
@@ -78,7 +78,7 @@ namespace RenvoLin.Forms
             // buttonUntagCpForProgramming
             // 
             this.buttonUntagCpForProgramming.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonUntagCpForProgramming.Image = global::RenvoLin.Properties.Resources.UnTagDownloadDataToDeviceRed;
+            this.buttonUntagCpForProgramming.Image = global::Solecis_Novara.Properties.Resources.UnTagDownloadDataToDeviceRed;
             this.buttonUntagCpForProgramming.Location = new System.Drawing.Point(490, 0);
             this.buttonUntagCpForProgramming.Name = "buttonUntagCpForProgramming";
             this.buttonUntagCpForProgramming.Size = new System.Drawing.Size(40, 39);
@@ -90,7 +90,7 @@ namespace RenvoLin.Forms
             // buttonTagCPforProgramming
             // 
             this.buttonTagCPforProgramming.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonTagCPforProgramming.Image = global::RenvoLin.Properties.Resources.TagDownloadDataToDeviceRed;
+            this.buttonTagCPforProgramming.Image = global::Solecis_Novara.Properties.Resources.TagDownloadDataToDeviceRed;
             this.buttonTagCPforProgramming.Location = new System.Drawing.Point(530, 0);
             this.buttonTagCPforProgramming.Name = "buttonTagCPforProgramming";
             this.buttonTagCPforProgramming.Size = new System.Drawing.Size(40, 39);
@@ -103,7 +103,7 @@ namespace RenvoLin.Forms
             // 
             this.buttonDeleteItemFromProject.AutoSize = true;
             this.buttonDeleteItemFromProject.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonDeleteItemFromProject.Image = global::RenvoLin.Properties.Resources.del_24;
+            this.buttonDeleteItemFromProject.Image = global::Solecis_Novara.Properties.Resources.del_24;
             this.buttonDeleteItemFromProject.Location = new System.Drawing.Point(570, 0);
             this.buttonDeleteItemFromProject.Name = "buttonDeleteItemFromProject";
             this.buttonDeleteItemFromProject.Size = new System.Drawing.Size(40, 39);
@@ -116,7 +116,7 @@ namespace RenvoLin.Forms
             // 
             this.buttonAddItemToProject.AutoSize = true;
             this.buttonAddItemToProject.Dock = System.Windows.Forms.DockStyle.Right;
-            this.buttonAddItemToProject.Image = global::RenvoLin.Properties.Resources.add_24;
+            this.buttonAddItemToProject.Image = global::Solecis_Novara.Properties.Resources.add_24;
             this.buttonAddItemToProject.Location = new System.Drawing.Point(610, 0);
             this.buttonAddItemToProject.Name = "buttonAddItemToProject";
             this.buttonAddItemToProject.Size = new System.Drawing.Size(40, 39);

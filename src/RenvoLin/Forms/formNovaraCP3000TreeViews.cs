@@ -8,15 +8,15 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
 using ZeroconfService;
 using Microsoft.CSharp;
 using System.CodeDom.Compiler;
-using RenvoLin.Forms;
+using Solecis_Novara.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class formNovaraCP3000TreeViews : Form
     {
@@ -184,7 +184,7 @@ namespace RenvoLin.Forms
 
         public void SetDiscoverButtonOnBonjourPreference()
         {
-            buttonDiscoverDevices.Enabled = RenvoLin.Properties.Settings.Default.EnableBonjourPreference;
+            buttonDiscoverDevices.Enabled = Solecis_Novara.Properties.Settings.Default.EnableBonjourPreference;
             // A discovery in progress is stopped and the button text reset.
             if (m_DiscoverDeviceActive)
             {
@@ -1046,7 +1046,7 @@ namespace RenvoLin.Forms
                         props.WebsAdminPassword = m_DeviceGlobalProps.WebsAdminPassword;
                         props.HttpPort = m_DeviceGlobalProps.HttpPort;
                         props.WebLogoDownloadToDevice  = m_DeviceGlobalProps.WebLogoDownloadToDevice;
-                        props.WebUseAmxDefaultLogo = m_DeviceGlobalProps.WebUseAmxDefaultLogo;
+                        props.WebUseCallabexDefaultLogo = m_DeviceGlobalProps.WebUseCallabexDefaultLogo;
                         props.WebLogoBytes = m_DeviceGlobalProps.WebLogoBytes;
                         props.WebLogoFilename = m_DeviceGlobalProps.WebLogoFilename;
                     }
@@ -1124,12 +1124,12 @@ namespace RenvoLin.Forms
         {
             // These image keys must match those used by GetImageKeyFromTag and the tagging code,
             // and both trees share one list.
-            m_ImageList.Images.Add("imageProjectFolder", RenvoLin.Properties.Resources.folder);
-            m_ImageList.Images.Add("imageBuilding", RenvoLin.Properties.Resources.building);
-            m_ImageList.Images.Add("imageHouse", RenvoLin.Properties.Resources.house);
-            m_ImageList.Images.Add("imageRoom", RenvoLin.Properties.Resources.room);
-            m_ImageList.Images.Add("imageDevice", RenvoLin.Properties.Resources.ControlPanel_16x16b);
-            m_ImageList.Images.Add("imageDeviceTagged", RenvoLin.Properties.Resources.ControlPanelChecked_16x16Red2);
+            m_ImageList.Images.Add("imageProjectFolder", Solecis_Novara.Properties.Resources.folder);
+            m_ImageList.Images.Add("imageBuilding", Solecis_Novara.Properties.Resources.building);
+            m_ImageList.Images.Add("imageHouse", Solecis_Novara.Properties.Resources.house);
+            m_ImageList.Images.Add("imageRoom", Solecis_Novara.Properties.Resources.room);
+            m_ImageList.Images.Add("imageDevice", Solecis_Novara.Properties.Resources.ControlPanel_16x16b);
+            m_ImageList.Images.Add("imageDeviceTagged", Solecis_Novara.Properties.Resources.ControlPanelChecked_16x16Red2);
 
             treeViewProjectDevice.ImageList = m_ImageList;
             treeViewServiceList.ImageList = m_ImageList;
@@ -2029,7 +2029,7 @@ namespace RenvoLin.Forms
             m_DeviceGlobalProps.HttpPort = 80.ToString();
             m_DeviceGlobalProps.WebAdminName = "admin";
             m_DeviceGlobalProps.WebsAdminPassword= "1988";
-            m_DeviceGlobalProps.WebUseAmxDefaultLogo = true;
+            m_DeviceGlobalProps.WebUseCallabexDefaultLogo = true;
             m_DeviceGlobalProps.WebLogoDownloadToDevice = true;
 
         }

@@ -8,12 +8,12 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
-using RenvoLin.Interface;
-using RenvoLin.IO_Access;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.IO_Access;
+using Solecis_Novara.Logic;
 
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class formNovaraCp3000ConfigureGlobalDeviceSettings : Form
     {

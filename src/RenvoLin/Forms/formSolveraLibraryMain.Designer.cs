@@ -1,5 +1,5 @@
 #pragma warning disable
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     partial class formSolveraLibraryMain
     {

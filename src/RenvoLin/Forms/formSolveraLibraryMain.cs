@@ -2,15 +2,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Logic;
-using RenvoLin.Interface;
-using RenvoLin.Forms;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Forms;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class formSolveraLibraryMain : System.Windows.Forms.Form
     {
-        private RenvoLin.Interface.IFormSolMainLogic m_MainFormLogic;
+        private Solecis_Novara.Interface.IFormSolMainLogic m_MainFormLogic;
         private bool m_DataChanged = false;
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace RenvoLin.Forms
         string m_ManID = null;
         string m_ManName = null;
         string m_DevType = null;
-        RenvoLin.Interface.INumberConversion m_NumberConversion;
+        Solecis_Novara.Interface.INumberConversion m_NumberConversion;
         private bool m_rs232Expand = false;
         private string m_newMID = null;
         private string m_newDevType = null;
@@ -255,7 +255,7 @@ namespace RenvoLin.Forms
         #endregion
 
         #region Constructor
-        public formSolveraLibraryMain(ref RenvoLin.Interface.IFormSolMainLogic mainFormLogic)
+        public formSolveraLibraryMain(ref Solecis_Novara.Interface.IFormSolMainLogic mainFormLogic)
         {
             this.InitializeComponent();
             this.m_MainFormLogic = mainFormLogic;
@@ -305,7 +305,7 @@ namespace RenvoLin.Forms
             try
             {
                 // The add dialog receives the tree itself and is disposed when the block ends.
-                using (formSolveraLibraryAdd frmLibraryAdd = new formSolveraLibraryAdd(ref this.m_MainFormLogic, this.treeViewDevices))
+                using (formSolecisLibraryAdd frmLibraryAdd = new formSolecisLibraryAdd(ref this.m_MainFormLogic, this.treeViewDevices))
                 {
                     frmLibraryAdd.ShowDialog();
                     if (frmLibraryAdd.NewDeviceCreated)

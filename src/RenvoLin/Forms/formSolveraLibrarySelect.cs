@@ -1,25 +1,25 @@
 #pragma warning disable
 using System;
 using System.Windows.Forms;
-using RenvoLin.Logic;
-using RenvoLin.Interface;
+using Solecis_Novara.Logic;
+using Solecis_Novara.Interface;
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     public partial class formSolveraLibrarySelect : System.Windows.Forms.Form
     {
-        private RenvoLin.Interface.IFormSolMainLogic m_MainFormLogic;
+        private Solecis_Novara.Interface.IFormSolMainLogic m_MainFormLogic;
         /// <summary>
         /// Scratch value, overwritten on each pass of the device type loop.
         /// </summary>
-        private RenvoLin.Logic.SolveraVarsStruct.StructRS232 m_StructRS232;
+        private Solecis_Novara.Logic.SolecisVarsStruct.StructRS232 m_StructRS232;
 
         #region Constructor
-        public formSolveraLibrarySelect(ref RenvoLin.Interface.IFormSolMainLogic mainFormLogic)
+        public formSolveraLibrarySelect(ref Solecis_Novara.Interface.IFormSolMainLogic mainFormLogic)
         {
             this.InitializeComponent();
             this.m_MainFormLogic = mainFormLogic;
-            this.m_StructRS232 = new RenvoLin.Logic.SolveraVarsStruct.StructRS232();
+            this.m_StructRS232 = new Solecis_Novara.Logic.SolecisVarsStruct.StructRS232();
         }
         #endregion
 
@@ -110,7 +110,7 @@ namespace RenvoLin.Forms
                 // several matching entries all appear in the list.
                 for (int i1 = 0; i1 < this.m_MainFormLogic.VarsStruct.RS232List.Count; i1++)
                 {
-                    this.m_StructRS232 = (RenvoLin.Logic.SolveraVarsStruct.StructRS232)this.m_MainFormLogic.VarsStruct.RS232List[i1];
+                    this.m_StructRS232 = (Solecis_Novara.Logic.SolecisVarsStruct.StructRS232)this.m_MainFormLogic.VarsStruct.RS232List[i1];
 
                     if (this.m_StructRS232.ManufacturerName == this.ComboBox1_Manufacturer.Text && this.m_StructRS232.DeviceTypeDesc == this.ComboBox2_DeviceType.Text)
                     {

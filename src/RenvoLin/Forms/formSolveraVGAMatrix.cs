@@ -2,12 +2,12 @@
 
 using System;
 using System.Windows.Forms;
-using RenvoLin.Interface;
-using RenvoLin.Logic;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
 #endregion
 
-namespace RenvoLin.Forms
+namespace Solecis_Novara.Forms
 {
     /// <summary>
     /// Dialog for the 4x4 VGA matrix on the shared serial port. Commands go out as space-separated

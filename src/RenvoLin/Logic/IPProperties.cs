@@ -1,9 +1,8 @@
 using System;
-using RenvoLin.Library.DCS;
+using Solecis_Novara.Library.DCS;
 using System.ComponentModel;
-using RenvoLin.Library.DCS.LibraryDataSetTableAdapters;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Property-grid wrapper around the active IP row of a device library.

@@ -1,4 +1,4 @@
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Read-only holder for one infrared command. All four values are kept as the text given,

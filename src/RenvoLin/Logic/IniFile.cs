@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Class for accessing Ini files using C#

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using RenvoLin.Interface;
+using Solecis_Novara.Interface;
 using System.Windows.Forms;
-using RenvoLin.Library.DCS;
-using RenvoLin.Library.DCS.LibraryDataSetTableAdapters;
+using Solecis_Novara.Library.DCS;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Holds imported legacy device libraries keyed by manufacturer, type and model. Adding a key
@@ -19,7 +18,7 @@ namespace RenvoLin.Logic
 
         public LegacyLibrariesManager()
         {
-            m_IOAccess = new RenvoLin.IO_Access.DcsIOAccess();
+            m_IOAccess = new Solecis_Novara.IO_Access.DcsIOAccess();
             m_MiscFunctions = new MiscFunctions();
             m_LegacyLibraries = new Dictionary<string, OpenLegacyLibraryFile>();
         
@@ -148,7 +147,7 @@ namespace RenvoLin.Logic
                 List<OpenLegacyLibraryFile> legacyLibraries;
                 
                 openFile = new OpenLegacyLibraryFile();
-                legacyLibraries = openFile.OpenSolveraLibrary(filename);
+                legacyLibraries = openFile.OpenSolecisLibrary(filename);
 
                 if (legacyLibraries.Count > 0)
                 {
@@ -248,7 +247,7 @@ namespace RenvoLin.Logic
                 List<OpenLegacyLibraryFile> legacyLibraries;
                 
                 openFile = new OpenLegacyLibraryFile();
-                legacyLibraries = openFile.OpenGalridexLibrary(filename);
+                legacyLibraries = openFile.OpenNovaraLibrary(filename);
 
                 if (legacyLibraries.Count > 0)
                 {
@@ -283,7 +282,7 @@ namespace RenvoLin.Logic
             }
             catch (Exception E)
             {
-                string strException = "Error in OpenGalridexLibrary";
+                string strException = "Error in OpenNovaraLibrary";
 
                 MessageBox.Show(strException, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 m_IOAccess.LogExceptionError(strException + "\r\n" + E.ToString());

@@ -1,8 +1,7 @@
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
-    using AMX.Controls;
-    using RenvoLin.Forms;
-    using RenvoLin.IO_Access;
+    using Solecis_Novara.Forms;
+    using Solecis_Novara.IO_Access;
     using System;
     using System.Collections.Generic;
     using System.Data;

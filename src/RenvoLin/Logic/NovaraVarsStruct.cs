@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Holds shared size constants, the record struct types, and the working instances for

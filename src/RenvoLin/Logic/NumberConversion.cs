@@ -3,9 +3,9 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 
-using RenvoLin.Interface;
+using Solecis_Novara.Interface;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// This class provides funcitons to convert received inputbuffer into multiple format requested 
@@ -23,7 +23,7 @@ namespace RenvoLin.Logic
 
         public NumberConversion()
         {
-            m_IOAccess = new RenvoLin.IO_Access.DcsIOAccess();
+            m_IOAccess = new Solecis_Novara.IO_Access.DcsIOAccess();
             // Reused by ConvertByteArrayToString.
             m_Asc2Encoding = new ASCIIEncoding();
         }

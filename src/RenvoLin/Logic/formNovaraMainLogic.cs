@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Interface;
-using RenvoLin.IO_Access;
-using RenvoLin;
+using Solecis_Novara.Interface;
+using Solecis_Novara.IO_Access;
+using Solecis_Novara;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// The formNovaraMainLogic class

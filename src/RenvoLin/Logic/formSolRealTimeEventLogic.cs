@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RenvoLin.Interface;
+using Solecis_Novara.Interface;
 
-namespace RenvoLin.Logic
+namespace Solecis_Novara.Logic
 {
     /// <summary>
     /// Screen logic for one script's real-time events: lists its schedule entries, deletes events,
@@ -14,7 +14,7 @@ namespace RenvoLin.Logic
         private IFormSolMainLogic m_MainFormLogic;
         private ComboBox m_ComboBoxRS232;
         private ComboBox m_ComboBoxIR;
-        private List<SolveraVarsStruct.StructSchedule> m_Schedule;
+        private List<SolecisVarsStruct.StructSchedule> m_Schedule;
         private NumberConversion m_NumConversion;
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace RenvoLin.Logic
         public formSolRealTimeEventLogic(ref IFormSolMainLogic mainFormLogic)
         {
             m_MainFormLogic = mainFormLogic;
-            m_Schedule = new List<SolveraVarsStruct.StructSchedule>();
+            m_Schedule = new List<SolecisVarsStruct.StructSchedule>();
             m_NumConversion = new NumberConversion();
         }
 
@@ -31,9 +31,9 @@ namespace RenvoLin.Logic
         /// Lists only the entries whose ScriptNumber equals scriptNum, one line each. Returns false
         /// after showing and logging any exception.
         /// </summary>
-        public bool DisplayTheSchedule(List<SolveraVarsStruct.StructSchedule> scheduleList, ref ListBox listboxSchedule, int scriptNum)
+        public bool DisplayTheSchedule(List<SolecisVarsStruct.StructSchedule> scheduleList, ref ListBox listboxSchedule, int scriptNum)
         {
-            SolveraVarsStruct.StructSchedule vars;
+            SolecisVarsStruct.StructSchedule vars;
             int i;
             String str, strException;
 
@@ -42,7 +42,7 @@ namespace RenvoLin.Logic
                 // Holds the caller's list itself, so later changes to it are seen here.
                 m_Schedule = scheduleList;
 
-                vars = new SolveraVarsStruct.StructSchedule();
+                vars = new SolecisVarsStruct.StructSchedule();
                 // Cleared first so that calling this again does not duplicate lines.
                 listboxSchedule.Items.Clear();
                 for (i=0;i<m_Schedule.Count;i++)
@@ -284,7 +284,7 @@ namespace RenvoLin.Logic
         public bool DeleteEvent(int eventNumber, int currentScriptNumber)
         {
             int nCount, q;
-            SolveraVarsStruct.StructScript vars;
+            SolecisVarsStruct.StructScript vars;
             int j, k;
             String strException;
 
@@ -292,7 +292,7 @@ namespace RenvoLin.Logic
             {
                 // The first match in the current script gives the index to remove.
                 nCount = 0;
-                vars = new SolveraVarsStruct.StructScript();
+                vars = new SolecisVarsStruct.StructScript();
                 for(j=0; j<m_MainFormLogic.VarsStruct.ScriptList.Count; j++)
                 {
                     vars = m_MainFormLogic.VarsStruct.ScriptList[j];

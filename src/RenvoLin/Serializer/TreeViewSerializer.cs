@@ -1,4 +1,4 @@
-namespace RenvoLin.Serializer
+namespace Solecis_Novara.Serializer
 {
     #region Using Directive
 
@@ -11,9 +11,9 @@ namespace RenvoLin.Serializer
     using System.Xml;
     using System.Xml.Serialization;
 
-    using RenvoLin.IO_Access;
-    using RenvoLin.Logic;
-    using RenvoLin.Logic.NovaraCp3000VarsStruct;
+    using Solecis_Novara.IO_Access;
+    using Solecis_Novara.Logic;
+    using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
 
     #endregion
 

@@ -6,8 +6,6 @@ using System.Resources;
 using System.Security;
 using System.Windows.Forms;
 
-using SevenZip;
-using SevenZip.Compression.LZMA;
 
 using Solecis_Novara.Interface;
 using Solecis_Novara.Library.DCS;
@@ -370,11 +368,11 @@ namespace Solecis_Novara.Forms
             try
             {
                 // Prevent editing of device fields if the device was defined by CALLABEX.
-                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                 {
                 	// Entries of CALLABEX-defined devices can be edited only in CALLABEX library
                 	// creation mode. Entries of other devices are not restricted here.
-                	e.Cancel = !m_CALLABEXLibraryCreationMode;
+                	e.Cancel = !m_AMXLibraryCreationMode;
                 }
             }
             catch (Exception exc)
@@ -654,11 +652,11 @@ namespace Solecis_Novara.Forms
                     // enabled so their entries can still be copied. buttonDelete is changed only
                     // in this case.
                     if (m_DCSLibrary.ActiveDeviceModelRow != null && 
-                    	m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                    	m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                     {
-                        buttonDelete.Enabled = m_CALLABEXLibraryCreationMode;
-                        buttonDeleteMethod.Enabled = m_CALLABEXLibraryCreationMode;
-                        buttonCutMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                        buttonDelete.Enabled = m_AMXLibraryCreationMode;
+                        buttonDeleteMethod.Enabled = m_AMXLibraryCreationMode;
+                        buttonCutMethod.Enabled = m_AMXLibraryCreationMode;
                     }
 
                     DCSLibraryConnectionTypes dcsLibraryConnectionType =
@@ -774,10 +772,10 @@ namespace Solecis_Novara.Forms
             try
             {
                 // Prevent editing of device fields if the device was defined by CALLABEX.
-                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                 {
                 	// Same restriction as the commands grid for CALLABEX-defined devices.
-                	e.Cancel = !m_CALLABEXLibraryCreationMode;
+                	e.Cancel = !m_AMXLibraryCreationMode;
                 }
             }
             catch (Exception exc)
@@ -870,11 +868,11 @@ namespace Solecis_Novara.Forms
 
                     // Same CALLABEX rule as the commands grid: delete and cut follow creation
                     // mode, and copy stays enabled.
-                    if (m_DCSLibrary.ActiveDeviceModelRow != null && m_DCSLibrary.ActiveDeviceModelRow.CreatedByCALLABEX)
+                    if (m_DCSLibrary.ActiveDeviceModelRow != null && m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX)
                     {
-                        buttonDelete.Enabled = m_CALLABEXLibraryCreationMode;
-                        buttonDeleteMethod.Enabled = m_CALLABEXLibraryCreationMode;
-                        buttonCutMethod.Enabled = m_CALLABEXLibraryCreationMode;
+                        buttonDelete.Enabled = m_AMXLibraryCreationMode;
+                        buttonDeleteMethod.Enabled = m_AMXLibraryCreationMode;
+                        buttonCutMethod.Enabled = m_AMXLibraryCreationMode;
                     }
 
                     DCSLibraryConnectionTypes dcsLibraryConnectionType =

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using AMX.Controls;
 using System.IO.Ports;
 using Solecis_Novara.Interface;
 
-using Solecis_Novara.Logic.SolecisVarsStruct;
+using static Solecis_Novara.Logic.SolecisVarsStruct;
 using Solecis_Novara.Library.DCS;
-using Solecis_Novara.Library.DCS.PropertyGrids;
-using Solecis_Novara.Library.DCS.TreePopUp;
 using Solecis_Novara.Logic;
 
 

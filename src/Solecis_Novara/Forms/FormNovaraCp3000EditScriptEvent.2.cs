@@ -492,7 +492,7 @@ namespace Solecis_Novara.Forms
 
                 if (m_FormSelectDevice == null)
                 {
-                    m_FormSelectDevice = new formNovaraSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
+                    m_FormSelectDevice = new formGalridexSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
                 }
                  // The manufacturer is cleared so that a value from an earlier use only carries
                  // over when a find is requested.

@@ -27,7 +27,7 @@ namespace Solecis_Novara.Forms
         private int m_AdvanceToggleMax;
         private string m_DelayTimeSet = string.Empty;
         private bool m_LockOutButtonsExists;
-        private formNovaraSelectDevice m_FormSelectDevice;
+        private formGalridexSelectDevice m_FormSelectDevice;
         /// <summary>
         /// These lists start empty rather than null, so a getter returns an empty list when the
         /// caller never sets one. A setter can still replace them with null.

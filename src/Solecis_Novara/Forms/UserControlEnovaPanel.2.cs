@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using Solecis_Novara.Logic;
-using Solecis_Novara.DataStore;
 
 namespace Solecis_Novara.Forms
 {

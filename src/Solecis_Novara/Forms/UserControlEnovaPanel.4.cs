@@ -6,9 +6,6 @@ using System.IO.Ports;
 using System.ServiceProcess;
 
 using Solecis_Novara.Logic;
-using Solecis_Novara.Files.Structures;
-using Solecis_Novara.Files.Control;
-using Solecis_Novara.Files.Constants;
 
 namespace Solecis_Novara.Forms
 {

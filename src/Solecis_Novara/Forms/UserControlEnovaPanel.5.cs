@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using SevenZip.Compression.LZMA;
-using ExceptionIO;
 using Solecis_Novara.Properties;
 using Solecis_Novara.Logic;
 using Solecis_Novara.Forms;

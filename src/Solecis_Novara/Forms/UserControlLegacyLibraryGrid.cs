@@ -276,7 +276,7 @@ namespace Solecis_Novara.Forms
                 {
                     if (m_LibraryType == LegacyLibraryType.Novara)
                     {
-                        if (false == m_LibrariesMgr.AddNovaraLibrary(libraryPath, false))
+                        if (false == m_LibrariesMgr.AddGalridexLibrary(libraryPath, false))
                         {
                             string errorString = string.Format("Could not import Novara Library File: \n{0}", libraryPath);
                             m_IOAccess.LogExceptionError(errorString + "\r\n" + errorString.ToString()); 
@@ -284,7 +284,7 @@ namespace Solecis_Novara.Forms
                     }
                     else
                     {
-                        if (false == m_LibrariesMgr.AddSolecisLibrary(libraryPath, false))
+                        if (false == m_LibrariesMgr.AddSolveraLibrary(libraryPath, false))
                         {
                             string errorString = string.Format("Could not import Solecis Library File: \n{0}", libraryPath);
                             m_IOAccess.LogExceptionError(errorString + "\r\n" + errorString.ToString()); 

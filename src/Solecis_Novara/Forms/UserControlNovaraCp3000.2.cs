@@ -1,7 +1,4 @@
-using CALLABEX;
-using CALLABEX.Controls;
 using Microsoft.Win32;
-using SolecisNovaraLibrary;
 using Solecis_Novara.Logic;
 using System;
 using System.Collections.Generic;

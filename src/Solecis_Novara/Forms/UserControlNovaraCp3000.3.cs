@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ServiceProcess;
 using Solecis_Novara.Forms;
-using Solecis_Novara.Comm;
 using Solecis_Novara.Logic;
-using Solecis_Novara.JvcLibrary;
 using Solecis_Novara.Serializer;
 using Solecis_Novara.Properties;
 

@@ -1,4 +1,3 @@
-using GlobalResources;
 using Solecis_Novara.Logic;
 using System;
 using System.Collections.Generic;
@@ -7,12 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using CALLABEX.Controls;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Management;
-using Communications;
 using System.Net.NetworkInformation;
 using System.Net;
 using System.Threading;

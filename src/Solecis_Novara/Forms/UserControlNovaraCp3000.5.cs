@@ -416,7 +416,7 @@ namespace Solecis_Novara.Forms
                 // library and RS-232 manufacturers are refreshed. The IR and IP manufacturer lists
                 // are the ones given at construction.
                 if (m_FormSelectDevice == null)
-                    m_FormSelectDevice = new formNovaraSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
+                    m_FormSelectDevice = new formGalridexSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
                 else
                 {
                     m_FormSelectDevice.LibraryType = m_DeviceFormatType;
@@ -508,7 +508,7 @@ namespace Solecis_Novara.Forms
                 }
 
                 if (m_FormSelectDevice == null)
-                    m_FormSelectDevice = new formNovaraSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
+                    m_FormSelectDevice = new formGalridexSelectDevice(ref m_SolecisMainLogic, m_DeviceFormatType, ref m_DCSLibrary, ref m_RS232Manufacturers, ref m_IRManufacturers, ref m_IPManufacturers);
                 else
                     m_FormSelectDevice.LibraryType = m_DeviceFormatType;
 

@@ -8,16 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CALLABEX_Solutions.Logic;
-using CALLABEX_Solutions.Logic.CALLABEXCommon;
-using CALLABEX_Solutions.Logic.CALLABEXCommon.GlobalCommonVars;
-using CALLABEX_Solutions.Logic.API;
-using OpenSymphonyPluginLib;
 using Solecis_Novara.Logic;
-using WatiN.Core.Native.Windows;
-using CALLABEXControls;
-using CALLABEX_Solutions.Forms.SmartTouchpanels;
-using CALLABEX_Solutions.Forms;
 using System.Xml.XPath;
 using System.Linq;
 

@@ -12,8 +12,7 @@ using Solecis_Novara.Logic;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Forms;
 
-using AMX.Controls;
-using Solecis_Novara.Logic.NovaraCp3000VarsStruct;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
 
 #region "cp3000 compile"
 

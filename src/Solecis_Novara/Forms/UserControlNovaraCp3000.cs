@@ -10,10 +10,7 @@ using Solecis_Novara.Interface;
 using Solecis_Novara.Library.DCS;
 using Solecis_Novara.Logic;
 using System.ServiceProcess;
-using Solecis_Novara.Library.Global;
 using ZeroconfService;
-using SevenZip;
-using CallabexDev.MultiThread;
 using System.Diagnostics.Eventing.Reader;
 using Solecis_Novara.Library;
 
@@ -66,7 +63,7 @@ namespace Solecis_Novara.Forms
         /// <summary>
         /// Show the configure device form showing all of the devices on the network
         /// </summary>
-        private formNovaraSelectDevice m_FormSelectDevice;
+        private formGalridexSelectDevice m_FormSelectDevice;
 
         /// <summary>
         /// Edits the event line of a script
@@ -528,11 +525,6 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private bool m_FirmwareAllowAllOverride;
 
-         /// <summary>
-            /// Used to update the status on the simulator project device configuration status
-            /// </summary>
-            /// <param name="result"></param>
-        public delegate void DelegateUpdateStatusDeviceThread(string result);
         /// <summary>
         /// A public delegate field rather than an event, so any holder can replace or clear it. It
         /// stays null until assigned, so check it before invoking. If it is raised from a worker

@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using SevenZip;
 using Solecis_Novara.Logic;
 using Solecis_Novara.Serializer;
 using DcsSystemDevices = Solecis_Novara.Logic.CommonVars.DcsSystemDevices;

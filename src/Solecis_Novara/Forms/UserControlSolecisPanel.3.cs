@@ -1113,7 +1113,7 @@ namespace Solecis_Novara.Forms
                 {  // added this to get new data from the device for analog and ir control polarity settings and audio volume
                     // Byte 0 of this reply is not used. The eighth character of byte 1's binary
                     // text drives the reset-on-power-up box.
-                    binaryData1 = (m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[1].ToString())));
+                    binaryData1 = (m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[1].ToString())));
 
                     if (binaryData1.Substring(7, 1) == "1")
                     {
@@ -1125,8 +1125,8 @@ namespace Solecis_Novara.Forms
                     }
 
                     //  List all buttons that are disabled...
-                    hexData2 = (m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[2].ToString())));
-                    hexData3 = (m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[3].ToString())));
+                    hexData2 = (m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[2].ToString())));
+                    hexData3 = (m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_RecStr_FeedbackDataFromSwitcher[3].ToString())));
                     // The binary texts of bytes 2 and 3 are joined, byte 2 first, into the flag
                     // string of disabled front-panel buttons.
                     hexData4 = hexData2 + hexData3;

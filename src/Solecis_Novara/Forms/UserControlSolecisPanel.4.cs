@@ -241,7 +241,7 @@ namespace Solecis_Novara.Forms
                         VideoSourceType = m_RecStr_FeedbackDataFromSwitcher.Substring(26, 1); // <00>  <11111100>
                                                                                 // 1 = S-Video, 0 = Composite
                         //Set which radio button to select for which source video
-                        SetInputType_201301(m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(VideoSourceType)));
+                        SetInputType_201301(m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(VideoSourceType)));
                         //Convert the byte to binary. 
                         //example: 252 = 11111100
     

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 
 using System.Security.Principal;
 
-using EnovaLib.RS232;
 
-using Solecis_Novara.InputSelectionSolecis;
 
 
 namespace Solecis_Novara.Forms
@@ -436,7 +434,7 @@ namespace Solecis_Novara.Forms
                 if (m_LEDs.Length > 0)
                 {
                     //Color code buttons
-                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_LEDs.Substring(0,1)));
+                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_LEDs.Substring(0,1)));
                     // Each character becomes a bit string read as 2-bit fields at offsets 0, 2, 4
                     // and 6. The tab copy and the panel copy of a button read the same field, so
                     // both show the same state.
@@ -449,7 +447,7 @@ namespace Solecis_Novara.Forms
                         SetupButtonColorDevice_201301(ref buttonPC2_201301tab, BinMsgTmp, 6);
                         SetupButtonColorDevice_201301(ref button6_PC2_201301, BinMsgTmp, 6);
                     }
-                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_LEDs.Substring(1, 1)));
+                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_LEDs.Substring(1, 1)));
                     if (BinMsgTmp.Length > 0)
                     {
                         SetupButtonColorDevice_201301(ref buttonVideo1_201301tab, BinMsgTmp, 0);
@@ -461,7 +459,7 @@ namespace Solecis_Novara.Forms
                         SetupButtonColorDevice_201301(ref buttonAux_201301tab, BinMsgTmp, 6);
                         SetupButtonColorDevice_201301(ref button8_Aux_201301, BinMsgTmp, 6);
                     }
-                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_LEDs.Substring(2, 1)));
+                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_LEDs.Substring(2, 1)));
                     if (BinMsgTmp.Length > 0)
                     {
                         SetupButtonColorDevice_201301(ref button10_Mute_201301, BinMsgTmp, 0);
@@ -469,7 +467,7 @@ namespace Solecis_Novara.Forms
                         SetupButtonColorDevice_201301(ref button14_VolumeUp_201301, BinMsgTmp, 4);
                         SetupButtonColorDevice_201301(ref button13_VolumeDown_201301, BinMsgTmp, 6);
                     }
-                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolecisCustom(m_MiscFunctions.Asc(m_LEDs.Substring(3, 1)));
+                    BinMsgTmp = m_NumConversion.ConvertDecToBinarySolveraCustom(m_MiscFunctions.Asc(m_LEDs.Substring(3, 1)));
                     if (BinMsgTmp.Length > 0)
                     {
                         SetupButtonColorDevice_201301(ref button11_MicMix_201301, BinMsgTmp, 0);

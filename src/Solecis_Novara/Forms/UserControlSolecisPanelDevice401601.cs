@@ -28,7 +28,7 @@ namespace Solecis_Novara.Forms
             {
                 // A form shown with ShowDialog is not disposed when it closes. The using block
                 // releases it.
-                using (formSolecisLibrarySelect SolecisChangeDevice = new formSolecisLibrarySelect(ref m_SolecisMainLogic))
+                using (formSolveraLibrarySelect SolecisChangeDevice = new formSolveraLibrarySelect(ref m_SolecisMainLogic))
                 {
                     SolecisChangeDevice.ShowDialog();
 

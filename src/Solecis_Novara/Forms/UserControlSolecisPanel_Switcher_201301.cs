@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 
-using AMX.Controls;
 
 using Solecis_Novara.Logic;
 

@@ -8,7 +8,6 @@ using System.Management;
 using System.Windows.Forms;
 using Solecis_Novara.Library.DCS;
 using Solecis_Novara.Logic;
-using SevenZip;
 
 namespace Solecis_Novara.Forms
 {
@@ -709,7 +708,7 @@ namespace Solecis_Novara.Forms
             {
                 string webUpdateAppName = string.Empty;
                 string webUpdateAppPath = string.Empty;
-                m_MiscFunctions.CheckForAMXApp("WebUpdate", ref webUpdateAppName, ref webUpdateAppPath);
+                m_MiscFunctions.CheckForCALLABEXApp("WebUpdate", ref webUpdateAppName, ref webUpdateAppPath);
                 // A missing executable returns false without starting anything.
                 if (!File.Exists(webUpdateAppPath))
                 {

@@ -1,10 +1,8 @@
-using CALLABEX.Controls;
 using System;
 using System.Net.Sockets;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
-using SevenZip;
 using Solecis_Novara.Forms;
 using Solecis_Novara.Logic;
 using Solecis_Novara.Properties;

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Resources;
 
 using System.IO.Compression;
-using SevenZip;
 
 using Solecis_Novara.Logic;
-using Solecis_Novara.Logic.XMLData;
-using Solecis_Novara.Logic.CommonVars;
+using static Solecis_Novara.Logic.CommonVars;
 
 using Solecis_Novara.Forms;
 
@@ -516,7 +514,7 @@ namespace Solecis_Novara.Forms
                 // Solecis views the library without IR data. Every other system type shows IR.
                 if (m_SystemType == DCSSystemModuleType.Solecis)
                 {
-                    using (formSolecisLibraryMain Solecis_form_library = new formSolecisLibraryMain(ref m_SolecisMainFormLogic))
+                    using (formSolveraLibraryMain Solecis_form_library = new formSolveraLibraryMain(ref m_SolecisMainFormLogic))
                     {
                         Solecis_form_library.DisplayIR = false;
                         Solecis_form_library.ShowDialog();
@@ -524,7 +522,7 @@ namespace Solecis_Novara.Forms
                 }
                 else
                 {
-                    using (formSolecisLibraryMain Solecis_form_library = new formSolecisLibraryMain(ref m_SolecisMainFormLogic))
+                    using (formSolveraLibraryMain Solecis_form_library = new formSolveraLibraryMain(ref m_SolecisMainFormLogic))
                     {
                         Solecis_form_library.DisplayIR = true;
                         Solecis_form_library.ShowDialog();

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Solecis_Novara.Logic.CommonVars;
+using static Solecis_Novara.Logic.CommonVars;
 using System.IO.Ports;
 using Solecis_Novara.Logic;
 using System.IO;
-using Solecis_Novara.Logic.BLL;
 
 namespace Solecis_Novara.Forms
 {
@@ -251,14 +250,5 @@ namespace Solecis_Novara.Forms
 
         #endregion // Ver 3.0.12 - New Com Speed feature.
 
-        protected override void Dispose(bool disposing)
-        {
-            // components is null when the designer created no components.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

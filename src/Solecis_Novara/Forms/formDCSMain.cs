@@ -2,16 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
-using CALLABEXDevicePinger;
-using Solecis_Novara.AppReg;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Library.DCS;
 using Solecis_Novara.Logic;
-using Solecis_Novara.Logic.CommonVars;
-using Solecis_Novara.Logic.SolecisVarsStruct;
-using Solecis_Novara.NovaraLogic;
+using static Solecis_Novara.Logic.CommonVars;
+using static Solecis_Novara.Logic.SolecisVarsStruct;
 using Solecis_Novara.Properties;
-using Solecis_Novara.user_controls;
 
 namespace Solecis_Novara.Forms
 {

@@ -1,4 +1,3 @@
-using CALLABEX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

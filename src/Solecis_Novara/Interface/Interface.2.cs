@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using Solecis_Novara.Library.DCS;
-using SevenZip;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml;

@@ -1149,7 +1149,7 @@ namespace Solecis_Novara.Logic
                 {
                     // Update keys in library file.
                     this.m_DCSLibrary = new DCSLibrary(m_MiscFunctions.GetLibraryCommonAppDataFolder() + "\\DCSUserLibrary.xml");
-                    this.m_DCSLibrary.CALLABEXCreationMode = Program.CALLABEXAdminRights;
+                    this.m_DCSLibrary.AMXCreationMode = Program.AMXAdminRights;
 
                     int result = m_DCSLibrary.ReadLibraryXML();
 

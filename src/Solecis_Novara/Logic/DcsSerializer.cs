@@ -9,10 +9,10 @@ using System.Xml;
 
 using Solecis_Novara.Interface;
 using Solecis_Novara.Serializer;
-using Solecis_Novara.Logic.EnovaVarsStruct;
-using Solecis_Novara.Logic.NovaraCp3000VarsStruct;
-using Solecis_Novara.Logic.SolecisVarsStructSerializable201301;
-using Solecis_Novara.Logic.SolecisVarsStructSerializable401601;
+using static Solecis_Novara.Logic.EnovaVarsStruct;
+using static Solecis_Novara.Logic.NovaraCp3000VarsStruct;
+using static Solecis_Novara.Logic.SolecisVarsStructSerializable201301;
+using static Solecis_Novara.Logic.SolecisVarsStructSerializable401601;
 
 namespace Solecis_Novara.Logic
 {

@@ -4,8 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
-using Solecis_Novara.UI;
-using Solecis_Novara.Logic.Programming;
 using Solecis_Novara.Interface;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;

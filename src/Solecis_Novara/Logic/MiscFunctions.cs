@@ -12,8 +12,6 @@ using System.Drawing.Imaging;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Globalization; 
-using SevenZip;
-using NovaraCP3000Vars;
 using System.Management;
 
 namespace Solecis_Novara.Logic

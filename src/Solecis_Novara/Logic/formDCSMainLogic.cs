@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Solecis_Novara;
 using Solecis_Novara.Interface;
 using Solecis_Novara.IO_Access;
-using Solecis_Novara.DataIO;
 using Solecis_Novara.Forms;
 using Solecis_Novara.Library.DCS;
-using Solecis_Novara.Library.CALLABEX;
 
 namespace Solecis_Novara.Logic
 {

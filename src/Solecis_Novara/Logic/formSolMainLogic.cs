@@ -3,7 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SevenZip;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Forms;
 using Solecis_Novara.IO_Access;

@@ -1,12 +1,12 @@
-namespace RenvoLin.Library.DCS 
+namespace Solecis_Novara.Library.DCS 
 {
     using System;
     using System.Data;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using RenvoLin.Interface;
-    using RenvoLin.IO_Access;
-    using RenvoLin.Logic;
+    using Solecis_Novara.Interface;
+    using Solecis_Novara.IO_Access;
+    using Solecis_Novara.Logic;
 
     /// <summary>
     /// Summary description for DCSLibrary.
@@ -664,7 +664,7 @@ namespace RenvoLin.Library.DCS
 
             // The hourglass is disposed in the finally block below, so it is released whatever
             // path the read takes.
-            RenvoLin.Logic.HourGlass hourGlass = new HourGlass(new IntPtr(0));
+            Solecis_Novara.HourGlass hourGlass = new HourGlass(new IntPtr(0));
             try
             {
                 if (m_LoadMasterLibrary == true)
@@ -686,11 +686,11 @@ namespace RenvoLin.Library.DCS
                                     // The version warning appears only when the master file has a
                                     // version row and an installed version is available. The two
                                     // strings are compared exactly.
-                                    if((dtVersion.Rows.Count > 0) && (m_MiscFunctions.GetAMXLibraryVersion()!= null))
+                                    if((dtVersion.Rows.Count > 0) && (m_MiscFunctions.GetCALLABEXLibraryVersion()!= null))
                                     {
                                         LibraryDataSet.dtVersionRow myVersion = 
                                             this.dtVersion.Rows[0] as LibraryDataSet.dtVersionRow;
-                                        if(m_MiscFunctions.GetAMXLibraryVersion() != myVersion.Version)
+                                        if(m_MiscFunctions.GetCALLABEXLibraryVersion() != myVersion.Version)
                                         {
                                             MessageBox.Show("Warning! Local AMX Library version is different from installed version.\nIt is strongly recommended that you run WebUpdate and download the latest version.", "Incorrect AMX Library", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Exclamation);
@@ -839,7 +839,7 @@ namespace RenvoLin.Library.DCS
         {
             int returnStatus = -7;
 
-            RenvoLin.Logic.HourGlass hourGlass = new HourGlass(new IntPtr(0));
+            Solecis_Novara.HourGlass hourGlass = new HourGlass(new IntPtr(0));
             try
             {
                 string xmlFilePath = "";
@@ -920,7 +920,7 @@ namespace RenvoLin.Library.DCS
         {
             bool returnStatus = false;
 
-            RenvoLin.Logic.HourGlass hourGlass = new HourGlass(new IntPtr(0));
+            Solecis_Novara.HourGlass hourGlass = new HourGlass(new IntPtr(0));
 
             try
             {
@@ -2670,10 +2670,10 @@ namespace RenvoLin.Library.DCS
         }
 
         /// <summary>
-        /// Like GetRS232Manufacturers but limited through GetSolveraRS232DeviceTypes to the
+        /// Like GetRS232Manufacturers but limited through GetSolecisRS232DeviceTypes to the
         /// display type words.
         /// </summary>
-        public Dictionary<string, int> GetSolveraRS232Manufacturers()
+        public Dictionary<string, int> GetSolecisRS232Manufacturers()
         {
             Dictionary<string, int> returnedDictionary = new Dictionary<string, int>();
 
@@ -2681,7 +2681,7 @@ namespace RenvoLin.Library.DCS
             {
                 foreach (LibraryDataSet.dtManufacturerRow row in this.dtManufacturer)
                 {
-                    if (GetSolveraRS232DeviceTypes(row.ID).Count > 0)
+                    if (GetSolecisRS232DeviceTypes(row.ID).Count > 0)
                     {
                         returnedDictionary[row.Name] = row.ID;
                     }
@@ -2689,7 +2689,7 @@ namespace RenvoLin.Library.DCS
             }
             catch (Exception ex)
             {
-                string strErr = "Error in GetSolveraRS232Manufacturers";
+                string strErr = "Error in GetSolecisRS232Manufacturers";
                 MessageBox.Show(strErr,
                     "Error",
                     MessageBoxButtons.OK,
@@ -2699,7 +2699,7 @@ namespace RenvoLin.Library.DCS
 
             return returnedDictionary;
         }
-        public Dictionary<string, int> GetSolveraIRManufacturers()
+        public Dictionary<string, int> GetSolecisIRManufacturers()
         {
             Dictionary<string, int> returnedDictionary = new Dictionary<string, int>();
 
@@ -2707,7 +2707,7 @@ namespace RenvoLin.Library.DCS
             {
                 foreach (LibraryDataSet.dtManufacturerRow row in this.dtManufacturer)
                 {
-                    if (GetSolveraIRDeviceTypes(row.ID).Count > 0)
+                    if (GetSolecisIRDeviceTypes(row.ID).Count > 0)
                     {
                         returnedDictionary[row.Name] = row.ID;
                     }
@@ -2715,7 +2715,7 @@ namespace RenvoLin.Library.DCS
             }
             catch (Exception ex)
             {
-                string strErr = "Error in GetSolveraIRManufacturers";
+                string strErr = "Error in GetSolecisIRManufacturers";
                 MessageBox.Show(strErr,
                     "Error",
                     MessageBoxButtons.OK,
@@ -2854,7 +2854,7 @@ namespace RenvoLin.Library.DCS
             return returnedDictionary;
         }
 
-        public Dictionary<string, int> GetSolveraRS232DeviceTypes(int manufacturerID)
+        public Dictionary<string, int> GetSolecisRS232DeviceTypes(int manufacturerID)
         {
             Dictionary<string, int> returnedDictionary = new Dictionary<string, int>();
 
@@ -2887,7 +2887,7 @@ namespace RenvoLin.Library.DCS
             }
             catch (Exception ex)
             {
-                string strErr = "Error in GetSolveraRS232DeviceTypes";
+                string strErr = "Error in GetSolecisRS232DeviceTypes";
                 MessageBox.Show(strErr,
                     "Error",
                     MessageBoxButtons.OK,
@@ -2896,7 +2896,7 @@ namespace RenvoLin.Library.DCS
             }
             return returnedDictionary;
         }
-        public Dictionary<string, int> GetSolveraIRDeviceTypes(int manufacturerID)
+        public Dictionary<string, int> GetSolecisIRDeviceTypes(int manufacturerID)
         {
             Dictionary<string, int> returnedDictionary = new Dictionary<string, int>();
 
@@ -2926,7 +2926,7 @@ namespace RenvoLin.Library.DCS
             }
             catch (Exception ex)
             {
-                string strErr = "Error in GetSolveraIRDeviceTypes";
+                string strErr = "Error in GetSolecisIRDeviceTypes";
                 MessageBox.Show(strErr,
                     "Error",
                     MessageBoxButtons.OK,
@@ -3791,7 +3791,7 @@ namespace RenvoLin.Library.DCS
                                                 singleDeviceLibrary.ActiveDeviceModelRow.Name,
                                                 false,
                                                 true);
-                    DCSLibraryErrorCodes returnCode = (RenvoLin.Interface.DCSLibraryErrorCodes)returnStatus;
+                    DCSLibraryErrorCodes returnCode = (Solecis_Novara.Interface.DCSLibraryErrorCodes)returnStatus;
                     bool StillExists = false;
                     string deviceName = singleDeviceLibrary.ActiveDeviceModelRow.Name;
                     // If device model already exists -- ask for the new device model name, and try again
@@ -3800,7 +3800,7 @@ namespace RenvoLin.Library.DCS
                         
                         // One dialog instance is reused for every retry, so each prompt shows the
                         // name from the first collision only.
-                        using (RenvoLin.Logic.formInputBoxDialog inputBoxDialog = new Logic.formInputBoxDialog("Current model name:" + deviceName + "\nEnter new model name", "Rename Model Name", ""))
+                        using (Solecis_Novara.Logic.formInputBoxDialog inputBoxDialog = new Logic.formInputBoxDialog("Current model name:" + deviceName + "\nEnter new model name", "Rename Model Name", ""))
                         {
                             // The loop repeats while the entered name still fails. Answering No or
                             // entering an empty name ends it with returnStatus still negative, and
