@@ -1,4 +1,5 @@
 using System;
+using Solecis_Novara.Logic;
 
 namespace Solecis_Novara
 {

@@ -61,7 +61,7 @@ namespace Solecis_Novara.Forms
                             buttonDelete.Enabled = true;
                             // A manufacturer holding any CALLABEX-created model can only be
                             // deleted in creation mode.
-                            if (m_DCSLibrary.DoesActiveManufacturerContainCallabexCreatedModel() == true)
+                            if (m_DCSLibrary.DoesActiveManufacturerContainAmxCreatedModel() == true)
                             {
                                 buttonDelete.Enabled = m_AMXLibraryCreationMode;
                             }
@@ -75,7 +75,7 @@ namespace Solecis_Novara.Forms
                             m_DCSLibrary.ClearActive();
                             m_DCSLibrary.SetActiveDeviceTypeRowByID(databaseRowID);
                             buttonDelete.Enabled = true;
-                            if (m_DCSLibrary.DoesActiveDeviceTypeContainCallabexCreatedModel() == true)
+                            if (m_DCSLibrary.DoesActiveDeviceTypeContainAmxCreatedModel() == true)
                             {
                                 buttonDelete.Enabled = m_AMXLibraryCreationMode;
                             }
@@ -195,7 +195,7 @@ namespace Solecis_Novara.Forms
                     case (int)LibraryTreeNodeTypes.NodeManufacturer:
                         {
                             // Allow for rename feature if in created and library edit mode, ie CALLABEX
-                            if (m_DCSLibrary.DoesActiveManufacturerContainCallabexCreatedModel() == true)
+                            if (m_DCSLibrary.DoesActiveManufacturerContainAmxCreatedModel() == true)
                             {
                                 e.CancelEdit = this.m_AMXLibraryCreationMode == false;
                             }
@@ -204,7 +204,7 @@ namespace Solecis_Novara.Forms
                     case (int)LibraryTreeNodeTypes.NodeDeviceType:
                         {
                             // Allow for rename feature if in created and library edit mode, ie CALLABEX
-                            if (m_DCSLibrary.DoesActiveDeviceTypeContainCallabexCreatedModel() == true)
+                            if (m_DCSLibrary.DoesActiveDeviceTypeContainAmxCreatedModel() == true)
                             {
                                 e.CancelEdit = this.m_AMXLibraryCreationMode == false;
                             }

@@ -728,7 +728,7 @@ namespace Solecis_Novara.Forms
                 {
                     string doTask = string.Empty;
 
-                    if (Properties.Settings.Default.PromptProgramOrFwUpgradeEnova == true)
+                    if (Properties.Settings.Default.PromptProgramDeviceOrFirmwareUpgrade == false)
                     {
                         using (FormAvxProgramOrFwUpgrade frmProgOrFw = new FormAvxProgramOrFwUpgrade())
                         {

@@ -598,7 +598,7 @@ namespace Solecis_Novara.Forms
  /// </summary>
  private void PromptRs232InterrogMsg(int portNum)
  {
- if (Properties.Settings.Default.Cp3000PromptSelectRs232DeviceInterrogation == true)
+ if (Properties.Settings.Default.PromptCp3000SelectRs232DeviceInterrogation == false)
  {
  string[] msg = new string[1];
  msg[0] = "An RS232 device needs to be selected for 'Port " + portNum + "' before continuing.";
@@ -615,7 +615,7 @@ namespace Solecis_Novara.Forms
  {
  if (comboBoxRS232Device.Items.Count == 0)
  {
- if (Properties.Settings.Default.Cp3000PromptSelectRs232Device == true)
+ if (Properties.Settings.Default.PromptCp3000SelectRs232Device == false)
  {
  string[] msg = new string[1];
  msg[0] = "An RS232 device needs to be selected before continuing.";
@@ -631,7 +631,7 @@ namespace Solecis_Novara.Forms
  {
  if (comboBoxIRFunctionCode.Items.Count == 0)
  {
- if (Properties.Settings.Default.Cp3000PromptLoadIrlFile == true)
+ if (Properties.Settings.Default.PromptCp3000LoadIrlFile == false)
  {
  string[] msg = new string[1];
  msg[0] = "An IRL file needs to be loaded for '" + comboBoxIRPort.SelectedItem.ToString() + "' before continuing.";

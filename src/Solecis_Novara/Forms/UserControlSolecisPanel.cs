@@ -120,6 +120,10 @@ namespace Solecis_Novara.Forms
 
         private int                                                     m_CurrentVideo;
         private int                                                     m_CurrentAudio;
+
+        // The inputs as the 0401/0601 reports them in its status reply, numbered from 1.
+        private enum VideoInputs { VGA1 = 1, VGA2, VGA3, VGA4, Video1, Video2, Video3, Video4, Video5, Video6 }
+        private enum AudioInputs { VGA1 = 1, VGA2, VGA3, VGA4, Video1, Video2, Video3, Video4, Video5, Video6 }
         private bool                                                    m_RefreshButtons;
         private bool                                                    m_LockTrackBar;        
         private int                                                     m_DeviceAddress;

@@ -37,6 +37,12 @@ namespace Solecis_Novara.Interface
         LibraryFileEmpty = -5,
         LibraryFileOpenReadFailure = -6,
         LibraryFileOpenWriteFailure = -7,
+        DeviceCharacteristicNotDefined = -8,
+        DeviceCharacteristicInvalid = -9,
+        XmlFileNoDataInFileException = -10,
+        XmlFileNotFoundException = -11,
+        XmlFileNotValidException = -12,
+        Successful = 0,
     }
 
     /// <summary>

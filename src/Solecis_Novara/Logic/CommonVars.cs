@@ -172,6 +172,25 @@ namespace Solecis_Novara.Logic
         public const string cDisableAllButtonsBytes_201301 = "1111111111111100";
 
         /// <summary>
+        /// Values of the Solecis 0401/0601 protocol. The attenuation and volume levels travel as
+        /// the distance from their maximum (30 and 90).
+        /// </summary>
+        public enum SolecisValues
+        {
+            TimerProgramDeviceSolecis401601 = 0,
+            StartCharFromDevice,
+            StartCharFromDeviceAlt,
+            AttenuationValue2ndWord = 30,
+            VolumeValue2ndWordOffset = 90
+        }
+
+        // RS232 action of a Novara 1000/2000 button, in the order of comboBoxRSAction's items.
+        public enum NovaraRs232Action { NONE = 0, MULTI, VALUE }
+
+        // Product IDs passed to the web update application.
+        public enum AMXProductIDs { AMXSolecisApp = 0 }
+
+        /// <summary>
         /// Append new prompts at the end so the numbers of existing prompts stay the same.
         /// </summary>
         public enum eDontAskAgainValues

@@ -102,6 +102,18 @@ namespace Solecis_Novara.Logic {
       VolumeLED = 16,
       FeedbackGrouping = 17,
     }
+    public enum InterrogCmds : byte {
+      INTERROG_REQUEST_STATUS_SC = 0,
+    }
+    public enum InterrogSubCmds : byte {
+      INTERROG_DEVICE_INFO_SND = 0,
+      INTERROG_DEVICE_TYPE_SND,
+      INTERROG_DEVICE_TYPE2_SND,
+      INTERROG_DEVICE_LOCATION_SND,
+      INTERROG_DEVICE_NAME_SND,
+      INTERROG_DEVICE_ACTION_SND,
+      INTERROG_DEVICE_ASK_STAUTS_SND,
+    }
     public enum ScriptType {
       None = 0,
       Boot_Up = 1,
