@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Solecis_Novara.Interface;
+using Solecis_Novara.Logic;
 
 namespace Solecis_Novara
 {
@@ -328,7 +329,7 @@ namespace Solecis_Novara
                                 {
                                     byte[] funcByte = new byte[1];
                                     funcByte[0] = (byte)IRLFilestream.ReadByte();
-                                    functionHexData[count] = m_NumberConversion.ConvertDecToHex((int)funcByte[0]);
+                                    functionHexData[count] = m_NumberConversion.ConvertDecToHex(funcByte[0]);
                                     byteTotal = m_MiscFunctions.AppendArrays(byteTotal, funcByte);
                                 }
                                 if (functionLength > 0)

@@ -46,7 +46,7 @@ namespace Solecis_Novara.Forms
         {
             if (checkBoxDontAskAgain.Checked)
             {
-                Properties.Settings.Default.PromptProgramOrFwUpgradeEnova = false;
+                Properties.Settings.Default.PromptProgramDeviceOrFirmwareUpgrade = true;
                 Properties.Settings.Default.Save();
             }
         }

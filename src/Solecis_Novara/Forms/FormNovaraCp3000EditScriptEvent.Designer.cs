@@ -840,7 +840,6 @@ namespace Solecis_Novara.Forms
             this.labelRs232ManufacturerName.Name = "labelRs232ManufacturerName";
             this.labelRs232ManufacturerName.Size = new System.Drawing.Size(200, 17);
             this.labelRs232ManufacturerName.TabIndex = 1;
-            this.labelRs232ManufacturerName.Text = "";
             // 
             // buttonSelectDeviceRS232
             // 
@@ -1256,7 +1255,6 @@ namespace Solecis_Novara.Forms
             this.labelIRManufacturerName.Name = "labelIRManufacturerName";
             this.labelIRManufacturerName.Size = new System.Drawing.Size(122, 17);
             this.labelIRManufacturerName.TabIndex = 1;
-            this.labelIRManufacturerName.Text = "";
             // 
             // label74
             // 
@@ -1274,7 +1272,6 @@ namespace Solecis_Novara.Forms
             this.labelIRModelName.Name = "labelIRModelName";
             this.labelIRModelName.Size = new System.Drawing.Size(122, 17);
             this.labelIRModelName.TabIndex = 3;
-            this.labelIRModelName.Text = "";
             // 
             // label75
             // 
@@ -1292,7 +1289,6 @@ namespace Solecis_Novara.Forms
             this.labelIRHandControl.Name = "labelIRHandControl";
             this.labelIRHandControl.Size = new System.Drawing.Size(122, 17);
             this.labelIRHandControl.TabIndex = 5;
-            this.labelIRHandControl.Text = "";
             // 
             // label17
             // 
@@ -3123,7 +3119,6 @@ namespace Solecis_Novara.Forms
             this.labelSchedulingTimeSet.Name = "labelSchedulingTimeSet";
             this.labelSchedulingTimeSet.Size = new System.Drawing.Size(360, 16);
             this.labelSchedulingTimeSet.TabIndex = 7;
-            this.labelSchedulingTimeSet.Text = "";
             // 
             // tabPageDebugMode
             // 
@@ -3258,7 +3253,6 @@ namespace Solecis_Novara.Forms
             this.labelEventCommand.Name = "labelEventCommand";
             this.labelEventCommand.Size = new System.Drawing.Size(496, 30);
             this.labelEventCommand.TabIndex = 1;
-            this.labelEventCommand.Text = "";
             // 
             // panel1
             // 

@@ -321,7 +321,7 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private void CloseFake()
         {
-            m_PtrFormDcsMain.FakeCloseAttachedAMXDevicesOnCOM();
+            m_PtrFormDcsMain.FakeCloseAttachedCALLABEXDevicesOnCOM();
             this.Hide();
         }
 
@@ -364,7 +364,7 @@ namespace Solecis_Novara.Forms
 
         private void buttonShowAttachedDevices_Click(object sender, EventArgs e)
         {
-            m_PtrFormDcsMain.ShowAttachedAMXDevicesOnCOM();
+            m_PtrFormDcsMain.ShowAttachedCALLABEXDevicesOnCOM();
         }
     }
 }

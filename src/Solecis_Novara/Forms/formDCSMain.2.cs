@@ -300,6 +300,8 @@ namespace Solecis_Novara.Forms
             m_DebugMode = true;
         }
 
+        private const int WM_DEVICECHANGE = 0x0219;
+
         protected override void WndProc(ref Message msg)
         {
             try
@@ -809,6 +811,18 @@ namespace Solecis_Novara.Forms
                     }
                     m_UserControlActiveNovaraCP3000 = true;
                     m_DeviceSystemType = CommonVars.DcsSystemTypes.Novara;
+                }
+                else if ((m_SystemType == CommonVars.DCSSystemModuleType.NovaraCP1000) || (m_SystemType == CommonVars.DCSSystemModuleType.NovaraCP2000) ||
+                         (m_SystemType == CommonVars.DCSSystemModuleType.RP2000) || (m_SystemType == CommonVars.DCSSystemModuleType.SP2000))
+                {
+                    this.CloseNovaraCp3KDeviceLayout();
+                    CreateUserControlNovara1k2kPanel();
+                    DisableEnovaPanel();
+                    DisableNovaraCP3000Panel();
+                    DisableSolecisPanel();
+                    this.m_UserControlNovara1K2KPanel.Show();
+                    m_DeviceSystemType = CommonVars.DcsSystemTypes.Novara;
+                    m_UserControlActiveNovaraCP1k2k = true;
                 }
                 MenuItemsUpdate();
                 // Switching to any system other than CP3000 forgets the project filename, so the

@@ -559,7 +559,7 @@ namespace Solecis_Novara.Forms
 
         private void toolStripMenuItemShowAttachedDevices_Click(object sender, EventArgs e)
         {
-            ShowAttachedAMXDevicesOnCOM();
+            ShowAttachedCALLABEXDevicesOnCOM();
         }
         private void toolStripMenuItemFirmwareUpdate_Click(object sender, EventArgs e)
         {
@@ -639,16 +639,16 @@ namespace Solecis_Novara.Forms
                 this.Cursor = Cursors.WaitCursor;
                 m_NovaraMainFormLogic.GetNovaraLegacyLibrariesList();
                 this.Cursor = Cursors.Default;
-                using (formDCSImportLegacyLibraries formDCSImportLegacyLibraries = new formDCSImportLegacyLibraries(ref m_SolecisMainFormLogic,
+                using (formDCSImportLegacyLibraries formImportLegacyLibraries = new formDCSImportLegacyLibraries(ref m_SolecisMainFormLogic,
                                                                                                                      ref m_NovaraMainFormLogic,
                                                                                                                      ref m_DCSLibrary))
                 {
-                    formDCSImportLegacyLibraries.ShowDialog();
+                    formImportLegacyLibraries.ShowDialog();
                     // The library XML is read again after the import dialog closes, so libraries
                     // ported during the dialog are used. The ported flag goes into settings, which
                     // are saved at close.
                     m_DCSLibrary.ReadLibraryXML();
-                    m_LegacyLibrariesPorted = formDCSImportLegacyLibraries.LibrariesPorted;
+                    m_LegacyLibrariesPorted = formImportLegacyLibraries.LibrariesPorted;
                     Solecis_Novara.Properties.Settings.Default.LegacyLibrariesPorted = m_LegacyLibrariesPorted;
                 }
             }

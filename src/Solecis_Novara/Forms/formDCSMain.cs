@@ -255,7 +255,6 @@ namespace Solecis_Novara.Forms
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private ToolStripMenuItem toolStripMenuItemFile;
         private ToolStripMenuItem toolStripMenuItemEdit;
         private ToolStripMenuItem toolStripMenuItemTools;
