@@ -55,8 +55,9 @@ namespace ZeroconfService
         public byte[] TXTRecordData { get; private set; }
 
         /// <summary>
-        /// True: DidResolveService is raised on the mDNS thread. False: on the thread of the
-        /// finding browser's InvokeableObject, when there is one.
+        /// Allows DidResolveService to be raised on the mDNS thread. It is raised on the thread of
+        /// the finding browser's InvokeableObject whenever there is one, and on the mDNS thread
+        /// otherwise.
         /// </summary>
         public bool AllowMultithreadedCallbacks { get; set; }
 
@@ -202,7 +203,7 @@ namespace ZeroconfService
             if (handler == null)
                 return;
             ISynchronizeInvoke target = Browser != null ? Browser.InvokeableObject : null;
-            if (!AllowMultithreadedCallbacks && target != null && target.InvokeRequired)
+            if (target != null && target.InvokeRequired)
                 target.BeginInvoke(handler, new object[] { this });
             else
                 handler(this);

@@ -432,7 +432,7 @@ namespace Solecis_Novara.Forms
                         // even on the early returns below.
                         m_AllowAddFoundNetservice = false;
 
-                        if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware)
+                        if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate)
                         {
                             if (m_ReprogramFailed || m_NeedFirmwareUpdateTwice)
                             {
@@ -581,7 +581,7 @@ namespace Solecis_Novara.Forms
 				if(numVersion < 2)
 				{
 				    m_FWSupportsFsfFiles = false;
-                    if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware &&
+                    if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate &&
                         !m_NeedFirmwareUpdateTwice)
                     {
 						// A second firmware pass is flagged only when programming firmware and the
@@ -596,7 +596,7 @@ namespace Solecis_Novara.Forms
 				    return;
 				}								
 			}
-			else if(m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware)
+			else if(m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate)
 			    m_NeedFirmwareUpdateTwice = m_FsfFileInFirmwareOutFile;
 		}
 

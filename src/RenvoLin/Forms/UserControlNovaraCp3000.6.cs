@@ -581,7 +581,7 @@ namespace Solecis_Novara.Forms
 
                 // Both flags are sticky: they are only ever set to true here, once any device has
                 // succeeded.
-                if (!m_ProjectConfigLayoutDirty && (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware))
+                if (!m_ProjectConfigLayoutDirty && (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate))
                     m_ProjectConfigLayoutDirty = m_ProgramSuccessCt > 0;
 
                 if (!m_AnyDeviceSuccessFromPreviousProgramming)
@@ -651,7 +651,7 @@ namespace Solecis_Novara.Forms
                         "Program Devices Unsuccessful", MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
                 }
-                else if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware)
+                else if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate)
                 {
                     MessageBox.Show("Firmware update ended, but one or\nmore devices could not be programmed.", 
                                     "Firmware Update Process", MessageBoxButtons.OK, 
@@ -667,7 +667,7 @@ namespace Solecis_Novara.Forms
             }
             else
             {
-                if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.Firmware)
+                if (m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate)
                 {
                     // With a two-stage firmware update, success here covers only the first stage.
                     if (m_NeedFirmwareUpdateTwice)

@@ -10,6 +10,7 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("RS-232");
             System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("IR");
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("IP");
@@ -36,7 +37,6 @@ namespace Solecis_Novara.Forms
             System.Windows.Forms.TreeNode treeNode19 = new System.Windows.Forms.TreeNode("Timeout");
             System.Windows.Forms.TreeNode treeNode20 = new System.Windows.Forms.TreeNode("Schedule");
             System.Windows.Forms.TreeNode treeNode21 = new System.Windows.Forms.TreeNode("Boot Up");
-            this.components = new System.ComponentModel.Container();
             this.panelMainBottom = new System.Windows.Forms.Panel();
             this.splitContainerMain = new System.Windows.Forms.SplitContainer();
             this.groupBoxScript = new System.Windows.Forms.GroupBox();
@@ -614,7 +614,7 @@ namespace Solecis_Novara.Forms
             // 
             // splitContainerMain
             // 
-            this.splitContainerMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainerMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainerMain.Panel1.Controls.Add(this.panelCp3000MainHeader);
             this.splitContainerMain.Panel1.Controls.Add(this.groupBoxSelectedDevice);
             this.splitContainerMain.Panel1.Controls.Add(this.groupBoxInputs);
@@ -629,7 +629,6 @@ namespace Solecis_Novara.Forms
             this.splitContainerMain.Size = new System.Drawing.Size(989, 629);
             this.splitContainerMain.SplitterDistance = 262;
             this.splitContainerMain.TabIndex = 0;
-            this.splitContainerMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
             // panelCp3000MainHeader
             // 
@@ -1543,12 +1542,12 @@ namespace Solecis_Novara.Forms
             // 
             this.labelDeviceOnNetwork.Location = new System.Drawing.Point(110, 136);
             this.labelDeviceOnNetwork.Name = "labelDeviceOnNetwork";
-            this.labelDeviceOnNetwork.Size = new System.Drawing.Size(40, 13);
+            this.labelDeviceOnNetwork.Size = new System.Drawing.Size(30, 13);
             this.labelDeviceOnNetwork.TabIndex = 13;
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(156, 136);
+            this.label2.Location = new System.Drawing.Point(146, 136);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 13);
             this.label2.TabIndex = 14;
@@ -1556,9 +1555,9 @@ namespace Solecis_Novara.Forms
             // 
             // labelDeviceTaggedForProgramming
             // 
-            this.labelDeviceTaggedForProgramming.Location = new System.Drawing.Point(292, 136);
+            this.labelDeviceTaggedForProgramming.Location = new System.Drawing.Point(282, 136);
             this.labelDeviceTaggedForProgramming.Name = "labelDeviceTaggedForProgramming";
-            this.labelDeviceTaggedForProgramming.Size = new System.Drawing.Size(40, 13);
+            this.labelDeviceTaggedForProgramming.Size = new System.Drawing.Size(30, 13);
             this.labelDeviceTaggedForProgramming.TabIndex = 15;
             // 
             // groupBoxInputs
@@ -1666,7 +1665,7 @@ namespace Solecis_Novara.Forms
             // labelEventScript
             // 
             this.labelEventScript.AutoSize = true;
-            this.labelEventScript.Location = new System.Drawing.Point(6, 49);
+            this.labelEventScript.Location = new System.Drawing.Point(6, 45);
             this.labelEventScript.Name = "labelEventScript";
             this.labelEventScript.Size = new System.Drawing.Size(134, 13);
             this.labelEventScript.TabIndex = 2;
@@ -1706,10 +1705,9 @@ namespace Solecis_Novara.Forms
             // 
             // radioButtonActionPress
             // 
-            this.radioButtonActionPress.AutoSize = true;
-            this.radioButtonActionPress.Location = new System.Drawing.Point(8, 18);
+            this.radioButtonActionPress.Location = new System.Drawing.Point(6, 18);
             this.radioButtonActionPress.Name = "radioButtonActionPress";
-            this.radioButtonActionPress.Size = new System.Drawing.Size(55, 17);
+            this.radioButtonActionPress.Size = new System.Drawing.Size(58, 17);
             this.radioButtonActionPress.TabIndex = 0;
             this.radioButtonActionPress.Text = "Press";
             this.radioButtonActionPress.UseVisualStyleBackColor = true;
@@ -1719,10 +1717,9 @@ namespace Solecis_Novara.Forms
             // 
             // radioButtonActionRelease
             // 
-            this.radioButtonActionRelease.AutoSize = true;
-            this.radioButtonActionRelease.Location = new System.Drawing.Point(76, 18);
+            this.radioButtonActionRelease.Location = new System.Drawing.Point(68, 18);
             this.radioButtonActionRelease.Name = "radioButtonActionRelease";
-            this.radioButtonActionRelease.Size = new System.Drawing.Size(67, 17);
+            this.radioButtonActionRelease.Size = new System.Drawing.Size(70, 17);
             this.radioButtonActionRelease.TabIndex = 1;
             this.radioButtonActionRelease.Text = "Release";
             this.radioButtonActionRelease.UseVisualStyleBackColor = true;
@@ -1730,10 +1727,9 @@ namespace Solecis_Novara.Forms
             // 
             // radioButtonActionHold
             // 
-            this.radioButtonActionHold.AutoSize = true;
-            this.radioButtonActionHold.Location = new System.Drawing.Point(152, 18);
+            this.radioButtonActionHold.Location = new System.Drawing.Point(144, 18);
             this.radioButtonActionHold.Name = "radioButtonActionHold";
-            this.radioButtonActionHold.Size = new System.Drawing.Size(48, 17);
+            this.radioButtonActionHold.Size = new System.Drawing.Size(60, 17);
             this.radioButtonActionHold.TabIndex = 2;
             this.radioButtonActionHold.Text = "Hold";
             this.radioButtonActionHold.UseVisualStyleBackColor = true;
@@ -1785,7 +1781,6 @@ namespace Solecis_Novara.Forms
             // 
             // comboBoxBankAssign
             // 
-            this.comboBoxBankAssign.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxBankAssign.FormattingEnabled = true;
             this.comboBoxBankAssign.Items.AddRange(new object[] {
             "W",
@@ -1808,7 +1803,6 @@ namespace Solecis_Novara.Forms
             // 
             // comboBoxButtonSetupToggle
             // 
-            this.comboBoxButtonSetupToggle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxButtonSetupToggle.FormattingEnabled = true;
             this.comboBoxButtonSetupToggle.Items.AddRange(new object[] {
             "2",
@@ -1887,7 +1881,7 @@ namespace Solecis_Novara.Forms
             // labelTabControlScriptHeader
             // 
             this.labelTabControlScriptHeader.AutoSize = true;
-            this.labelTabControlScriptHeader.Location = new System.Drawing.Point(4, 4);
+            this.labelTabControlScriptHeader.Location = new System.Drawing.Point(4, 2);
             this.labelTabControlScriptHeader.Name = "labelTabControlScriptHeader";
             this.labelTabControlScriptHeader.Size = new System.Drawing.Size(41, 13);
             this.labelTabControlScriptHeader.TabIndex = 0;
@@ -1896,9 +1890,9 @@ namespace Solecis_Novara.Forms
             // 
             // panel10
             // 
-            this.panel10.Location = new System.Drawing.Point(0, 20);
+            this.panel10.Location = new System.Drawing.Point(0, 19);
             this.panel10.Name = "panel10";
-            this.panel10.Size = new System.Drawing.Size(212, 2);
+            this.panel10.Size = new System.Drawing.Size(210, 1);
             this.panel10.TabIndex = 1;
             this.panel10.BackColor = System.Drawing.SystemColors.ControlDark;
             // 
@@ -1917,8 +1911,8 @@ namespace Solecis_Novara.Forms
             this.tabSchedule.Controls.Add(this.buttonAddScheduleScript);
             this.tabSchedule.Controls.Add(this.buttonEditScheduleScript);
             this.tabSchedule.Controls.Add(this.buttonDeleteScheduleScript);
-            this.tabSchedule.Name = "tabSchedule";
             this.tabSchedule.Location = new System.Drawing.Point(4, 22);
+            this.tabSchedule.Name = "tabSchedule";
             this.tabSchedule.Padding = new System.Windows.Forms.Padding(3);
             this.tabSchedule.Size = new System.Drawing.Size(204, 97);
             this.tabSchedule.TabIndex = 0;
@@ -1931,7 +1925,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxScriptSchedules.FormattingEnabled = true;
             this.comboBoxScriptSchedules.Location = new System.Drawing.Point(6, 8);
             this.comboBoxScriptSchedules.Name = "comboBoxScriptSchedules";
-            this.comboBoxScriptSchedules.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxScriptSchedules.Size = new System.Drawing.Size(170, 21);
             this.comboBoxScriptSchedules.TabIndex = 0;
             this.comboBoxScriptSchedules.SelectedIndexChanged += new System.EventHandler(this.comboBoxScriptSchedules_SelectedIndexChanged);
             // 
@@ -1939,7 +1933,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonAddScheduleScript.Location = new System.Drawing.Point(6, 35);
             this.buttonAddScheduleScript.Name = "buttonAddScheduleScript";
-            this.buttonAddScheduleScript.Size = new System.Drawing.Size(75, 23);
+            this.buttonAddScheduleScript.Size = new System.Drawing.Size(60, 23);
             this.buttonAddScheduleScript.TabIndex = 1;
             this.buttonAddScheduleScript.Text = "Add";
             this.toolTip1.SetToolTip(this.buttonAddScheduleScript, "Add a new schedule.");
@@ -1948,9 +1942,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonEditScheduleScript
             // 
-            this.buttonEditScheduleScript.Location = new System.Drawing.Point(87, 35);
+            this.buttonEditScheduleScript.Location = new System.Drawing.Point(72, 35);
             this.buttonEditScheduleScript.Name = "buttonEditScheduleScript";
-            this.buttonEditScheduleScript.Size = new System.Drawing.Size(75, 23);
+            this.buttonEditScheduleScript.Size = new System.Drawing.Size(60, 23);
             this.buttonEditScheduleScript.TabIndex = 2;
             this.buttonEditScheduleScript.Text = "Edit";
             this.toolTip1.SetToolTip(this.buttonEditScheduleScript, "Edit the selected schedule.");
@@ -1959,9 +1953,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonDeleteScheduleScript
             // 
-            this.buttonDeleteScheduleScript.Location = new System.Drawing.Point(168, 35);
+            this.buttonDeleteScheduleScript.Location = new System.Drawing.Point(138, 35);
             this.buttonDeleteScheduleScript.Name = "buttonDeleteScheduleScript";
-            this.buttonDeleteScheduleScript.Size = new System.Drawing.Size(75, 23);
+            this.buttonDeleteScheduleScript.Size = new System.Drawing.Size(60, 23);
             this.buttonDeleteScheduleScript.TabIndex = 3;
             this.buttonDeleteScheduleScript.Text = "Delete";
             this.toolTip1.SetToolTip(this.buttonDeleteScheduleScript, "Delete the selected schedule.");
@@ -1972,8 +1966,8 @@ namespace Solecis_Novara.Forms
             // 
             this.tabTimeout.Controls.Add(this.comboBoxTimeout);
             this.tabTimeout.Controls.Add(this.buttonEditTimeout);
-            this.tabTimeout.Name = "tabTimeout";
             this.tabTimeout.Location = new System.Drawing.Point(4, 22);
+            this.tabTimeout.Name = "tabTimeout";
             this.tabTimeout.Padding = new System.Windows.Forms.Padding(3);
             this.tabTimeout.Size = new System.Drawing.Size(204, 97);
             this.tabTimeout.TabIndex = 1;
@@ -1986,7 +1980,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxTimeout.FormattingEnabled = true;
             this.comboBoxTimeout.Location = new System.Drawing.Point(6, 8);
             this.comboBoxTimeout.Name = "comboBoxTimeout";
-            this.comboBoxTimeout.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxTimeout.Size = new System.Drawing.Size(170, 21);
             this.comboBoxTimeout.TabIndex = 0;
             this.comboBoxTimeout.SelectedIndexChanged += new System.EventHandler(this.comboBoxTimeout_SelectedIndexChanged);
             // 
@@ -2048,7 +2042,7 @@ namespace Solecis_Novara.Forms
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(6, 60);
+            this.label78.Location = new System.Drawing.Point(6, 56);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(70, 13);
             this.label78.TabIndex = 4;
@@ -2064,7 +2058,7 @@ namespace Solecis_Novara.Forms
             // label80
             // 
             this.label80.AutoSize = true;
-            this.label80.Location = new System.Drawing.Point(6, 125);
+            this.label80.Location = new System.Drawing.Point(6, 121);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(221, 13);
             this.label80.TabIndex = 6;
@@ -2191,6 +2185,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageRS232
             // 
+            this.tabPageRS232.AutoScroll = true;
             this.tabPageRS232.Controls.Add(this.label7);
             this.tabPageRS232.Controls.Add(this.comboBoxRS232Device);
             this.tabPageRS232.Controls.Add(this.label83);
@@ -2210,14 +2205,13 @@ namespace Solecis_Novara.Forms
             this.tabPageRS232.Controls.Add(this.labelDelayTimeBetweenStrings);
             this.tabPageRS232.Controls.Add(this.hScrollBarRs232DelayTimeBetweenStrings);
             this.tabPageRS232.Controls.Add(this.textBoxRs232DelayTimeBetweenStrings);
-            this.tabPageRS232.Name = "tabPageRS232";
             this.tabPageRS232.Location = new System.Drawing.Point(4, 22);
+            this.tabPageRS232.Name = "tabPageRS232";
             this.tabPageRS232.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageRS232.Size = new System.Drawing.Size(286, 312);
             this.tabPageRS232.TabIndex = 0;
             this.tabPageRS232.Text = "RS-232";
             this.tabPageRS232.UseVisualStyleBackColor = true;
-            this.tabPageRS232.AutoScroll = true;
             // 
             // label7
             // 
@@ -2233,7 +2227,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxRS232Device.FormattingEnabled = true;
             this.comboBoxRS232Device.Location = new System.Drawing.Point(96, 8);
             this.comboBoxRS232Device.Name = "comboBoxRS232Device";
-            this.comboBoxRS232Device.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxRS232Device.Size = new System.Drawing.Size(170, 21);
             this.comboBoxRS232Device.TabIndex = 1;
             this.comboBoxRS232Device.SelectedIndexChanged += new System.EventHandler(this.comboBoxRS232Device_SelectedIndexChanged);
             this.comboBoxRS232Device.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxRS232Device_MouseClick);
@@ -2250,14 +2244,14 @@ namespace Solecis_Novara.Forms
             // 
             this.labelRs232ManufacturerName.Location = new System.Drawing.Point(96, 39);
             this.labelRs232ManufacturerName.Name = "labelRs232ManufacturerName";
-            this.labelRs232ManufacturerName.Size = new System.Drawing.Size(190, 13);
+            this.labelRs232ManufacturerName.Size = new System.Drawing.Size(170, 13);
             this.labelRs232ManufacturerName.TabIndex = 3;
             // 
             // buttonSelectDeviceRS232
             // 
             this.buttonSelectDeviceRS232.Location = new System.Drawing.Point(6, 54);
             this.buttonSelectDeviceRS232.Name = "buttonSelectDeviceRS232";
-            this.buttonSelectDeviceRS232.Size = new System.Drawing.Size(115, 23);
+            this.buttonSelectDeviceRS232.Size = new System.Drawing.Size(96, 23);
             this.buttonSelectDeviceRS232.TabIndex = 4;
             this.buttonSelectDeviceRS232.Text = "Select Device...";
             this.toolTip1.SetToolTip(this.buttonSelectDeviceRS232, "Select an RS-232 device from the device library.");
@@ -2266,18 +2260,18 @@ namespace Solecis_Novara.Forms
             // 
             // buttonChangeDeviceRs232
             // 
-            this.buttonChangeDeviceRs232.Location = new System.Drawing.Point(127, 54);
+            this.buttonChangeDeviceRs232.Location = new System.Drawing.Point(108, 54);
             this.buttonChangeDeviceRs232.Name = "buttonChangeDeviceRs232";
-            this.buttonChangeDeviceRs232.Size = new System.Drawing.Size(75, 23);
+            this.buttonChangeDeviceRs232.Size = new System.Drawing.Size(80, 23);
             this.buttonChangeDeviceRs232.TabIndex = 5;
             this.buttonChangeDeviceRs232.Text = "Change...";
             this.buttonChangeDeviceRs232.UseVisualStyleBackColor = true;
             // 
             // buttonViewLibraryRs232
             // 
-            this.buttonViewLibraryRs232.Location = new System.Drawing.Point(208, 54);
+            this.buttonViewLibraryRs232.Location = new System.Drawing.Point(194, 54);
             this.buttonViewLibraryRs232.Name = "buttonViewLibraryRs232";
-            this.buttonViewLibraryRs232.Size = new System.Drawing.Size(78, 23);
+            this.buttonViewLibraryRs232.Size = new System.Drawing.Size(70, 23);
             this.buttonViewLibraryRs232.TabIndex = 6;
             this.buttonViewLibraryRs232.Text = "Library...";
             this.toolTip1.SetToolTip(this.buttonViewLibraryRs232, "Open the device library manager.");
@@ -2320,7 +2314,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxRSFunction.FormattingEnabled = true;
             this.comboBoxRSFunction.Location = new System.Drawing.Point(96, 110);
             this.comboBoxRSFunction.Name = "comboBoxRSFunction";
-            this.comboBoxRSFunction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxRSFunction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxRSFunction.TabIndex = 10;
             this.comboBoxRSFunction.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxRSFunction_MouseClick);
             // 
@@ -2342,7 +2336,7 @@ namespace Solecis_Novara.Forms
             "Repeat Until Released"});
             this.comboBoxRSAction.Location = new System.Drawing.Point(96, 137);
             this.comboBoxRSAction.Name = "comboBoxRSAction";
-            this.comboBoxRSAction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxRSAction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxRSAction.TabIndex = 12;
             this.comboBoxRSAction.SelectedIndexChanged += new System.EventHandler(this.comboBoxRSAction_SelectedIndexChanged);
             this.comboBoxRSAction.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxRSAction_MouseClick);
@@ -2403,6 +2397,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageIR
             // 
+            this.tabPageIR.AutoScroll = true;
             this.tabPageIR.Controls.Add(this.labelIRPort);
             this.tabPageIR.Controls.Add(this.comboBoxIRPort);
             this.tabPageIR.Controls.Add(this.buttonLoadIrFile);
@@ -2418,14 +2413,13 @@ namespace Solecis_Novara.Forms
             this.tabPageIR.Controls.Add(this.textBoxIRNumTransStrings);
             this.tabPageIR.Controls.Add(this.labelIRCarrier);
             this.tabPageIR.Controls.Add(this.comboBoxIRCarrier);
-            this.tabPageIR.Name = "tabPageIR";
             this.tabPageIR.Location = new System.Drawing.Point(4, 22);
+            this.tabPageIR.Name = "tabPageIR";
             this.tabPageIR.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageIR.Size = new System.Drawing.Size(286, 312);
             this.tabPageIR.TabIndex = 1;
             this.tabPageIR.Text = "IR";
             this.tabPageIR.UseVisualStyleBackColor = true;
-            this.tabPageIR.AutoScroll = true;
             // 
             // labelIRPort
             // 
@@ -2452,7 +2446,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonLoadIrFile.Location = new System.Drawing.Point(6, 35);
             this.buttonLoadIrFile.Name = "buttonLoadIrFile";
-            this.buttonLoadIrFile.Size = new System.Drawing.Size(109, 23);
+            this.buttonLoadIrFile.Size = new System.Drawing.Size(96, 23);
             this.buttonLoadIrFile.TabIndex = 2;
             this.buttonLoadIrFile.Text = "Load IR File...";
             this.toolTip1.SetToolTip(this.buttonLoadIrFile, "Load an IR (IRL) file for the selected IR port.");
@@ -2461,9 +2455,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonClearIRFile
             // 
-            this.buttonClearIRFile.Location = new System.Drawing.Point(121, 35);
+            this.buttonClearIRFile.Location = new System.Drawing.Point(108, 35);
             this.buttonClearIRFile.Name = "buttonClearIRFile";
-            this.buttonClearIRFile.Size = new System.Drawing.Size(96, 23);
+            this.buttonClearIRFile.Size = new System.Drawing.Size(90, 23);
             this.buttonClearIRFile.TabIndex = 3;
             this.buttonClearIRFile.Text = "Clear IR File";
             this.toolTip1.SetToolTip(this.buttonClearIRFile, "Clear the IR file of the selected IR port.");
@@ -2472,9 +2466,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonViewLibraryIR
             // 
-            this.buttonViewLibraryIR.Location = new System.Drawing.Point(223, 35);
+            this.buttonViewLibraryIR.Location = new System.Drawing.Point(204, 35);
             this.buttonViewLibraryIR.Name = "buttonViewLibraryIR";
-            this.buttonViewLibraryIR.Size = new System.Drawing.Size(78, 23);
+            this.buttonViewLibraryIR.Size = new System.Drawing.Size(70, 23);
             this.buttonViewLibraryIR.TabIndex = 4;
             this.buttonViewLibraryIR.Text = "Library...";
             this.toolTip1.SetToolTip(this.buttonViewLibraryIR, "Open the device library manager.");
@@ -2493,7 +2487,7 @@ namespace Solecis_Novara.Forms
             this.groupBox1.Controls.Add(this.richTextBoxIRNotes);
             this.groupBox1.Location = new System.Drawing.Point(6, 64);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(272, 126);
+            this.groupBox1.Size = new System.Drawing.Size(262, 126);
             this.groupBox1.TabIndex = 5;
             this.groupBox1.Text = "IR File";
             // 
@@ -2509,7 +2503,7 @@ namespace Solecis_Novara.Forms
             // 
             this.labelIRManufacturerName.Location = new System.Drawing.Point(96, 22);
             this.labelIRManufacturerName.Name = "labelIRManufacturerName";
-            this.labelIRManufacturerName.Size = new System.Drawing.Size(170, 13);
+            this.labelIRManufacturerName.Size = new System.Drawing.Size(160, 13);
             this.labelIRManufacturerName.TabIndex = 1;
             // 
             // label73
@@ -2524,7 +2518,7 @@ namespace Solecis_Novara.Forms
             // 
             this.labelIRModelName.Location = new System.Drawing.Point(96, 41);
             this.labelIRModelName.Name = "labelIRModelName";
-            this.labelIRModelName.Size = new System.Drawing.Size(170, 13);
+            this.labelIRModelName.Size = new System.Drawing.Size(160, 13);
             this.labelIRModelName.TabIndex = 3;
             // 
             // label74
@@ -2539,7 +2533,7 @@ namespace Solecis_Novara.Forms
             // 
             this.labelIRHandControl.Location = new System.Drawing.Point(96, 60);
             this.labelIRHandControl.Name = "labelIRHandControl";
-            this.labelIRHandControl.Size = new System.Drawing.Size(170, 13);
+            this.labelIRHandControl.Size = new System.Drawing.Size(160, 13);
             this.labelIRHandControl.TabIndex = 5;
             // 
             // label75
@@ -2554,7 +2548,7 @@ namespace Solecis_Novara.Forms
             // 
             this.richTextBoxIRNotes.Location = new System.Drawing.Point(96, 75);
             this.richTextBoxIRNotes.Name = "richTextBoxIRNotes";
-            this.richTextBoxIRNotes.Size = new System.Drawing.Size(170, 40);
+            this.richTextBoxIRNotes.Size = new System.Drawing.Size(160, 40);
             this.richTextBoxIRNotes.TabIndex = 7;
             this.richTextBoxIRNotes.ReadOnly = true;
             // 
@@ -2572,7 +2566,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxIRFunctionCode.FormattingEnabled = true;
             this.comboBoxIRFunctionCode.Location = new System.Drawing.Point(96, 196);
             this.comboBoxIRFunctionCode.Name = "comboBoxIRFunctionCode";
-            this.comboBoxIRFunctionCode.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxIRFunctionCode.Size = new System.Drawing.Size(170, 21);
             this.comboBoxIRFunctionCode.TabIndex = 7;
             this.comboBoxIRFunctionCode.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxIRFunctionCode_MouseClick);
             // 
@@ -2594,7 +2588,7 @@ namespace Solecis_Novara.Forms
             "Forever"});
             this.comboBoxIRAction.Location = new System.Drawing.Point(96, 223);
             this.comboBoxIRAction.Name = "comboBoxIRAction";
-            this.comboBoxIRAction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxIRAction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxIRAction.TabIndex = 9;
             this.comboBoxIRAction.SelectedIndexChanged += new System.EventHandler(this.comboBoxIRAction_SelectedIndexChanged);
             this.comboBoxIRAction.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxIRAction_MouseClick);
@@ -2648,6 +2642,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageIP
             // 
+            this.tabPageIP.AutoScroll = true;
             this.tabPageIP.Controls.Add(this.label22);
             this.tabPageIP.Controls.Add(this.comboBoxIPDevice);
             this.tabPageIP.Controls.Add(this.buttonSelectDeviceIP);
@@ -2661,14 +2656,13 @@ namespace Solecis_Novara.Forms
             this.tabPageIP.Controls.Add(this.textBoxIpPort);
             this.tabPageIP.Controls.Add(this.panelIPNoTranmissionStrs);
             this.tabPageIP.Controls.Add(this.panelIPDelayTime);
-            this.tabPageIP.Name = "tabPageIP";
             this.tabPageIP.Location = new System.Drawing.Point(4, 22);
+            this.tabPageIP.Name = "tabPageIP";
             this.tabPageIP.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageIP.Size = new System.Drawing.Size(286, 312);
             this.tabPageIP.TabIndex = 2;
             this.tabPageIP.Text = "IP";
             this.tabPageIP.UseVisualStyleBackColor = true;
-            this.tabPageIP.AutoScroll = true;
             // 
             // label22
             // 
@@ -2684,7 +2678,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxIPDevice.FormattingEnabled = true;
             this.comboBoxIPDevice.Location = new System.Drawing.Point(96, 8);
             this.comboBoxIPDevice.Name = "comboBoxIPDevice";
-            this.comboBoxIPDevice.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxIPDevice.Size = new System.Drawing.Size(170, 21);
             this.comboBoxIPDevice.TabIndex = 1;
             // 
             // buttonSelectDeviceIP
@@ -2721,7 +2715,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxIPFunction.FormattingEnabled = true;
             this.comboBoxIPFunction.Location = new System.Drawing.Point(96, 64);
             this.comboBoxIPFunction.Name = "comboBoxIPFunction";
-            this.comboBoxIPFunction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxIPFunction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxIPFunction.TabIndex = 5;
             // 
             // label24
@@ -2742,7 +2736,7 @@ namespace Solecis_Novara.Forms
             "Repeat Until Released"});
             this.comboBoxIPAction.Location = new System.Drawing.Point(96, 91);
             this.comboBoxIPAction.Name = "comboBoxIPAction";
-            this.comboBoxIPAction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxIPAction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxIPAction.TabIndex = 7;
             this.comboBoxIPAction.SelectedIndexChanged += new System.EventHandler(this.comboBoxIPAction_SelectedIndexChanged);
             // 
@@ -2778,7 +2772,7 @@ namespace Solecis_Novara.Forms
             this.panelIPNoTranmissionStrs.Controls.Add(this.textBoxIPNoTransStrs);
             this.panelIPNoTranmissionStrs.Location = new System.Drawing.Point(6, 144);
             this.panelIPNoTranmissionStrs.Name = "panelIPNoTranmissionStrs";
-            this.panelIPNoTranmissionStrs.Size = new System.Drawing.Size(274, 24);
+            this.panelIPNoTranmissionStrs.Size = new System.Drawing.Size(262, 24);
             this.panelIPNoTranmissionStrs.TabIndex = 11;
             // 
             // label25
@@ -2796,13 +2790,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarIPNoTransmissionStrs.Maximum = 59;
             this.hScrollBarIPNoTransmissionStrs.Minimum = 2;
             this.hScrollBarIPNoTransmissionStrs.Name = "hScrollBarIPNoTransmissionStrs";
-            this.hScrollBarIPNoTransmissionStrs.Size = new System.Drawing.Size(130, 17);
+            this.hScrollBarIPNoTransmissionStrs.Size = new System.Drawing.Size(120, 17);
             this.hScrollBarIPNoTransmissionStrs.TabIndex = 1;
             this.hScrollBarIPNoTransmissionStrs.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarIPNoTransmissionStrs_Scroll);
             // 
             // textBoxIPNoTransStrs
             // 
-            this.textBoxIPNoTransStrs.Location = new System.Drawing.Point(226, 2);
+            this.textBoxIPNoTransStrs.Location = new System.Drawing.Point(216, 2);
             this.textBoxIPNoTransStrs.Name = "textBoxIPNoTransStrs";
             this.textBoxIPNoTransStrs.Size = new System.Drawing.Size(40, 20);
             this.textBoxIPNoTransStrs.TabIndex = 2;
@@ -2815,7 +2809,7 @@ namespace Solecis_Novara.Forms
             this.panelIPDelayTime.Controls.Add(this.textBoxIPDelayTime);
             this.panelIPDelayTime.Location = new System.Drawing.Point(6, 174);
             this.panelIPDelayTime.Name = "panelIPDelayTime";
-            this.panelIPDelayTime.Size = new System.Drawing.Size(274, 24);
+            this.panelIPDelayTime.Size = new System.Drawing.Size(262, 24);
             this.panelIPDelayTime.TabIndex = 12;
             // 
             // label26
@@ -2832,13 +2826,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarIPDelayTime.Location = new System.Drawing.Point(90, 2);
             this.hScrollBarIPDelayTime.Maximum = 1009;
             this.hScrollBarIPDelayTime.Name = "hScrollBarIPDelayTime";
-            this.hScrollBarIPDelayTime.Size = new System.Drawing.Size(130, 17);
+            this.hScrollBarIPDelayTime.Size = new System.Drawing.Size(120, 17);
             this.hScrollBarIPDelayTime.TabIndex = 1;
             this.hScrollBarIPDelayTime.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarIPDelayTime_Scroll);
             // 
             // textBoxIPDelayTime
             // 
-            this.textBoxIPDelayTime.Location = new System.Drawing.Point(226, 2);
+            this.textBoxIPDelayTime.Location = new System.Drawing.Point(216, 2);
             this.textBoxIPDelayTime.Name = "textBoxIPDelayTime";
             this.textBoxIPDelayTime.Size = new System.Drawing.Size(40, 20);
             this.textBoxIPDelayTime.TabIndex = 2;
@@ -2846,6 +2840,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageFeedback
             // 
+            this.tabPageFeedback.AutoScroll = true;
             this.tabPageFeedback.Controls.Add(this.label4);
             this.tabPageFeedback.Controls.Add(this.comboBoxFeedbackButton);
             this.tabPageFeedback.Controls.Add(this.label5);
@@ -2855,14 +2850,13 @@ namespace Solecis_Novara.Forms
             this.tabPageFeedback.Controls.Add(this.groupBoxFeedbackBrightness);
             this.tabPageFeedback.Controls.Add(this.panelBrightnessLevel);
             this.tabPageFeedback.Controls.Add(this.panelFeedback);
-            this.tabPageFeedback.Name = "tabPageFeedback";
             this.tabPageFeedback.Location = new System.Drawing.Point(4, 22);
+            this.tabPageFeedback.Name = "tabPageFeedback";
             this.tabPageFeedback.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageFeedback.Size = new System.Drawing.Size(286, 312);
             this.tabPageFeedback.TabIndex = 3;
             this.tabPageFeedback.Text = "Button Feedback";
             this.tabPageFeedback.UseVisualStyleBackColor = true;
-            this.tabPageFeedback.AutoScroll = true;
             // 
             // label4
             // 
@@ -2907,7 +2901,7 @@ namespace Solecis_Novara.Forms
             "On, Group Backlight"});
             this.comboBoxFeedbackAction.Location = new System.Drawing.Point(96, 35);
             this.comboBoxFeedbackAction.Name = "comboBoxFeedbackAction";
-            this.comboBoxFeedbackAction.Size = new System.Drawing.Size(190, 21);
+            this.comboBoxFeedbackAction.Size = new System.Drawing.Size(170, 21);
             this.comboBoxFeedbackAction.TabIndex = 3;
             this.comboBoxFeedbackAction.SelectedIndexChanged += new System.EventHandler(this.comboBoxFeedbackAction_SelectedIndexChanged);
             // 
@@ -2954,7 +2948,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxFeedbackBrightness.Controls.Add(this.label42);
             this.groupBoxFeedbackBrightness.Location = new System.Drawing.Point(6, 89);
             this.groupBoxFeedbackBrightness.Name = "groupBoxFeedbackBrightness";
-            this.groupBoxFeedbackBrightness.Size = new System.Drawing.Size(274, 104);
+            this.groupBoxFeedbackBrightness.Size = new System.Drawing.Size(262, 118);
             this.groupBoxFeedbackBrightness.TabIndex = 6;
             this.groupBoxFeedbackBrightness.Text = "Color Values";
             // 
@@ -2972,13 +2966,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarFeedbackRed.Location = new System.Drawing.Point(62, 18);
             this.hScrollBarFeedbackRed.Maximum = 264;
             this.hScrollBarFeedbackRed.Name = "hScrollBarFeedbackRed";
-            this.hScrollBarFeedbackRed.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBarFeedbackRed.Size = new System.Drawing.Size(140, 17);
             this.hScrollBarFeedbackRed.TabIndex = 1;
             this.hScrollBarFeedbackRed.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarFeedbackRed_Scroll);
             // 
             // textBoxFeedbackRed
             // 
-            this.textBoxFeedbackRed.Location = new System.Drawing.Point(218, 18);
+            this.textBoxFeedbackRed.Location = new System.Drawing.Point(208, 18);
             this.textBoxFeedbackRed.Name = "textBoxFeedbackRed";
             this.textBoxFeedbackRed.Size = new System.Drawing.Size(40, 20);
             this.textBoxFeedbackRed.TabIndex = 2;
@@ -2999,13 +2993,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarFeedbackGreen.Location = new System.Drawing.Point(62, 44);
             this.hScrollBarFeedbackGreen.Maximum = 264;
             this.hScrollBarFeedbackGreen.Name = "hScrollBarFeedbackGreen";
-            this.hScrollBarFeedbackGreen.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBarFeedbackGreen.Size = new System.Drawing.Size(140, 17);
             this.hScrollBarFeedbackGreen.TabIndex = 4;
             this.hScrollBarFeedbackGreen.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarFeedbackGreen_Scroll);
             // 
             // textBoxFeedbackGreen
             // 
-            this.textBoxFeedbackGreen.Location = new System.Drawing.Point(218, 44);
+            this.textBoxFeedbackGreen.Location = new System.Drawing.Point(208, 44);
             this.textBoxFeedbackGreen.Name = "textBoxFeedbackGreen";
             this.textBoxFeedbackGreen.Size = new System.Drawing.Size(40, 20);
             this.textBoxFeedbackGreen.TabIndex = 5;
@@ -3026,13 +3020,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarFeedbackBlue.Location = new System.Drawing.Point(62, 70);
             this.hScrollBarFeedbackBlue.Maximum = 264;
             this.hScrollBarFeedbackBlue.Name = "hScrollBarFeedbackBlue";
-            this.hScrollBarFeedbackBlue.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBarFeedbackBlue.Size = new System.Drawing.Size(140, 17);
             this.hScrollBarFeedbackBlue.TabIndex = 7;
             this.hScrollBarFeedbackBlue.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarFeedbackBlue_Scroll);
             // 
             // textBoxFeedbackBlue
             // 
-            this.textBoxFeedbackBlue.Location = new System.Drawing.Point(218, 70);
+            this.textBoxFeedbackBlue.Location = new System.Drawing.Point(208, 70);
             this.textBoxFeedbackBlue.Name = "textBoxFeedbackBlue";
             this.textBoxFeedbackBlue.Size = new System.Drawing.Size(40, 20);
             this.textBoxFeedbackBlue.TabIndex = 8;
@@ -3051,7 +3045,7 @@ namespace Solecis_Novara.Forms
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(182, 100);
+            this.label41.Location = new System.Drawing.Point(172, 100);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(22, 13);
             this.label41.TabIndex = 10;
@@ -3060,7 +3054,7 @@ namespace Solecis_Novara.Forms
             // label42
             // 
             this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(210, 100);
+            this.label42.Location = new System.Drawing.Point(200, 100);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(59, 13);
             this.label42.TabIndex = 11;
@@ -3074,9 +3068,9 @@ namespace Solecis_Novara.Forms
             this.panelBrightnessLevel.Controls.Add(this.label51);
             this.panelBrightnessLevel.Controls.Add(this.label52);
             this.panelBrightnessLevel.Controls.Add(this.label36);
-            this.panelBrightnessLevel.Location = new System.Drawing.Point(6, 199);
+            this.panelBrightnessLevel.Location = new System.Drawing.Point(6, 213);
             this.panelBrightnessLevel.Name = "panelBrightnessLevel";
-            this.panelBrightnessLevel.Size = new System.Drawing.Size(274, 46);
+            this.panelBrightnessLevel.Size = new System.Drawing.Size(262, 46);
             this.panelBrightnessLevel.TabIndex = 7;
             // 
             // labelBrightnessLevel
@@ -3094,13 +3088,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarFeedbackBrightnessLevel.Maximum = 264;
             this.hScrollBarFeedbackBrightnessLevel.Minimum = 1;
             this.hScrollBarFeedbackBrightnessLevel.Name = "hScrollBarFeedbackBrightnessLevel";
-            this.hScrollBarFeedbackBrightnessLevel.Size = new System.Drawing.Size(130, 17);
+            this.hScrollBarFeedbackBrightnessLevel.Size = new System.Drawing.Size(120, 17);
             this.hScrollBarFeedbackBrightnessLevel.TabIndex = 1;
             this.hScrollBarFeedbackBrightnessLevel.ValueChanged += new System.EventHandler(this.hScrollBarFeedbackBrightnessLevel_ValueChanged);
             // 
             // textBoxFeedback_BrightnessLevel
             // 
-            this.textBoxFeedback_BrightnessLevel.Location = new System.Drawing.Point(226, 2);
+            this.textBoxFeedback_BrightnessLevel.Location = new System.Drawing.Point(216, 2);
             this.textBoxFeedback_BrightnessLevel.Name = "textBoxFeedback_BrightnessLevel";
             this.textBoxFeedback_BrightnessLevel.Size = new System.Drawing.Size(40, 20);
             this.textBoxFeedback_BrightnessLevel.TabIndex = 2;
@@ -3119,7 +3113,7 @@ namespace Solecis_Novara.Forms
             // label52
             // 
             this.label52.AutoSize = true;
-            this.label52.Location = new System.Drawing.Point(196, 32);
+            this.label52.Location = new System.Drawing.Point(186, 32);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(22, 13);
             this.label52.TabIndex = 4;
@@ -3128,7 +3122,7 @@ namespace Solecis_Novara.Forms
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(224, 32);
+            this.label36.Location = new System.Drawing.Point(214, 32);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(59, 13);
             this.label36.TabIndex = 5;
@@ -3146,15 +3140,15 @@ namespace Solecis_Novara.Forms
             this.panelFeedback.Controls.Add(this.label90);
             this.panelFeedback.Controls.Add(this.label89);
             this.panelFeedback.Controls.Add(this.label44);
-            this.panelFeedback.Location = new System.Drawing.Point(6, 251);
+            this.panelFeedback.Location = new System.Drawing.Point(6, 265);
             this.panelFeedback.Name = "panelFeedback";
-            this.panelFeedback.Size = new System.Drawing.Size(274, 92);
+            this.panelFeedback.Size = new System.Drawing.Size(262, 112);
             this.panelFeedback.TabIndex = 8;
             // 
             // label43
             // 
             this.label43.AutoSize = true;
-            this.label43.Location = new System.Drawing.Point(0, 6);
+            this.label43.Location = new System.Drawing.Point(0, 2);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(109, 13);
             this.label43.TabIndex = 0;
@@ -3196,15 +3190,15 @@ namespace Solecis_Novara.Forms
             // 
             this.label91.Location = new System.Drawing.Point(0, 44);
             this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(130, 13);
+            this.label91.Size = new System.Drawing.Size(124, 13);
             this.label91.TabIndex = 5;
             this.label91.Text = "On, all others off";
             // 
             // label92
             // 
-            this.label92.Location = new System.Drawing.Point(136, 44);
+            this.label92.Location = new System.Drawing.Point(130, 44);
             this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(130, 13);
+            this.label92.Size = new System.Drawing.Size(124, 13);
             this.label92.TabIndex = 6;
             this.label92.Text = "On, group off";
             // 
@@ -3212,22 +3206,22 @@ namespace Solecis_Novara.Forms
             // 
             this.label90.Location = new System.Drawing.Point(0, 63);
             this.label90.Name = "label90";
-            this.label90.Size = new System.Drawing.Size(130, 13);
+            this.label90.Size = new System.Drawing.Size(124, 13);
             this.label90.TabIndex = 7;
             this.label90.Text = "On, all others backlight";
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(136, 63);
+            this.label89.Location = new System.Drawing.Point(130, 63);
             this.label89.Name = "label89";
-            this.label89.Size = new System.Drawing.Size(130, 13);
+            this.label89.Size = new System.Drawing.Size(124, 13);
             this.label89.TabIndex = 8;
             this.label89.Text = "On, group backlight";
             // 
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(0, 82);
+            this.label44.Location = new System.Drawing.Point(0, 78);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(301, 13);
             this.label44.TabIndex = 9;
@@ -3235,18 +3229,18 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageButtonGroupingFeedback
             // 
+            this.tabPageButtonGroupingFeedback.AutoScroll = true;
             this.tabPageButtonGroupingFeedback.Controls.Add(this.buttonFeedbackGroupings);
             this.tabPageButtonGroupingFeedback.Controls.Add(this.label72);
             this.tabPageButtonGroupingFeedback.Controls.Add(this.dataGridViewButtonFeedbackGrouping);
             this.tabPageButtonGroupingFeedback.Controls.Add(this.label108);
-            this.tabPageButtonGroupingFeedback.Name = "tabPageButtonGroupingFeedback";
             this.tabPageButtonGroupingFeedback.Location = new System.Drawing.Point(4, 22);
+            this.tabPageButtonGroupingFeedback.Name = "tabPageButtonGroupingFeedback";
             this.tabPageButtonGroupingFeedback.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageButtonGroupingFeedback.Size = new System.Drawing.Size(286, 312);
             this.tabPageButtonGroupingFeedback.TabIndex = 4;
             this.tabPageButtonGroupingFeedback.Text = "Button Grouping Feedback";
             this.tabPageButtonGroupingFeedback.UseVisualStyleBackColor = true;
-            this.tabPageButtonGroupingFeedback.AutoScroll = true;
             // 
             // buttonFeedbackGroupings
             // 
@@ -3261,7 +3255,7 @@ namespace Solecis_Novara.Forms
             // label72
             // 
             this.label72.AutoSize = true;
-            this.label72.Location = new System.Drawing.Point(6, 41);
+            this.label72.Location = new System.Drawing.Point(6, 37);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(146, 13);
             this.label72.TabIndex = 1;
@@ -3276,7 +3270,7 @@ namespace Solecis_Novara.Forms
             this.ColumnAssignedButtons});
             this.dataGridViewButtonFeedbackGrouping.Location = new System.Drawing.Point(6, 56);
             this.dataGridViewButtonFeedbackGrouping.Name = "dataGridViewButtonFeedbackGrouping";
-            this.dataGridViewButtonFeedbackGrouping.Size = new System.Drawing.Size(272, 200);
+            this.dataGridViewButtonFeedbackGrouping.Size = new System.Drawing.Size(262, 200);
             this.dataGridViewButtonFeedbackGrouping.TabIndex = 2;
             this.dataGridViewButtonFeedbackGrouping.AllowUserToAddRows = false;
             this.dataGridViewButtonFeedbackGrouping.AllowUserToDeleteRows = false;
@@ -3286,7 +3280,7 @@ namespace Solecis_Novara.Forms
             // label108
             // 
             this.label108.AutoSize = true;
-            this.label108.Location = new System.Drawing.Point(6, 266);
+            this.label108.Location = new System.Drawing.Point(6, 262);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(289, 13);
             this.label108.TabIndex = 3;
@@ -3294,18 +3288,18 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageRelay
             // 
+            this.tabPageRelay.AutoScroll = true;
             this.tabPageRelay.Controls.Add(this.labelRelay_Relay);
             this.tabPageRelay.Controls.Add(this.comboBoxRelayRelay);
             this.tabPageRelay.Controls.Add(this.label14);
             this.tabPageRelay.Controls.Add(this.comboBoxRelayAction);
-            this.tabPageRelay.Name = "tabPageRelay";
             this.tabPageRelay.Location = new System.Drawing.Point(4, 22);
+            this.tabPageRelay.Name = "tabPageRelay";
             this.tabPageRelay.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageRelay.Size = new System.Drawing.Size(286, 312);
             this.tabPageRelay.TabIndex = 5;
             this.tabPageRelay.Text = "Relay";
             this.tabPageRelay.UseVisualStyleBackColor = true;
-            this.tabPageRelay.AutoScroll = true;
             // 
             // labelRelay_Relay
             // 
@@ -3351,18 +3345,18 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageOutput
             // 
+            this.tabPageOutput.AutoScroll = true;
             this.tabPageOutput.Controls.Add(this.label27);
             this.tabPageOutput.Controls.Add(this.comboBoxOutputOutputPort);
             this.tabPageOutput.Controls.Add(this.label15);
             this.tabPageOutput.Controls.Add(this.comboBoxOutputAction);
-            this.tabPageOutput.Name = "tabPageOutput";
             this.tabPageOutput.Location = new System.Drawing.Point(4, 22);
+            this.tabPageOutput.Name = "tabPageOutput";
             this.tabPageOutput.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageOutput.Size = new System.Drawing.Size(286, 312);
             this.tabPageOutput.TabIndex = 6;
             this.tabPageOutput.Text = "Output";
             this.tabPageOutput.UseVisualStyleBackColor = true;
-            this.tabPageOutput.AutoScroll = true;
             // 
             // label27
             // 
@@ -3410,20 +3404,20 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageDelay
             // 
+            this.tabPageDelay.AutoScroll = true;
             this.tabPageDelay.Controls.Add(this.labelDelayMinutes);
             this.tabPageDelay.Controls.Add(this.hScrollBarDelayMinutes);
             this.tabPageDelay.Controls.Add(this.labelDelaySeconds);
             this.tabPageDelay.Controls.Add(this.hScrollBarDelaySeconds);
             this.tabPageDelay.Controls.Add(this.labelDelayTimer);
             this.tabPageDelay.Controls.Add(this.groupBoxCancellableDelay);
-            this.tabPageDelay.Name = "tabPageDelay";
             this.tabPageDelay.Location = new System.Drawing.Point(4, 22);
+            this.tabPageDelay.Name = "tabPageDelay";
             this.tabPageDelay.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageDelay.Size = new System.Drawing.Size(286, 312);
             this.tabPageDelay.TabIndex = 7;
             this.tabPageDelay.Text = "Delay";
             this.tabPageDelay.UseVisualStyleBackColor = true;
-            this.tabPageDelay.AutoScroll = true;
             // 
             // labelDelayMinutes
             // 
@@ -3478,7 +3472,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxCancellableDelay.Controls.Add(this.comboBoxCancelDelayActivator);
             this.groupBoxCancellableDelay.Location = new System.Drawing.Point(6, 83);
             this.groupBoxCancellableDelay.Name = "groupBoxCancellableDelay";
-            this.groupBoxCancellableDelay.Size = new System.Drawing.Size(272, 72);
+            this.groupBoxCancellableDelay.Size = new System.Drawing.Size(262, 72);
             this.groupBoxCancellableDelay.TabIndex = 5;
             this.groupBoxCancellableDelay.Text = "Cancellable Delay";
             // 
@@ -3487,7 +3481,7 @@ namespace Solecis_Novara.Forms
             this.checkBoxCancellableDelay.AutoSize = true;
             this.checkBoxCancellableDelay.Location = new System.Drawing.Point(6, 20);
             this.checkBoxCancellableDelay.Name = "checkBoxCancellableDelay";
-            this.checkBoxCancellableDelay.Size = new System.Drawing.Size(160, 17);
+            this.checkBoxCancellableDelay.Size = new System.Drawing.Size(186, 17);
             this.checkBoxCancellableDelay.TabIndex = 0;
             this.checkBoxCancellableDelay.Text = "Delay can be cancelled";
             this.checkBoxCancellableDelay.UseVisualStyleBackColor = true;
@@ -3517,17 +3511,17 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageAdvanceToggle
             // 
+            this.tabPageAdvanceToggle.AutoScroll = true;
             this.tabPageAdvanceToggle.Controls.Add(this.label16);
             this.tabPageAdvanceToggle.Controls.Add(this.comboBoxAdvanceToggleButton);
             this.tabPageAdvanceToggle.Controls.Add(this.groupBoxAdvanceToggleAdvanceTo);
-            this.tabPageAdvanceToggle.Name = "tabPageAdvanceToggle";
             this.tabPageAdvanceToggle.Location = new System.Drawing.Point(4, 22);
+            this.tabPageAdvanceToggle.Name = "tabPageAdvanceToggle";
             this.tabPageAdvanceToggle.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageAdvanceToggle.Size = new System.Drawing.Size(286, 312);
             this.tabPageAdvanceToggle.TabIndex = 8;
             this.tabPageAdvanceToggle.Text = "Advance Toggle";
             this.tabPageAdvanceToggle.UseVisualStyleBackColor = true;
-            this.tabPageAdvanceToggle.AutoScroll = true;
             // 
             // label16
             // 
@@ -3557,7 +3551,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxAdvanceToggleAdvanceTo.Controls.Add(this.radioButtonAdvanceToggle4thPress);
             this.groupBoxAdvanceToggleAdvanceTo.Location = new System.Drawing.Point(6, 35);
             this.groupBoxAdvanceToggleAdvanceTo.Name = "groupBoxAdvanceToggleAdvanceTo";
-            this.groupBoxAdvanceToggleAdvanceTo.Size = new System.Drawing.Size(272, 70);
+            this.groupBoxAdvanceToggleAdvanceTo.Size = new System.Drawing.Size(262, 70);
             this.groupBoxAdvanceToggleAdvanceTo.TabIndex = 2;
             this.groupBoxAdvanceToggleAdvanceTo.Text = "Advance To";
             // 
@@ -3566,7 +3560,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonAdvanceToggle1stPress.AutoSize = true;
             this.radioButtonAdvanceToggle1stPress.Location = new System.Drawing.Point(10, 20);
             this.radioButtonAdvanceToggle1stPress.Name = "radioButtonAdvanceToggle1stPress";
-            this.radioButtonAdvanceToggle1stPress.Size = new System.Drawing.Size(79, 17);
+            this.radioButtonAdvanceToggle1stPress.Size = new System.Drawing.Size(95, 17);
             this.radioButtonAdvanceToggle1stPress.TabIndex = 0;
             this.radioButtonAdvanceToggle1stPress.Text = "1st Press";
             this.radioButtonAdvanceToggle1stPress.UseVisualStyleBackColor = true;
@@ -3578,7 +3572,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonAdvanceToggle2ndPress.AutoSize = true;
             this.radioButtonAdvanceToggle2ndPress.Location = new System.Drawing.Point(140, 20);
             this.radioButtonAdvanceToggle2ndPress.Name = "radioButtonAdvanceToggle2ndPress";
-            this.radioButtonAdvanceToggle2ndPress.Size = new System.Drawing.Size(79, 17);
+            this.radioButtonAdvanceToggle2ndPress.Size = new System.Drawing.Size(95, 17);
             this.radioButtonAdvanceToggle2ndPress.TabIndex = 1;
             this.radioButtonAdvanceToggle2ndPress.Text = "2nd Press";
             this.radioButtonAdvanceToggle2ndPress.UseVisualStyleBackColor = true;
@@ -3588,7 +3582,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonAdvanceToggle3rdPress.AutoSize = true;
             this.radioButtonAdvanceToggle3rdPress.Location = new System.Drawing.Point(10, 44);
             this.radioButtonAdvanceToggle3rdPress.Name = "radioButtonAdvanceToggle3rdPress";
-            this.radioButtonAdvanceToggle3rdPress.Size = new System.Drawing.Size(79, 17);
+            this.radioButtonAdvanceToggle3rdPress.Size = new System.Drawing.Size(95, 17);
             this.radioButtonAdvanceToggle3rdPress.TabIndex = 2;
             this.radioButtonAdvanceToggle3rdPress.Text = "3rd Press";
             this.radioButtonAdvanceToggle3rdPress.UseVisualStyleBackColor = true;
@@ -3598,13 +3592,14 @@ namespace Solecis_Novara.Forms
             this.radioButtonAdvanceToggle4thPress.AutoSize = true;
             this.radioButtonAdvanceToggle4thPress.Location = new System.Drawing.Point(140, 44);
             this.radioButtonAdvanceToggle4thPress.Name = "radioButtonAdvanceToggle4thPress";
-            this.radioButtonAdvanceToggle4thPress.Size = new System.Drawing.Size(79, 17);
+            this.radioButtonAdvanceToggle4thPress.Size = new System.Drawing.Size(95, 17);
             this.radioButtonAdvanceToggle4thPress.TabIndex = 3;
             this.radioButtonAdvanceToggle4thPress.Text = "4th Press";
             this.radioButtonAdvanceToggle4thPress.UseVisualStyleBackColor = true;
             // 
             // tabPageBankEnable
             // 
+            this.tabPageBankEnable.AutoScroll = true;
             this.tabPageBankEnable.Controls.Add(this.labelBankW);
             this.tabPageBankEnable.Controls.Add(this.radioButtonBankW1);
             this.tabPageBankEnable.Controls.Add(this.radioButtonBankW2);
@@ -3625,14 +3620,13 @@ namespace Solecis_Novara.Forms
             this.tabPageBankEnable.Controls.Add(this.radioButtonBankZ2);
             this.tabPageBankEnable.Controls.Add(this.radioButtonBankZ3);
             this.tabPageBankEnable.Controls.Add(this.radioButtonBankZ4);
-            this.tabPageBankEnable.Name = "tabPageBankEnable";
             this.tabPageBankEnable.Location = new System.Drawing.Point(4, 22);
+            this.tabPageBankEnable.Name = "tabPageBankEnable";
             this.tabPageBankEnable.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageBankEnable.Size = new System.Drawing.Size(286, 312);
             this.tabPageBankEnable.TabIndex = 9;
             this.tabPageBankEnable.Text = "Bank Enable";
             this.tabPageBankEnable.UseVisualStyleBackColor = true;
-            this.tabPageBankEnable.AutoScroll = true;
             // 
             // labelBankW
             // 
@@ -3647,7 +3641,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonBankW1.AutoSize = true;
             this.radioButtonBankW1.Location = new System.Drawing.Point(72, 10);
             this.radioButtonBankW1.Name = "radioButtonBankW1";
-            this.radioButtonBankW1.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankW1.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankW1.TabIndex = 1;
             this.radioButtonBankW1.Text = "W1";
             this.radioButtonBankW1.UseVisualStyleBackColor = true;
@@ -3655,9 +3649,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankW2
             // 
             this.radioButtonBankW2.AutoSize = true;
-            this.radioButtonBankW2.Location = new System.Drawing.Point(114, 10);
+            this.radioButtonBankW2.Location = new System.Drawing.Point(124, 10);
             this.radioButtonBankW2.Name = "radioButtonBankW2";
-            this.radioButtonBankW2.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankW2.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankW2.TabIndex = 2;
             this.radioButtonBankW2.Text = "W2";
             this.radioButtonBankW2.UseVisualStyleBackColor = true;
@@ -3665,9 +3659,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankW3
             // 
             this.radioButtonBankW3.AutoSize = true;
-            this.radioButtonBankW3.Location = new System.Drawing.Point(156, 10);
+            this.radioButtonBankW3.Location = new System.Drawing.Point(176, 10);
             this.radioButtonBankW3.Name = "radioButtonBankW3";
-            this.radioButtonBankW3.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankW3.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankW3.TabIndex = 3;
             this.radioButtonBankW3.Text = "W3";
             this.radioButtonBankW3.UseVisualStyleBackColor = true;
@@ -3675,9 +3669,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankW4
             // 
             this.radioButtonBankW4.AutoSize = true;
-            this.radioButtonBankW4.Location = new System.Drawing.Point(198, 10);
+            this.radioButtonBankW4.Location = new System.Drawing.Point(228, 10);
             this.radioButtonBankW4.Name = "radioButtonBankW4";
-            this.radioButtonBankW4.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankW4.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankW4.TabIndex = 4;
             this.radioButtonBankW4.Text = "W4";
             this.radioButtonBankW4.UseVisualStyleBackColor = true;
@@ -3695,7 +3689,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonBankX1.AutoSize = true;
             this.radioButtonBankX1.Location = new System.Drawing.Point(72, 33);
             this.radioButtonBankX1.Name = "radioButtonBankX1";
-            this.radioButtonBankX1.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankX1.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankX1.TabIndex = 6;
             this.radioButtonBankX1.Text = "X1";
             this.radioButtonBankX1.UseVisualStyleBackColor = true;
@@ -3703,9 +3697,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankX2
             // 
             this.radioButtonBankX2.AutoSize = true;
-            this.radioButtonBankX2.Location = new System.Drawing.Point(114, 33);
+            this.radioButtonBankX2.Location = new System.Drawing.Point(124, 33);
             this.radioButtonBankX2.Name = "radioButtonBankX2";
-            this.radioButtonBankX2.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankX2.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankX2.TabIndex = 7;
             this.radioButtonBankX2.Text = "X2";
             this.radioButtonBankX2.UseVisualStyleBackColor = true;
@@ -3713,9 +3707,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankX3
             // 
             this.radioButtonBankX3.AutoSize = true;
-            this.radioButtonBankX3.Location = new System.Drawing.Point(156, 33);
+            this.radioButtonBankX3.Location = new System.Drawing.Point(176, 33);
             this.radioButtonBankX3.Name = "radioButtonBankX3";
-            this.radioButtonBankX3.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankX3.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankX3.TabIndex = 8;
             this.radioButtonBankX3.Text = "X3";
             this.radioButtonBankX3.UseVisualStyleBackColor = true;
@@ -3723,9 +3717,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankX4
             // 
             this.radioButtonBankX4.AutoSize = true;
-            this.radioButtonBankX4.Location = new System.Drawing.Point(198, 33);
+            this.radioButtonBankX4.Location = new System.Drawing.Point(228, 33);
             this.radioButtonBankX4.Name = "radioButtonBankX4";
-            this.radioButtonBankX4.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankX4.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankX4.TabIndex = 9;
             this.radioButtonBankX4.Text = "X4";
             this.radioButtonBankX4.UseVisualStyleBackColor = true;
@@ -3743,7 +3737,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonBankY1.AutoSize = true;
             this.radioButtonBankY1.Location = new System.Drawing.Point(72, 56);
             this.radioButtonBankY1.Name = "radioButtonBankY1";
-            this.radioButtonBankY1.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankY1.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankY1.TabIndex = 11;
             this.radioButtonBankY1.Text = "Y1";
             this.radioButtonBankY1.UseVisualStyleBackColor = true;
@@ -3751,9 +3745,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankY2
             // 
             this.radioButtonBankY2.AutoSize = true;
-            this.radioButtonBankY2.Location = new System.Drawing.Point(114, 56);
+            this.radioButtonBankY2.Location = new System.Drawing.Point(124, 56);
             this.radioButtonBankY2.Name = "radioButtonBankY2";
-            this.radioButtonBankY2.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankY2.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankY2.TabIndex = 12;
             this.radioButtonBankY2.Text = "Y2";
             this.radioButtonBankY2.UseVisualStyleBackColor = true;
@@ -3761,9 +3755,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankY3
             // 
             this.radioButtonBankY3.AutoSize = true;
-            this.radioButtonBankY3.Location = new System.Drawing.Point(156, 56);
+            this.radioButtonBankY3.Location = new System.Drawing.Point(176, 56);
             this.radioButtonBankY3.Name = "radioButtonBankY3";
-            this.radioButtonBankY3.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankY3.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankY3.TabIndex = 13;
             this.radioButtonBankY3.Text = "Y3";
             this.radioButtonBankY3.UseVisualStyleBackColor = true;
@@ -3771,9 +3765,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankY4
             // 
             this.radioButtonBankY4.AutoSize = true;
-            this.radioButtonBankY4.Location = new System.Drawing.Point(198, 56);
+            this.radioButtonBankY4.Location = new System.Drawing.Point(228, 56);
             this.radioButtonBankY4.Name = "radioButtonBankY4";
-            this.radioButtonBankY4.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankY4.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankY4.TabIndex = 14;
             this.radioButtonBankY4.Text = "Y4";
             this.radioButtonBankY4.UseVisualStyleBackColor = true;
@@ -3791,7 +3785,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonBankZ1.AutoSize = true;
             this.radioButtonBankZ1.Location = new System.Drawing.Point(72, 79);
             this.radioButtonBankZ1.Name = "radioButtonBankZ1";
-            this.radioButtonBankZ1.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankZ1.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankZ1.TabIndex = 16;
             this.radioButtonBankZ1.Text = "Z1";
             this.radioButtonBankZ1.UseVisualStyleBackColor = true;
@@ -3799,9 +3793,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankZ2
             // 
             this.radioButtonBankZ2.AutoSize = true;
-            this.radioButtonBankZ2.Location = new System.Drawing.Point(114, 79);
+            this.radioButtonBankZ2.Location = new System.Drawing.Point(124, 79);
             this.radioButtonBankZ2.Name = "radioButtonBankZ2";
-            this.radioButtonBankZ2.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankZ2.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankZ2.TabIndex = 17;
             this.radioButtonBankZ2.Text = "Z2";
             this.radioButtonBankZ2.UseVisualStyleBackColor = true;
@@ -3809,9 +3803,9 @@ namespace Solecis_Novara.Forms
             // radioButtonBankZ3
             // 
             this.radioButtonBankZ3.AutoSize = true;
-            this.radioButtonBankZ3.Location = new System.Drawing.Point(156, 79);
+            this.radioButtonBankZ3.Location = new System.Drawing.Point(176, 79);
             this.radioButtonBankZ3.Name = "radioButtonBankZ3";
-            this.radioButtonBankZ3.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankZ3.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankZ3.TabIndex = 18;
             this.radioButtonBankZ3.Text = "Z3";
             this.radioButtonBankZ3.UseVisualStyleBackColor = true;
@@ -3819,15 +3813,16 @@ namespace Solecis_Novara.Forms
             // radioButtonBankZ4
             // 
             this.radioButtonBankZ4.AutoSize = true;
-            this.radioButtonBankZ4.Location = new System.Drawing.Point(198, 79);
+            this.radioButtonBankZ4.Location = new System.Drawing.Point(228, 79);
             this.radioButtonBankZ4.Name = "radioButtonBankZ4";
-            this.radioButtonBankZ4.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonBankZ4.Size = new System.Drawing.Size(46, 17);
             this.radioButtonBankZ4.TabIndex = 19;
             this.radioButtonBankZ4.Text = "Z4";
             this.radioButtonBankZ4.UseVisualStyleBackColor = true;
             // 
             // tabPageLockoutButtons
             // 
+            this.tabPageLockoutButtons.AutoScroll = true;
             this.tabPageLockoutButtons.Controls.Add(this.label47);
             this.tabPageLockoutButtons.Controls.Add(this.comboBoxLockoutButtonsUnlockMethod);
             this.tabPageLockoutButtons.Controls.Add(this.label46);
@@ -3839,14 +3834,13 @@ namespace Solecis_Novara.Forms
             this.tabPageLockoutButtons.Controls.Add(this.buttonLockoutButtonsClear);
             this.tabPageLockoutButtons.Controls.Add(this.label48);
             this.tabPageLockoutButtons.Controls.Add(this.label56);
-            this.tabPageLockoutButtons.Name = "tabPageLockoutButtons";
             this.tabPageLockoutButtons.Location = new System.Drawing.Point(4, 22);
+            this.tabPageLockoutButtons.Name = "tabPageLockoutButtons";
             this.tabPageLockoutButtons.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageLockoutButtons.Size = new System.Drawing.Size(286, 312);
             this.tabPageLockoutButtons.TabIndex = 10;
             this.tabPageLockoutButtons.Text = "Lockout Buttons";
             this.tabPageLockoutButtons.UseVisualStyleBackColor = true;
-            this.tabPageLockoutButtons.AutoScroll = true;
             // 
             // label47
             // 
@@ -3861,8 +3855,8 @@ namespace Solecis_Novara.Forms
             this.comboBoxLockoutButtonsUnlockMethod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxLockoutButtonsUnlockMethod.FormattingEnabled = true;
             this.comboBoxLockoutButtonsUnlockMethod.Items.AddRange(new object[] {
-            "Sequential Press",
-            "Multi-Press"});
+            "Multi-Press",
+            "Wait For Press"});
             this.comboBoxLockoutButtonsUnlockMethod.Location = new System.Drawing.Point(102, 8);
             this.comboBoxLockoutButtonsUnlockMethod.Name = "comboBoxLockoutButtonsUnlockMethod";
             this.comboBoxLockoutButtonsUnlockMethod.Size = new System.Drawing.Size(120, 21);
@@ -3926,7 +3920,7 @@ namespace Solecis_Novara.Forms
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(6, 68);
+            this.label28.Location = new System.Drawing.Point(6, 64);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(121, 13);
             this.label28.TabIndex = 5;
@@ -3964,7 +3958,7 @@ namespace Solecis_Novara.Forms
             // label48
             // 
             this.label48.AutoSize = true;
-            this.label48.Location = new System.Drawing.Point(6, 175);
+            this.label48.Location = new System.Drawing.Point(6, 171);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(252, 13);
             this.label48.TabIndex = 9;
@@ -3973,7 +3967,7 @@ namespace Solecis_Novara.Forms
             // label56
             // 
             this.label56.AutoSize = true;
-            this.label56.Location = new System.Drawing.Point(6, 194);
+            this.label56.Location = new System.Drawing.Point(6, 190);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(252, 13);
             this.label56.TabIndex = 10;
@@ -3981,16 +3975,16 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageButtonBacklight
             // 
+            this.tabPageButtonBacklight.AutoScroll = true;
             this.tabPageButtonBacklight.Controls.Add(this.groupBoxButtonSetupColor);
             this.tabPageButtonBacklight.Controls.Add(this.checkBoxButtonSetupApplyAllButtons);
-            this.tabPageButtonBacklight.Name = "tabPageButtonBacklight";
             this.tabPageButtonBacklight.Location = new System.Drawing.Point(4, 22);
+            this.tabPageButtonBacklight.Name = "tabPageButtonBacklight";
             this.tabPageButtonBacklight.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageButtonBacklight.Size = new System.Drawing.Size(286, 312);
             this.tabPageButtonBacklight.TabIndex = 11;
             this.tabPageButtonBacklight.Text = "Button Backlight";
             this.tabPageButtonBacklight.UseVisualStyleBackColor = true;
-            this.tabPageButtonBacklight.AutoScroll = true;
             // 
             // groupBoxButtonSetupColor
             // 
@@ -4002,7 +3996,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxButtonSetupColor.Controls.Add(this.label65);
             this.groupBoxButtonSetupColor.Location = new System.Drawing.Point(6, 8);
             this.groupBoxButtonSetupColor.Name = "groupBoxButtonSetupColor";
-            this.groupBoxButtonSetupColor.Size = new System.Drawing.Size(272, 96);
+            this.groupBoxButtonSetupColor.Size = new System.Drawing.Size(262, 96);
             this.groupBoxButtonSetupColor.TabIndex = 0;
             this.groupBoxButtonSetupColor.Text = "Backlight";
             // 
@@ -4016,7 +4010,6 @@ namespace Solecis_Novara.Forms
             // 
             // comboBoxButtonSetupBacklightColor
             // 
-            this.comboBoxButtonSetupBacklightColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxButtonSetupBacklightColor.FormattingEnabled = true;
             this.comboBoxButtonSetupBacklightColor.Items.AddRange(new object[] {
             "Red",
@@ -4047,13 +4040,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarButtonSetupBacklightLevel.Maximum = 264;
             this.hScrollBarButtonSetupBacklightLevel.Minimum = 1;
             this.hScrollBarButtonSetupBacklightLevel.Name = "hScrollBarButtonSetupBacklightLevel";
-            this.hScrollBarButtonSetupBacklightLevel.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBarButtonSetupBacklightLevel.Size = new System.Drawing.Size(140, 17);
             this.hScrollBarButtonSetupBacklightLevel.TabIndex = 3;
             this.hScrollBarButtonSetupBacklightLevel.ValueChanged += new System.EventHandler(this.hScrollBarButtonSetupBacklightLevel_ValueChanged);
             // 
             // textBoxButtonSetup_BacklightLevel
             // 
-            this.textBoxButtonSetup_BacklightLevel.Location = new System.Drawing.Point(218, 45);
+            this.textBoxButtonSetup_BacklightLevel.Location = new System.Drawing.Point(208, 45);
             this.textBoxButtonSetup_BacklightLevel.Name = "textBoxButtonSetup_BacklightLevel";
             this.textBoxButtonSetup_BacklightLevel.Size = new System.Drawing.Size(40, 20);
             this.textBoxButtonSetup_BacklightLevel.TabIndex = 4;
@@ -4074,7 +4067,7 @@ namespace Solecis_Novara.Forms
             this.checkBoxButtonSetupApplyAllButtons.AutoSize = true;
             this.checkBoxButtonSetupApplyAllButtons.Location = new System.Drawing.Point(6, 112);
             this.checkBoxButtonSetupApplyAllButtons.Name = "checkBoxButtonSetupApplyAllButtons";
-            this.checkBoxButtonSetupApplyAllButtons.Size = new System.Drawing.Size(148, 17);
+            this.checkBoxButtonSetupApplyAllButtons.Size = new System.Drawing.Size(172, 17);
             this.checkBoxButtonSetupApplyAllButtons.TabIndex = 1;
             this.checkBoxButtonSetupApplyAllButtons.Text = "Apply to all buttons";
             this.checkBoxButtonSetupApplyAllButtons.UseVisualStyleBackColor = true;
@@ -4083,17 +4076,17 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageButtonBehavior
             // 
+            this.tabPageButtonBehavior.AutoScroll = true;
             this.tabPageButtonBehavior.Controls.Add(this.groupBoxButtonSetupRGB);
             this.tabPageButtonBehavior.Controls.Add(this.label105);
             this.tabPageButtonBehavior.Controls.Add(this.label106);
-            this.tabPageButtonBehavior.Name = "tabPageButtonBehavior";
             this.tabPageButtonBehavior.Location = new System.Drawing.Point(4, 22);
+            this.tabPageButtonBehavior.Name = "tabPageButtonBehavior";
             this.tabPageButtonBehavior.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageButtonBehavior.Size = new System.Drawing.Size(286, 312);
             this.tabPageButtonBehavior.TabIndex = 12;
             this.tabPageButtonBehavior.Text = "Button Behavior";
             this.tabPageButtonBehavior.UseVisualStyleBackColor = true;
-            this.tabPageButtonBehavior.AutoScroll = true;
             // 
             // groupBoxButtonSetupRGB
             // 
@@ -4116,7 +4109,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxButtonSetupRGB.Controls.Add(this.label104);
             this.groupBoxButtonSetupRGB.Location = new System.Drawing.Point(6, 8);
             this.groupBoxButtonSetupRGB.Name = "groupBoxButtonSetupRGB";
-            this.groupBoxButtonSetupRGB.Size = new System.Drawing.Size(272, 150);
+            this.groupBoxButtonSetupRGB.Size = new System.Drawing.Size(262, 150);
             this.groupBoxButtonSetupRGB.TabIndex = 0;
             this.groupBoxButtonSetupRGB.Text = "Backlight Color Values";
             // 
@@ -4134,13 +4127,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarButtonSetupRed.Location = new System.Drawing.Point(56, 18);
             this.hScrollBarButtonSetupRed.Maximum = 264;
             this.hScrollBarButtonSetupRed.Name = "hScrollBarButtonSetupRed";
-            this.hScrollBarButtonSetupRed.Size = new System.Drawing.Size(120, 17);
+            this.hScrollBarButtonSetupRed.Size = new System.Drawing.Size(110, 17);
             this.hScrollBarButtonSetupRed.TabIndex = 1;
             this.hScrollBarButtonSetupRed.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarButtonSetupRed_Scroll);
             // 
             // textBoxButtonSetupRed
             // 
-            this.textBoxButtonSetupRed.Location = new System.Drawing.Point(182, 18);
+            this.textBoxButtonSetupRed.Location = new System.Drawing.Point(172, 18);
             this.textBoxButtonSetupRed.Name = "textBoxButtonSetupRed";
             this.textBoxButtonSetupRed.Size = new System.Drawing.Size(40, 20);
             this.textBoxButtonSetupRed.TabIndex = 2;
@@ -4150,7 +4143,7 @@ namespace Solecis_Novara.Forms
             // label97
             // 
             this.label97.AutoSize = true;
-            this.label97.Location = new System.Drawing.Point(228, 22);
+            this.label97.Location = new System.Drawing.Point(218, 22);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(35, 13);
             this.label97.TabIndex = 3;
@@ -4170,13 +4163,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarButtonSetupGreen.Location = new System.Drawing.Point(56, 44);
             this.hScrollBarButtonSetupGreen.Maximum = 264;
             this.hScrollBarButtonSetupGreen.Name = "hScrollBarButtonSetupGreen";
-            this.hScrollBarButtonSetupGreen.Size = new System.Drawing.Size(120, 17);
+            this.hScrollBarButtonSetupGreen.Size = new System.Drawing.Size(110, 17);
             this.hScrollBarButtonSetupGreen.TabIndex = 5;
             this.hScrollBarButtonSetupGreen.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarButtonSetupGreen_Scroll);
             // 
             // textBoxButtonSetupGreen
             // 
-            this.textBoxButtonSetupGreen.Location = new System.Drawing.Point(182, 44);
+            this.textBoxButtonSetupGreen.Location = new System.Drawing.Point(172, 44);
             this.textBoxButtonSetupGreen.Name = "textBoxButtonSetupGreen";
             this.textBoxButtonSetupGreen.Size = new System.Drawing.Size(40, 20);
             this.textBoxButtonSetupGreen.TabIndex = 6;
@@ -4186,7 +4179,7 @@ namespace Solecis_Novara.Forms
             // label99
             // 
             this.label99.AutoSize = true;
-            this.label99.Location = new System.Drawing.Point(228, 48);
+            this.label99.Location = new System.Drawing.Point(218, 48);
             this.label99.Name = "label99";
             this.label99.Size = new System.Drawing.Size(35, 13);
             this.label99.TabIndex = 7;
@@ -4206,13 +4199,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarButtonSetupBlue.Location = new System.Drawing.Point(56, 70);
             this.hScrollBarButtonSetupBlue.Maximum = 264;
             this.hScrollBarButtonSetupBlue.Name = "hScrollBarButtonSetupBlue";
-            this.hScrollBarButtonSetupBlue.Size = new System.Drawing.Size(120, 17);
+            this.hScrollBarButtonSetupBlue.Size = new System.Drawing.Size(110, 17);
             this.hScrollBarButtonSetupBlue.TabIndex = 9;
             this.hScrollBarButtonSetupBlue.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarButtonSetupBlue_Scroll);
             // 
             // textBoxButtonSetupBlue
             // 
-            this.textBoxButtonSetupBlue.Location = new System.Drawing.Point(182, 70);
+            this.textBoxButtonSetupBlue.Location = new System.Drawing.Point(172, 70);
             this.textBoxButtonSetupBlue.Name = "textBoxButtonSetupBlue";
             this.textBoxButtonSetupBlue.Size = new System.Drawing.Size(40, 20);
             this.textBoxButtonSetupBlue.TabIndex = 10;
@@ -4222,7 +4215,7 @@ namespace Solecis_Novara.Forms
             // label101
             // 
             this.label101.AutoSize = true;
-            this.label101.Location = new System.Drawing.Point(228, 74);
+            this.label101.Location = new System.Drawing.Point(218, 74);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(35, 13);
             this.label101.TabIndex = 11;
@@ -4278,7 +4271,7 @@ namespace Solecis_Novara.Forms
             // label105
             // 
             this.label105.AutoSize = true;
-            this.label105.Location = new System.Drawing.Point(6, 168);
+            this.label105.Location = new System.Drawing.Point(6, 164);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(307, 13);
             this.label105.TabIndex = 1;
@@ -4287,7 +4280,7 @@ namespace Solecis_Novara.Forms
             // label106
             // 
             this.label106.AutoSize = true;
-            this.label106.Location = new System.Drawing.Point(6, 187);
+            this.label106.Location = new System.Drawing.Point(6, 183);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(252, 13);
             this.label106.TabIndex = 2;
@@ -4295,6 +4288,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageVolumeControl
             // 
+            this.tabPageVolumeControl.AutoScroll = true;
             this.tabPageVolumeControl.Controls.Add(this.label49);
             this.tabPageVolumeControl.Controls.Add(this.hScrollBarVolControlDefault);
             this.tabPageVolumeControl.Controls.Add(this.textBoxVolControlDefaultValue);
@@ -4305,14 +4299,13 @@ namespace Solecis_Novara.Forms
             this.tabPageVolumeControl.Controls.Add(this.textBoxVolControlMaxValue);
             this.tabPageVolumeControl.Controls.Add(this.label70);
             this.tabPageVolumeControl.Controls.Add(this.label71);
-            this.tabPageVolumeControl.Name = "tabPageVolumeControl";
             this.tabPageVolumeControl.Location = new System.Drawing.Point(4, 22);
+            this.tabPageVolumeControl.Name = "tabPageVolumeControl";
             this.tabPageVolumeControl.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageVolumeControl.Size = new System.Drawing.Size(286, 312);
             this.tabPageVolumeControl.TabIndex = 13;
             this.tabPageVolumeControl.Text = "Volume Control";
             this.tabPageVolumeControl.UseVisualStyleBackColor = true;
-            this.tabPageVolumeControl.AutoScroll = true;
             // 
             // label49
             // 
@@ -4387,7 +4380,7 @@ namespace Solecis_Novara.Forms
             // label70
             // 
             this.label70.AutoSize = true;
-            this.label70.Location = new System.Drawing.Point(6, 83);
+            this.label70.Location = new System.Drawing.Point(6, 79);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(239, 13);
             this.label70.TabIndex = 8;
@@ -4396,7 +4389,7 @@ namespace Solecis_Novara.Forms
             // label71
             // 
             this.label71.AutoSize = true;
-            this.label71.Location = new System.Drawing.Point(6, 102);
+            this.label71.Location = new System.Drawing.Point(6, 98);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(140, 13);
             this.label71.TabIndex = 9;
@@ -4404,17 +4397,17 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageVolumeLED
             // 
+            this.tabPageVolumeLED.AutoScroll = true;
             this.tabPageVolumeLED.Controls.Add(this.label53);
             this.tabPageVolumeLED.Controls.Add(this.comboBoxVolumeLEDAction);
             this.tabPageVolumeLED.Controls.Add(this.panelVolumeBrightnessLevel);
-            this.tabPageVolumeLED.Name = "tabPageVolumeLED";
             this.tabPageVolumeLED.Location = new System.Drawing.Point(4, 22);
+            this.tabPageVolumeLED.Name = "tabPageVolumeLED";
             this.tabPageVolumeLED.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageVolumeLED.Size = new System.Drawing.Size(286, 312);
             this.tabPageVolumeLED.TabIndex = 14;
             this.tabPageVolumeLED.Text = "Volume LED";
             this.tabPageVolumeLED.UseVisualStyleBackColor = true;
-            this.tabPageVolumeLED.AutoScroll = true;
             // 
             // label53
             // 
@@ -4443,7 +4436,7 @@ namespace Solecis_Novara.Forms
             this.panelVolumeBrightnessLevel.Controls.Add(this.label32);
             this.panelVolumeBrightnessLevel.Location = new System.Drawing.Point(6, 35);
             this.panelVolumeBrightnessLevel.Name = "panelVolumeBrightnessLevel";
-            this.panelVolumeBrightnessLevel.Size = new System.Drawing.Size(274, 46);
+            this.panelVolumeBrightnessLevel.Size = new System.Drawing.Size(262, 46);
             this.panelVolumeBrightnessLevel.TabIndex = 2;
             // 
             // labelVolumeBrightness
@@ -4461,13 +4454,13 @@ namespace Solecis_Novara.Forms
             this.hScrollBarVolumeBrightnessLevel.Maximum = 264;
             this.hScrollBarVolumeBrightnessLevel.Minimum = 1;
             this.hScrollBarVolumeBrightnessLevel.Name = "hScrollBarVolumeBrightnessLevel";
-            this.hScrollBarVolumeBrightnessLevel.Size = new System.Drawing.Size(130, 17);
+            this.hScrollBarVolumeBrightnessLevel.Size = new System.Drawing.Size(120, 17);
             this.hScrollBarVolumeBrightnessLevel.TabIndex = 1;
             this.hScrollBarVolumeBrightnessLevel.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBarVolumeBrightnessLevel_Scroll);
             // 
             // textBoxVolumeBrightnessLevel
             // 
-            this.textBoxVolumeBrightnessLevel.Location = new System.Drawing.Point(226, 2);
+            this.textBoxVolumeBrightnessLevel.Location = new System.Drawing.Point(216, 2);
             this.textBoxVolumeBrightnessLevel.Name = "textBoxVolumeBrightnessLevel";
             this.textBoxVolumeBrightnessLevel.Size = new System.Drawing.Size(40, 20);
             this.textBoxVolumeBrightnessLevel.TabIndex = 2;
@@ -4486,7 +4479,7 @@ namespace Solecis_Novara.Forms
             // label32
             // 
             this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(196, 32);
+            this.label32.Location = new System.Drawing.Point(186, 32);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(22, 13);
             this.label32.TabIndex = 4;
@@ -4494,6 +4487,7 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageMonitorAlarms
             // 
+            this.tabPageMonitorAlarms.AutoScroll = true;
             this.tabPageMonitorAlarms.Controls.Add(this.label11);
             this.tabPageMonitorAlarms.Controls.Add(this.comboBox8);
             this.tabPageMonitorAlarms.Controls.Add(this.button1);
@@ -4510,14 +4504,13 @@ namespace Solecis_Novara.Forms
             this.tabPageMonitorAlarms.Controls.Add(this.label29);
             this.tabPageMonitorAlarms.Controls.Add(this.hScrollBar6);
             this.tabPageMonitorAlarms.Controls.Add(this.textBox5);
-            this.tabPageMonitorAlarms.Name = "tabPageMonitorAlarms";
             this.tabPageMonitorAlarms.Location = new System.Drawing.Point(4, 22);
+            this.tabPageMonitorAlarms.Name = "tabPageMonitorAlarms";
             this.tabPageMonitorAlarms.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageMonitorAlarms.Size = new System.Drawing.Size(286, 312);
             this.tabPageMonitorAlarms.TabIndex = 15;
             this.tabPageMonitorAlarms.Text = "Monitor Alarms";
             this.tabPageMonitorAlarms.UseVisualStyleBackColor = true;
-            this.tabPageMonitorAlarms.AutoScroll = true;
             // 
             // label11
             // 
@@ -4532,7 +4525,7 @@ namespace Solecis_Novara.Forms
             this.comboBox8.FormattingEnabled = true;
             this.comboBox8.Location = new System.Drawing.Point(96, 8);
             this.comboBox8.Name = "comboBox8";
-            this.comboBox8.Size = new System.Drawing.Size(190, 21);
+            this.comboBox8.Size = new System.Drawing.Size(170, 21);
             this.comboBox8.TabIndex = 1;
             // 
             // button1
@@ -4566,7 +4559,7 @@ namespace Solecis_Novara.Forms
             this.comboBox10.FormattingEnabled = true;
             this.comboBox10.Location = new System.Drawing.Point(96, 64);
             this.comboBox10.Name = "comboBox10";
-            this.comboBox10.Size = new System.Drawing.Size(190, 21);
+            this.comboBox10.Size = new System.Drawing.Size(170, 21);
             this.comboBox10.TabIndex = 5;
             // 
             // label34
@@ -4582,7 +4575,7 @@ namespace Solecis_Novara.Forms
             this.comboBox11.FormattingEnabled = true;
             this.comboBox11.Location = new System.Drawing.Point(96, 91);
             this.comboBox11.Name = "comboBox11";
-            this.comboBox11.Size = new System.Drawing.Size(190, 21);
+            this.comboBox11.Size = new System.Drawing.Size(170, 21);
             this.comboBox11.TabIndex = 7;
             // 
             // label35
@@ -4647,18 +4640,18 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageDeviceInterrogation
             // 
+            this.tabPageDeviceInterrogation.AutoScroll = true;
             this.tabPageDeviceInterrogation.Controls.Add(this.groupBoxDeviceInterrogPort1);
             this.tabPageDeviceInterrogation.Controls.Add(this.groupBoxDeviceInterrogPort2);
             this.tabPageDeviceInterrogation.Controls.Add(this.groupBoxDeviceInterrogPort3);
             this.tabPageDeviceInterrogation.Controls.Add(this.panel3);
-            this.tabPageDeviceInterrogation.Name = "tabPageDeviceInterrogation";
             this.tabPageDeviceInterrogation.Location = new System.Drawing.Point(4, 22);
+            this.tabPageDeviceInterrogation.Name = "tabPageDeviceInterrogation";
             this.tabPageDeviceInterrogation.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageDeviceInterrogation.Size = new System.Drawing.Size(286, 312);
             this.tabPageDeviceInterrogation.TabIndex = 16;
             this.tabPageDeviceInterrogation.Text = "Device Interrogation";
             this.tabPageDeviceInterrogation.UseVisualStyleBackColor = true;
-            this.tabPageDeviceInterrogation.AutoScroll = true;
             // 
             // groupBoxDeviceInterrogPort1
             // 
@@ -4672,7 +4665,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxDeviceInterrogPort1.Controls.Add(this.buttonInterrogDeviceRmsNamesPort1);
             this.groupBoxDeviceInterrogPort1.Location = new System.Drawing.Point(6, 8);
             this.groupBoxDeviceInterrogPort1.Name = "groupBoxDeviceInterrogPort1";
-            this.groupBoxDeviceInterrogPort1.Size = new System.Drawing.Size(272, 96);
+            this.groupBoxDeviceInterrogPort1.Size = new System.Drawing.Size(262, 106);
             this.groupBoxDeviceInterrogPort1.TabIndex = 0;
             this.groupBoxDeviceInterrogPort1.Text = "Serial Port 1";
             // 
@@ -4688,14 +4681,14 @@ namespace Solecis_Novara.Forms
             // 
             this.textBoxDeviceInterrogManufacturer1.Location = new System.Drawing.Point(88, 16);
             this.textBoxDeviceInterrogManufacturer1.Name = "textBoxDeviceInterrogManufacturer1";
-            this.textBoxDeviceInterrogManufacturer1.Size = new System.Drawing.Size(116, 20);
+            this.textBoxDeviceInterrogManufacturer1.Size = new System.Drawing.Size(104, 20);
             this.textBoxDeviceInterrogManufacturer1.TabIndex = 1;
             this.textBoxDeviceInterrogManufacturer1.ReadOnly = true;
             this.textBoxDeviceInterrogManufacturer1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxDeviceInterrogManufacturer1_MouseClick);
             // 
             // buttonDeviceInterrogSelectDevice1
             // 
-            this.buttonDeviceInterrogSelectDevice1.Location = new System.Drawing.Point(210, 16);
+            this.buttonDeviceInterrogSelectDevice1.Location = new System.Drawing.Point(198, 16);
             this.buttonDeviceInterrogSelectDevice1.Name = "buttonDeviceInterrogSelectDevice1";
             this.buttonDeviceInterrogSelectDevice1.Size = new System.Drawing.Size(60, 23);
             this.buttonDeviceInterrogSelectDevice1.TabIndex = 2;
@@ -4717,7 +4710,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxDeviceInterrogDeviceModel1.FormattingEnabled = true;
             this.comboBoxDeviceInterrogDeviceModel1.Location = new System.Drawing.Point(88, 45);
             this.comboBoxDeviceInterrogDeviceModel1.Name = "comboBoxDeviceInterrogDeviceModel1";
-            this.comboBoxDeviceInterrogDeviceModel1.Size = new System.Drawing.Size(116, 21);
+            this.comboBoxDeviceInterrogDeviceModel1.Size = new System.Drawing.Size(104, 21);
             this.comboBoxDeviceInterrogDeviceModel1.TabIndex = 4;
             this.comboBoxDeviceInterrogDeviceModel1.SelectedIndexChanged += new System.EventHandler(this.comboBoxDeviceInterrogDeviceModel1_SelectedIndexChanged);
             this.comboBoxDeviceInterrogDeviceModel1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxDeviceInterrogDeviceModel1_MouseClick);
@@ -4725,7 +4718,7 @@ namespace Solecis_Novara.Forms
             // 
             // buttonClearInterrogPort1
             // 
-            this.buttonClearInterrogPort1.Location = new System.Drawing.Point(210, 45);
+            this.buttonClearInterrogPort1.Location = new System.Drawing.Point(198, 45);
             this.buttonClearInterrogPort1.Name = "buttonClearInterrogPort1";
             this.buttonClearInterrogPort1.Size = new System.Drawing.Size(60, 23);
             this.buttonClearInterrogPort1.TabIndex = 5;
@@ -4763,9 +4756,9 @@ namespace Solecis_Novara.Forms
             this.groupBoxDeviceInterrogPort2.Controls.Add(this.buttonClearInterrogPort2);
             this.groupBoxDeviceInterrogPort2.Controls.Add(this.buttonInterrogDeviceViewDataPort2);
             this.groupBoxDeviceInterrogPort2.Controls.Add(this.buttonInterrogDeviceRmsNamesPort2);
-            this.groupBoxDeviceInterrogPort2.Location = new System.Drawing.Point(6, 110);
+            this.groupBoxDeviceInterrogPort2.Location = new System.Drawing.Point(6, 120);
             this.groupBoxDeviceInterrogPort2.Name = "groupBoxDeviceInterrogPort2";
-            this.groupBoxDeviceInterrogPort2.Size = new System.Drawing.Size(272, 96);
+            this.groupBoxDeviceInterrogPort2.Size = new System.Drawing.Size(262, 106);
             this.groupBoxDeviceInterrogPort2.TabIndex = 1;
             this.groupBoxDeviceInterrogPort2.Text = "Serial Port 2";
             // 
@@ -4781,14 +4774,14 @@ namespace Solecis_Novara.Forms
             // 
             this.textBoxDeviceInterrogManufacturer2.Location = new System.Drawing.Point(88, 16);
             this.textBoxDeviceInterrogManufacturer2.Name = "textBoxDeviceInterrogManufacturer2";
-            this.textBoxDeviceInterrogManufacturer2.Size = new System.Drawing.Size(116, 20);
+            this.textBoxDeviceInterrogManufacturer2.Size = new System.Drawing.Size(104, 20);
             this.textBoxDeviceInterrogManufacturer2.TabIndex = 1;
             this.textBoxDeviceInterrogManufacturer2.ReadOnly = true;
             this.textBoxDeviceInterrogManufacturer2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxDeviceInterrogManufacturer2_MouseClick);
             // 
             // buttonDeviceInterrogSelectDevice2
             // 
-            this.buttonDeviceInterrogSelectDevice2.Location = new System.Drawing.Point(210, 16);
+            this.buttonDeviceInterrogSelectDevice2.Location = new System.Drawing.Point(198, 16);
             this.buttonDeviceInterrogSelectDevice2.Name = "buttonDeviceInterrogSelectDevice2";
             this.buttonDeviceInterrogSelectDevice2.Size = new System.Drawing.Size(60, 23);
             this.buttonDeviceInterrogSelectDevice2.TabIndex = 2;
@@ -4810,7 +4803,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxDeviceInterrogDeviceModel2.FormattingEnabled = true;
             this.comboBoxDeviceInterrogDeviceModel2.Location = new System.Drawing.Point(88, 45);
             this.comboBoxDeviceInterrogDeviceModel2.Name = "comboBoxDeviceInterrogDeviceModel2";
-            this.comboBoxDeviceInterrogDeviceModel2.Size = new System.Drawing.Size(116, 21);
+            this.comboBoxDeviceInterrogDeviceModel2.Size = new System.Drawing.Size(104, 21);
             this.comboBoxDeviceInterrogDeviceModel2.TabIndex = 4;
             this.comboBoxDeviceInterrogDeviceModel2.SelectedIndexChanged += new System.EventHandler(this.comboBoxDeviceInterrogDeviceModel2_SelectedIndexChanged);
             this.comboBoxDeviceInterrogDeviceModel2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxDeviceInterrogDeviceModel2_MouseClick);
@@ -4818,7 +4811,7 @@ namespace Solecis_Novara.Forms
             // 
             // buttonClearInterrogPort2
             // 
-            this.buttonClearInterrogPort2.Location = new System.Drawing.Point(210, 45);
+            this.buttonClearInterrogPort2.Location = new System.Drawing.Point(198, 45);
             this.buttonClearInterrogPort2.Name = "buttonClearInterrogPort2";
             this.buttonClearInterrogPort2.Size = new System.Drawing.Size(60, 23);
             this.buttonClearInterrogPort2.TabIndex = 5;
@@ -4856,9 +4849,9 @@ namespace Solecis_Novara.Forms
             this.groupBoxDeviceInterrogPort3.Controls.Add(this.buttonClearInterrogPort3);
             this.groupBoxDeviceInterrogPort3.Controls.Add(this.buttonInterrogDeviceViewDataPort3);
             this.groupBoxDeviceInterrogPort3.Controls.Add(this.buttonInterrogDeviceRmsNamesPort3);
-            this.groupBoxDeviceInterrogPort3.Location = new System.Drawing.Point(6, 212);
+            this.groupBoxDeviceInterrogPort3.Location = new System.Drawing.Point(6, 232);
             this.groupBoxDeviceInterrogPort3.Name = "groupBoxDeviceInterrogPort3";
-            this.groupBoxDeviceInterrogPort3.Size = new System.Drawing.Size(272, 96);
+            this.groupBoxDeviceInterrogPort3.Size = new System.Drawing.Size(262, 106);
             this.groupBoxDeviceInterrogPort3.TabIndex = 2;
             this.groupBoxDeviceInterrogPort3.Text = "Serial Port 3";
             // 
@@ -4874,14 +4867,14 @@ namespace Solecis_Novara.Forms
             // 
             this.textBoxDeviceInterrogManufacturer3.Location = new System.Drawing.Point(88, 16);
             this.textBoxDeviceInterrogManufacturer3.Name = "textBoxDeviceInterrogManufacturer3";
-            this.textBoxDeviceInterrogManufacturer3.Size = new System.Drawing.Size(116, 20);
+            this.textBoxDeviceInterrogManufacturer3.Size = new System.Drawing.Size(104, 20);
             this.textBoxDeviceInterrogManufacturer3.TabIndex = 1;
             this.textBoxDeviceInterrogManufacturer3.ReadOnly = true;
             this.textBoxDeviceInterrogManufacturer3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxDeviceInterrogManufacturer3_MouseClick);
             // 
             // buttonDeviceInterrogSelectDevice3
             // 
-            this.buttonDeviceInterrogSelectDevice3.Location = new System.Drawing.Point(210, 16);
+            this.buttonDeviceInterrogSelectDevice3.Location = new System.Drawing.Point(198, 16);
             this.buttonDeviceInterrogSelectDevice3.Name = "buttonDeviceInterrogSelectDevice3";
             this.buttonDeviceInterrogSelectDevice3.Size = new System.Drawing.Size(60, 23);
             this.buttonDeviceInterrogSelectDevice3.TabIndex = 2;
@@ -4903,7 +4896,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxDeviceInterrogDeviceModel3.FormattingEnabled = true;
             this.comboBoxDeviceInterrogDeviceModel3.Location = new System.Drawing.Point(88, 45);
             this.comboBoxDeviceInterrogDeviceModel3.Name = "comboBoxDeviceInterrogDeviceModel3";
-            this.comboBoxDeviceInterrogDeviceModel3.Size = new System.Drawing.Size(116, 21);
+            this.comboBoxDeviceInterrogDeviceModel3.Size = new System.Drawing.Size(104, 21);
             this.comboBoxDeviceInterrogDeviceModel3.TabIndex = 4;
             this.comboBoxDeviceInterrogDeviceModel3.SelectedIndexChanged += new System.EventHandler(this.comboBoxDeviceInterrogDeviceModel3_SelectedIndexChanged);
             this.comboBoxDeviceInterrogDeviceModel3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxDeviceInterrogDeviceModel3_MouseClick);
@@ -4911,7 +4904,7 @@ namespace Solecis_Novara.Forms
             // 
             // buttonClearInterrogPort3
             // 
-            this.buttonClearInterrogPort3.Location = new System.Drawing.Point(210, 45);
+            this.buttonClearInterrogPort3.Location = new System.Drawing.Point(198, 45);
             this.buttonClearInterrogPort3.Name = "buttonClearInterrogPort3";
             this.buttonClearInterrogPort3.Size = new System.Drawing.Size(60, 23);
             this.buttonClearInterrogPort3.TabIndex = 5;
@@ -4944,16 +4937,16 @@ namespace Solecis_Novara.Forms
             this.panel3.Controls.Add(this.label64);
             this.panel3.Controls.Add(this.buttonTestInterrogForumula);
             this.panel3.Controls.Add(this.buttonConvertInterrogForumula);
-            this.panel3.Location = new System.Drawing.Point(6, 314);
+            this.panel3.Location = new System.Drawing.Point(6, 344);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(272, 52);
+            this.panel3.Size = new System.Drawing.Size(262, 52);
             this.panel3.TabIndex = 3;
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // label64
             // 
             this.label64.AutoSize = true;
-            this.label64.Location = new System.Drawing.Point(4, 8);
+            this.label64.Location = new System.Drawing.Point(4, 4);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(140, 13);
             this.label64.TabIndex = 0;
@@ -4981,21 +4974,21 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageDisableSchedule
             // 
+            this.tabPageDisableSchedule.AutoScroll = true;
             this.tabPageDisableSchedule.Controls.Add(this.label58);
             this.tabPageDisableSchedule.Controls.Add(this.groupBoxRestartSchedule);
-            this.tabPageDisableSchedule.Name = "tabPageDisableSchedule";
             this.tabPageDisableSchedule.Location = new System.Drawing.Point(4, 22);
+            this.tabPageDisableSchedule.Name = "tabPageDisableSchedule";
             this.tabPageDisableSchedule.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageDisableSchedule.Size = new System.Drawing.Size(286, 312);
             this.tabPageDisableSchedule.TabIndex = 17;
             this.tabPageDisableSchedule.Text = "Disable Schedule";
             this.tabPageDisableSchedule.UseVisualStyleBackColor = true;
-            this.tabPageDisableSchedule.AutoScroll = true;
             // 
             // label58
             // 
             this.label58.AutoSize = true;
-            this.label58.Location = new System.Drawing.Point(6, 12);
+            this.label58.Location = new System.Drawing.Point(6, 8);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(159, 13);
             this.label58.TabIndex = 0;
@@ -5010,7 +5003,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxRestartSchedule.Controls.Add(this.groupBoxTime);
             this.groupBoxRestartSchedule.Location = new System.Drawing.Point(6, 27);
             this.groupBoxRestartSchedule.Name = "groupBoxRestartSchedule";
-            this.groupBoxRestartSchedule.Size = new System.Drawing.Size(272, 170);
+            this.groupBoxRestartSchedule.Size = new System.Drawing.Size(262, 170);
             this.groupBoxRestartSchedule.TabIndex = 1;
             this.groupBoxRestartSchedule.Text = "Restart Schedule";
             // 
@@ -5059,7 +5052,7 @@ namespace Solecis_Novara.Forms
             this.groupBoxTime.Controls.Add(this.labelSchedulingTimeSet);
             this.groupBoxTime.Location = new System.Drawing.Point(6, 72);
             this.groupBoxTime.Name = "groupBoxTime";
-            this.groupBoxTime.Size = new System.Drawing.Size(258, 84);
+            this.groupBoxTime.Size = new System.Drawing.Size(248, 84);
             this.groupBoxTime.TabIndex = 4;
             this.groupBoxTime.Text = "Time";
             // 
@@ -5104,7 +5097,7 @@ namespace Solecis_Novara.Forms
             this.radioButtonSchedulingTimerAM.AutoSize = true;
             this.radioButtonSchedulingTimerAM.Location = new System.Drawing.Point(6, 47);
             this.radioButtonSchedulingTimerAM.Name = "radioButtonSchedulingTimerAM";
-            this.radioButtonSchedulingTimerAM.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonSchedulingTimerAM.Size = new System.Drawing.Size(46, 17);
             this.radioButtonSchedulingTimerAM.TabIndex = 4;
             this.radioButtonSchedulingTimerAM.Text = "AM";
             this.radioButtonSchedulingTimerAM.UseVisualStyleBackColor = true;
@@ -5115,16 +5108,16 @@ namespace Solecis_Novara.Forms
             // radioButtonSchedulingTimerPM
             // 
             this.radioButtonSchedulingTimerPM.AutoSize = true;
-            this.radioButtonSchedulingTimerPM.Location = new System.Drawing.Point(48, 47);
+            this.radioButtonSchedulingTimerPM.Location = new System.Drawing.Point(58, 47);
             this.radioButtonSchedulingTimerPM.Name = "radioButtonSchedulingTimerPM";
-            this.radioButtonSchedulingTimerPM.Size = new System.Drawing.Size(36, 17);
+            this.radioButtonSchedulingTimerPM.Size = new System.Drawing.Size(46, 17);
             this.radioButtonSchedulingTimerPM.TabIndex = 5;
             this.radioButtonSchedulingTimerPM.Text = "PM";
             this.radioButtonSchedulingTimerPM.UseVisualStyleBackColor = true;
             // 
             // labelSchedulingTimeSet
             // 
-            this.labelSchedulingTimeSet.Location = new System.Drawing.Point(90, 45);
+            this.labelSchedulingTimeSet.Location = new System.Drawing.Point(110, 45);
             this.labelSchedulingTimeSet.Name = "labelSchedulingTimeSet";
             this.labelSchedulingTimeSet.Size = new System.Drawing.Size(110, 20);
             this.labelSchedulingTimeSet.TabIndex = 6;
@@ -5133,25 +5126,25 @@ namespace Solecis_Novara.Forms
             // 
             // tabPageDebugMode
             // 
+            this.tabPageDebugMode.AutoScroll = true;
             this.tabPageDebugMode.Controls.Add(this.label67);
             this.tabPageDebugMode.Controls.Add(this.panel6);
             this.tabPageDebugMode.Controls.Add(this.label59);
             this.tabPageDebugMode.Controls.Add(this.panel1);
             this.tabPageDebugMode.Controls.Add(this.label107);
             this.tabPageDebugMode.Controls.Add(this.panel2);
-            this.tabPageDebugMode.Name = "tabPageDebugMode";
             this.tabPageDebugMode.Location = new System.Drawing.Point(4, 22);
+            this.tabPageDebugMode.Name = "tabPageDebugMode";
             this.tabPageDebugMode.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageDebugMode.Size = new System.Drawing.Size(286, 312);
             this.tabPageDebugMode.TabIndex = 18;
             this.tabPageDebugMode.Text = "Debug Mode";
             this.tabPageDebugMode.UseVisualStyleBackColor = true;
-            this.tabPageDebugMode.AutoScroll = true;
             // 
             // label67
             // 
             this.label67.AutoSize = true;
-            this.label67.Location = new System.Drawing.Point(6, 12);
+            this.label67.Location = new System.Drawing.Point(6, 8);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(72, 13);
             this.label67.TabIndex = 0;
@@ -5169,7 +5162,7 @@ namespace Solecis_Novara.Forms
             this.panel6.Controls.Add(this.label66);
             this.panel6.Location = new System.Drawing.Point(6, 27);
             this.panel6.Name = "panel6";
-            this.panel6.Size = new System.Drawing.Size(274, 96);
+            this.panel6.Size = new System.Drawing.Size(262, 96);
             this.panel6.TabIndex = 1;
             this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
@@ -5177,7 +5170,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonCompileScripts.Location = new System.Drawing.Point(4, 4);
             this.buttonCompileScripts.Name = "buttonCompileScripts";
-            this.buttonCompileScripts.Size = new System.Drawing.Size(109, 23);
+            this.buttonCompileScripts.Size = new System.Drawing.Size(80, 23);
             this.buttonCompileScripts.TabIndex = 0;
             this.buttonCompileScripts.Text = "Compile Scripts";
             this.buttonCompileScripts.UseVisualStyleBackColor = true;
@@ -5185,9 +5178,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonCloneScripts
             // 
-            this.buttonCloneScripts.Location = new System.Drawing.Point(119, 4);
+            this.buttonCloneScripts.Location = new System.Drawing.Point(90, 4);
             this.buttonCloneScripts.Name = "buttonCloneScripts";
-            this.buttonCloneScripts.Size = new System.Drawing.Size(96, 23);
+            this.buttonCloneScripts.Size = new System.Drawing.Size(80, 23);
             this.buttonCloneScripts.TabIndex = 1;
             this.buttonCloneScripts.Text = "Clone Scripts";
             this.buttonCloneScripts.UseVisualStyleBackColor = true;
@@ -5195,9 +5188,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonExtractFsf
             // 
-            this.buttonExtractFsf.Location = new System.Drawing.Point(221, 4);
+            this.buttonExtractFsf.Location = new System.Drawing.Point(176, 4);
             this.buttonExtractFsf.Name = "buttonExtractFsf";
-            this.buttonExtractFsf.Size = new System.Drawing.Size(102, 23);
+            this.buttonExtractFsf.Size = new System.Drawing.Size(80, 23);
             this.buttonExtractFsf.TabIndex = 2;
             this.buttonExtractFsf.Text = "Extract FSF...";
             this.buttonExtractFsf.UseVisualStyleBackColor = true;
@@ -5207,7 +5200,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonFWSendData.Location = new System.Drawing.Point(4, 33);
             this.buttonFWSendData.Name = "buttonFWSendData";
-            this.buttonFWSendData.Size = new System.Drawing.Size(90, 23);
+            this.buttonFWSendData.Size = new System.Drawing.Size(80, 23);
             this.buttonFWSendData.TabIndex = 3;
             this.buttonFWSendData.Text = "FW Send Data";
             this.buttonFWSendData.UseVisualStyleBackColor = true;
@@ -5215,9 +5208,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonSendDataOverIP
             // 
-            this.buttonSendDataOverIP.Location = new System.Drawing.Point(100, 33);
+            this.buttonSendDataOverIP.Location = new System.Drawing.Point(90, 33);
             this.buttonSendDataOverIP.Name = "buttonSendDataOverIP";
-            this.buttonSendDataOverIP.Size = new System.Drawing.Size(109, 23);
+            this.buttonSendDataOverIP.Size = new System.Drawing.Size(80, 23);
             this.buttonSendDataOverIP.TabIndex = 4;
             this.buttonSendDataOverIP.Text = "Data Over IP...";
             this.buttonSendDataOverIP.UseVisualStyleBackColor = true;
@@ -5225,9 +5218,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonCreateServers
             // 
-            this.buttonCreateServers.Location = new System.Drawing.Point(215, 33);
+            this.buttonCreateServers.Location = new System.Drawing.Point(176, 33);
             this.buttonCreateServers.Name = "buttonCreateServers";
-            this.buttonCreateServers.Size = new System.Drawing.Size(102, 23);
+            this.buttonCreateServers.Size = new System.Drawing.Size(80, 23);
             this.buttonCreateServers.TabIndex = 5;
             this.buttonCreateServers.Text = "Create Servers";
             this.buttonCreateServers.UseVisualStyleBackColor = true;
@@ -5254,7 +5247,7 @@ namespace Solecis_Novara.Forms
             // label59
             // 
             this.label59.AutoSize = true;
-            this.label59.Location = new System.Drawing.Point(6, 133);
+            this.label59.Location = new System.Drawing.Point(6, 129);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(90, 13);
             this.label59.TabIndex = 2;
@@ -5268,7 +5261,7 @@ namespace Solecis_Novara.Forms
             this.panel1.Controls.Add(this.label61);
             this.panel1.Location = new System.Drawing.Point(6, 148);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(274, 64);
+            this.panel1.Size = new System.Drawing.Size(262, 64);
             this.panel1.TabIndex = 3;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
@@ -5276,7 +5269,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonScriptStream.Location = new System.Drawing.Point(4, 4);
             this.buttonScriptStream.Name = "buttonScriptStream";
-            this.buttonScriptStream.Size = new System.Drawing.Size(96, 23);
+            this.buttonScriptStream.Size = new System.Drawing.Size(80, 23);
             this.buttonScriptStream.TabIndex = 0;
             this.buttonScriptStream.Text = "Script Stream";
             this.buttonScriptStream.UseVisualStyleBackColor = true;
@@ -5284,9 +5277,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonScriptToStream
             // 
-            this.buttonScriptToStream.Location = new System.Drawing.Point(106, 4);
+            this.buttonScriptToStream.Location = new System.Drawing.Point(90, 4);
             this.buttonScriptToStream.Name = "buttonScriptToStream";
-            this.buttonScriptToStream.Size = new System.Drawing.Size(121, 23);
+            this.buttonScriptToStream.Size = new System.Drawing.Size(96, 23);
             this.buttonScriptToStream.TabIndex = 1;
             this.buttonScriptToStream.Text = "Stream + Compress";
             this.buttonScriptToStream.UseVisualStyleBackColor = true;
@@ -5294,9 +5287,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonDecompressScriptStream
             // 
-            this.buttonDecompressScriptStream.Location = new System.Drawing.Point(233, 4);
+            this.buttonDecompressScriptStream.Location = new System.Drawing.Point(192, 4);
             this.buttonDecompressScriptStream.Name = "buttonDecompressScriptStream";
-            this.buttonDecompressScriptStream.Size = new System.Drawing.Size(78, 23);
+            this.buttonDecompressScriptStream.Size = new System.Drawing.Size(66, 23);
             this.buttonDecompressScriptStream.TabIndex = 2;
             this.buttonDecompressScriptStream.Text = "Decompress";
             this.buttonDecompressScriptStream.UseVisualStyleBackColor = true;
@@ -5305,7 +5298,7 @@ namespace Solecis_Novara.Forms
             // label61
             // 
             this.label61.AutoSize = true;
-            this.label61.Location = new System.Drawing.Point(4, 37);
+            this.label61.Location = new System.Drawing.Point(4, 33);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(252, 13);
             this.label61.TabIndex = 3;
@@ -5314,7 +5307,7 @@ namespace Solecis_Novara.Forms
             // label107
             // 
             this.label107.AutoSize = true;
-            this.label107.Location = new System.Drawing.Point(6, 222);
+            this.label107.Location = new System.Drawing.Point(6, 218);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(121, 13);
             this.label107.TabIndex = 4;
@@ -5327,7 +5320,7 @@ namespace Solecis_Novara.Forms
             this.panel2.Controls.Add(this.buttonExtractZipConfigScript);
             this.panel2.Location = new System.Drawing.Point(6, 237);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(274, 64);
+            this.panel2.Size = new System.Drawing.Size(262, 64);
             this.panel2.TabIndex = 5;
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
@@ -5335,7 +5328,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonZipConfigScript.Location = new System.Drawing.Point(4, 4);
             this.buttonZipConfigScript.Name = "buttonZipConfigScript";
-            this.buttonZipConfigScript.Size = new System.Drawing.Size(78, 23);
+            this.buttonZipConfigScript.Size = new System.Drawing.Size(80, 23);
             this.buttonZipConfigScript.TabIndex = 0;
             this.buttonZipConfigScript.Text = "Zip Config";
             this.buttonZipConfigScript.UseVisualStyleBackColor = true;
@@ -5343,9 +5336,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonZipper
             // 
-            this.buttonZipper.Location = new System.Drawing.Point(88, 4);
+            this.buttonZipper.Location = new System.Drawing.Point(90, 4);
             this.buttonZipper.Name = "buttonZipper";
-            this.buttonZipper.Size = new System.Drawing.Size(75, 23);
+            this.buttonZipper.Size = new System.Drawing.Size(80, 23);
             this.buttonZipper.TabIndex = 1;
             this.buttonZipper.Text = "Zipper";
             this.buttonZipper.UseVisualStyleBackColor = true;
@@ -5353,9 +5346,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonExtractZipConfigScript
             // 
-            this.buttonExtractZipConfigScript.Location = new System.Drawing.Point(169, 4);
+            this.buttonExtractZipConfigScript.Location = new System.Drawing.Point(176, 4);
             this.buttonExtractZipConfigScript.Name = "buttonExtractZipConfigScript";
-            this.buttonExtractZipConfigScript.Size = new System.Drawing.Size(84, 23);
+            this.buttonExtractZipConfigScript.Size = new System.Drawing.Size(80, 23);
             this.buttonExtractZipConfigScript.TabIndex = 2;
             this.buttonExtractZipConfigScript.Text = "Extract Zip";
             this.buttonExtractZipConfigScript.UseVisualStyleBackColor = true;

@@ -832,7 +832,7 @@ namespace Solecis_Novara.Forms
             if (m_StructEnovaAVX400SP.Format == Solecis_Novara.Logic.CommonVars.CommandValuesFormatType.ASCII)
             {
                 formatValToSend = 0;
-            } else if (m_StructEnovaAVX400SP.Format == Solecis_Novara.Logic.CommonVars.CommandValuesFormatType.Hexadecimal) {
+            } else if (m_StructEnovaAVX400SP.Format == Solecis_Novara.Logic.CommonVars.CommandValuesFormatType.HEX) {
                 formatValToSend = 1;
             } else
             {

@@ -69,8 +69,9 @@ namespace Solecis_Novara.IO_Access
         {
             m_SerialPort                = new SerialPort();
             // Drive letter and colon of the startup path: "C:\Tools\Designer" has root "C:\",
-            // giving "C:" and a Program Files path of "C:\Program Files".
-            m_AppDrive                  = Path.GetPathRoot(m_AppStartupPath).Substring(0, 2);
+            // giving "C:" and a Program Files path of "C:\Program Files"; a root with no drive
+            // ("/") gives "".
+            m_AppDrive                  = Path.GetPathRoot(m_AppStartupPath).TrimEnd('\\', '/');
             m_ProgramFilesPath          = m_AppDrive + "\\Program Files";
 
             m_CommonAppDataFolder       = null;

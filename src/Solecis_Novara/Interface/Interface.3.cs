@@ -37,6 +37,8 @@ namespace Solecis_Novara.Interface
         bool OpenFileDialog(string filter, ref string[] fileNames, bool multiSelect, string initialDir);
         bool SaveFileDialog(string filter, ref string fileName, string defaultExt, string initialDir, string initialFileName);
         byte[] AppendArrays(byte[] existingByteChunk, byte[] newByteChunk);
+        void RemoveStrFromStrArray(ref string[] strArray, string strToRemove);
+        int FloatStrDataToInt_DoubleIt(string floatValStr);
         bool CheckForCALLABEXApp(string appName, ref string installPath, ref string exePath);
         bool IsIpAddressValid(string ipAddress);
         bool ParseIpEndPoints(string ipEndPoint, ref IPAddress ipAddress, ref int portNo);
@@ -80,5 +82,8 @@ namespace Solecis_Novara.Interface
         string ConvertDecToBinarySolveraCustom(int srcInt);
         byte ConvertHexToIntOneByte(string hexStr);
         byte[] ConvertHexToByteArray(string hexStr);
+        byte[] ConvertIntArrayToByteArray(int[] intArray);
+        int ConvertByteArrayToInt(byte[] byteArray, int startIdx, int byteCount);
+        int ConvertHexStrToInt(string hexStr);
     }
 }

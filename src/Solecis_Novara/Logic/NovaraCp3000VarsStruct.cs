@@ -9,6 +9,24 @@ namespace Solecis_Novara.Logic {
   /// </summary>
   public class NovaraCp3000VarsStruct : ISerializable {
     private StructCp3000ProjectDeviceScripts m_ProjectScriptSetup;
+    /// <summary>
+    /// A new project script setup for the given DCS version, with its script, schedule, button
+    /// and name lists created empty.
+    /// </summary>
+    public static StructCp3000ProjectDeviceScripts StructCp3000ProjectDeviceInitScriptData(string dcsSoftwareVersion) {
+      StructCp3000ProjectDeviceScripts scripts = new StructCp3000ProjectDeviceScripts();
+      scripts.DCS_SoftwareVersion = dcsSoftwareVersion;
+      scripts.ScriptEventList = new List<StructScriptEvent>();
+      scripts.ScriptList = new List<StructScript>();
+      scripts.ScheduleList = new List<StructCp3000Scheduling>();
+      scripts.ButtonList = new List<StructButton>();
+      scripts.Rs232DeviceCOMSelection = new List<string>();
+      scripts.CustomNamesRelays = new List<string>();
+      scripts.CustomNamesOutputs = new List<string>();
+      scripts.ButtonGroupingList = new List<string>();
+      scripts.ButtonGroupingCustomNames = new List<string>();
+      return scripts;
+    }
     public enum BankToggleType {
       None = 0,
       BankAssign = 1,
@@ -119,6 +137,7 @@ namespace Solecis_Novara.Logic {
       Boot_Up = 1,
       Schedule = 2,
       Timeout = 3,
+      Button = 4,
     }
     [Serializable]
     public struct StructButton {
