@@ -40,7 +40,6 @@ namespace Solecis_Novara.Forms
             // 
             // pictureBoxWarning
             // 
-            this.pictureBoxWarning.Image = System.Drawing.SystemIcons.Warning.ToBitmap();
             this.pictureBoxWarning.Location = new System.Drawing.Point(12, 12);
             this.pictureBoxWarning.Name = "pictureBoxWarning";
             this.pictureBoxWarning.Size = new System.Drawing.Size(32, 32);

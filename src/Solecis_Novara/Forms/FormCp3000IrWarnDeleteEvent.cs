@@ -13,6 +13,7 @@ namespace Solecis_Novara.Forms
         {
             InitializeComponent();
 
+            pictureBoxWarning.Image = System.Drawing.SystemIcons.Warning.ToBitmap();
             labelInfo.Text = info;
 
             listBoxEvents.Items.Clear();

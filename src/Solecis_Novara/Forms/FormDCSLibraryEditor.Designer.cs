@@ -120,7 +120,7 @@ namespace Solecis_Novara.Forms
             this.splitContainer1.Panel2.Controls.Add(this.groupBox2);
             this.splitContainer1.Panel2MinSize = 500;
             this.splitContainer1.Size = new System.Drawing.Size(984, 617);
-            this.splitContainer1.SplitterDistance = 300;
+            this.splitContainer1.SplitterDistance = 340;
             this.splitContainer1.TabIndex = 0;
             // 
             // groupBox1
@@ -130,7 +130,7 @@ namespace Solecis_Novara.Forms
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox1.Location = new System.Drawing.Point(0, 0);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(300, 617);
+            this.groupBox1.Size = new System.Drawing.Size(340, 617);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Device Library";
@@ -143,7 +143,7 @@ namespace Solecis_Novara.Forms
             this.panelTree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelTree.Location = new System.Drawing.Point(3, 16);
             this.panelTree.Name = "panelTree";
-            this.panelTree.Size = new System.Drawing.Size(294, 528);
+            this.panelTree.Size = new System.Drawing.Size(334, 528);
             this.panelTree.TabIndex = 0;
             // 
             // expandableGroupBoxDeviceFilter
@@ -159,7 +159,7 @@ namespace Solecis_Novara.Forms
             this.expandableGroupBoxDeviceFilter.GroupBoxText = "Device Filter";
             this.expandableGroupBoxDeviceFilter.Location = new System.Drawing.Point(3, 3);
             this.expandableGroupBoxDeviceFilter.Name = "expandableGroupBoxDeviceFilter";
-            this.expandableGroupBoxDeviceFilter.Size = new System.Drawing.Size(288, 100);
+            this.expandableGroupBoxDeviceFilter.Size = new System.Drawing.Size(328, 100);
             this.expandableGroupBoxDeviceFilter.TabIndex = 0;
             this.expandableGroupBoxDeviceFilter.CollapseGroupBox += new System.EventHandler(this.expandableGroupBoxDeviceFilter_CollapseGroupBox);
             this.expandableGroupBoxDeviceFilter.ExpandGroupBox += new System.EventHandler(this.expandableGroupBoxDeviceFilter_ExpandGroupBox);
@@ -180,7 +180,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxCommunicationsFilter.FormattingEnabled = true;
             this.comboBoxCommunicationsFilter.Location = new System.Drawing.Point(100, 19);
             this.comboBoxCommunicationsFilter.Name = "comboBoxCommunicationsFilter";
-            this.comboBoxCommunicationsFilter.Size = new System.Drawing.Size(180, 21);
+            this.comboBoxCommunicationsFilter.Size = new System.Drawing.Size(220, 21);
             this.comboBoxCommunicationsFilter.TabIndex = 1;
             this.comboBoxCommunicationsFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxCommunicationsFilter_SelectedIndexChanged);
             // 
@@ -200,7 +200,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxManufacturerFilter.FormattingEnabled = true;
             this.comboBoxManufacturerFilter.Location = new System.Drawing.Point(100, 46);
             this.comboBoxManufacturerFilter.Name = "comboBoxManufacturerFilter";
-            this.comboBoxManufacturerFilter.Size = new System.Drawing.Size(180, 21);
+            this.comboBoxManufacturerFilter.Size = new System.Drawing.Size(220, 21);
             this.comboBoxManufacturerFilter.TabIndex = 3;
             this.comboBoxManufacturerFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxManufacturerFilter_SelectedIndexChanged);
             // 
@@ -220,7 +220,7 @@ namespace Solecis_Novara.Forms
             this.comboBoxDeviceTypeFilter.FormattingEnabled = true;
             this.comboBoxDeviceTypeFilter.Location = new System.Drawing.Point(100, 73);
             this.comboBoxDeviceTypeFilter.Name = "comboBoxDeviceTypeFilter";
-            this.comboBoxDeviceTypeFilter.Size = new System.Drawing.Size(180, 21);
+            this.comboBoxDeviceTypeFilter.Size = new System.Drawing.Size(220, 21);
             this.comboBoxDeviceTypeFilter.TabIndex = 5;
             this.comboBoxDeviceTypeFilter.SelectedIndexChanged += new System.EventHandler(this.comboBoxDeviceTypeFilter_SelectedIndexChanged);
             // 
@@ -240,7 +240,7 @@ namespace Solecis_Novara.Forms
             this.treeViewDeviceLibrary.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNodeRoot});
             this.treeViewDeviceLibrary.SelectedImageIndex = 0;
-            this.treeViewDeviceLibrary.Size = new System.Drawing.Size(288, 399);
+            this.treeViewDeviceLibrary.Size = new System.Drawing.Size(328, 399);
             this.treeViewDeviceLibrary.TabIndex = 1;
             this.treeViewDeviceLibrary.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewDeviceLibrary_AfterLabelEdit);
             this.treeViewDeviceLibrary.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewDeviceLibrary_AfterSelect);
@@ -266,9 +266,9 @@ namespace Solecis_Novara.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.label1.Location = new System.Drawing.Point(3, 509);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(288, 17);
+            this.label1.Size = new System.Drawing.Size(328, 17);
             this.label1.TabIndex = 2;
-            this.label1.Text = "Right-click manufacturer/type to collapse or expand";
+            this.label1.Text = "Right-click to collapse or expand all";
             // 
             // panelTreeButtons
             // 
@@ -280,14 +280,14 @@ namespace Solecis_Novara.Forms
             this.panelTreeButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelTreeButtons.Location = new System.Drawing.Point(3, 544);
             this.panelTreeButtons.Name = "panelTreeButtons";
-            this.panelTreeButtons.Size = new System.Drawing.Size(294, 70);
+            this.panelTreeButtons.Size = new System.Drawing.Size(334, 70);
             this.panelTreeButtons.TabIndex = 1;
             // 
             // buttonAdd
             // 
             this.buttonAdd.Location = new System.Drawing.Point(3, 5);
             this.buttonAdd.Name = "buttonAdd";
-            this.buttonAdd.Size = new System.Drawing.Size(90, 27);
+            this.buttonAdd.Size = new System.Drawing.Size(86, 27);
             this.buttonAdd.TabIndex = 0;
             this.buttonAdd.Text = "Add...";
             this.toolTip1.SetToolTip(this.buttonAdd, "Add a device to the library");
@@ -296,9 +296,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonDelete
             // 
-            this.buttonDelete.Location = new System.Drawing.Point(99, 5);
+            this.buttonDelete.Location = new System.Drawing.Point(95, 5);
             this.buttonDelete.Name = "buttonDelete";
-            this.buttonDelete.Size = new System.Drawing.Size(90, 27);
+            this.buttonDelete.Size = new System.Drawing.Size(86, 27);
             this.buttonDelete.TabIndex = 1;
             this.buttonDelete.Text = "Delete";
             this.toolTip1.SetToolTip(this.buttonDelete, "Delete the selected entry and everything under it");
@@ -307,9 +307,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonSort
             // 
-            this.buttonSort.Location = new System.Drawing.Point(195, 5);
+            this.buttonSort.Location = new System.Drawing.Point(187, 5);
             this.buttonSort.Name = "buttonSort";
-            this.buttonSort.Size = new System.Drawing.Size(90, 27);
+            this.buttonSort.Size = new System.Drawing.Size(86, 27);
             this.buttonSort.TabIndex = 2;
             this.buttonSort.Text = "Sort";
             this.buttonSort.UseVisualStyleBackColor = true;
@@ -319,7 +319,7 @@ namespace Solecis_Novara.Forms
             // 
             this.buttonImport.Location = new System.Drawing.Point(3, 37);
             this.buttonImport.Name = "buttonImport";
-            this.buttonImport.Size = new System.Drawing.Size(90, 27);
+            this.buttonImport.Size = new System.Drawing.Size(86, 27);
             this.buttonImport.TabIndex = 3;
             this.buttonImport.Text = "Import...";
             this.toolTip1.SetToolTip(this.buttonImport, "Import a library file");
@@ -328,9 +328,9 @@ namespace Solecis_Novara.Forms
             // 
             // buttonExport
             // 
-            this.buttonExport.Location = new System.Drawing.Point(99, 37);
+            this.buttonExport.Location = new System.Drawing.Point(95, 37);
             this.buttonExport.Name = "buttonExport";
-            this.buttonExport.Size = new System.Drawing.Size(90, 27);
+            this.buttonExport.Size = new System.Drawing.Size(86, 27);
             this.buttonExport.TabIndex = 4;
             this.buttonExport.Text = "Export...";
             this.toolTip1.SetToolTip(this.buttonExport, "Export the selected device model to a library file");
@@ -344,7 +344,7 @@ namespace Solecis_Novara.Forms
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox2.Location = new System.Drawing.Point(0, 0);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(680, 617);
+            this.groupBox2.Size = new System.Drawing.Size(640, 617);
             this.groupBox2.TabIndex = 0;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Device Definition";
@@ -357,7 +357,7 @@ namespace Solecis_Novara.Forms
             this.panelCommands.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelCommands.Location = new System.Drawing.Point(3, 216);
             this.panelCommands.Name = "panelCommands";
-            this.panelCommands.Size = new System.Drawing.Size(674, 398);
+            this.panelCommands.Size = new System.Drawing.Size(634, 398);
             this.panelCommands.TabIndex = 1;
             // 
             // tabControlConnection
@@ -368,7 +368,7 @@ namespace Solecis_Novara.Forms
             this.tabControlConnection.Location = new System.Drawing.Point(0, 0);
             this.tabControlConnection.Name = "tabControlConnection";
             this.tabControlConnection.SelectedIndex = 0;
-            this.tabControlConnection.Size = new System.Drawing.Size(554, 366);
+            this.tabControlConnection.Size = new System.Drawing.Size(514, 366);
             this.tabControlConnection.TabIndex = 0;
             this.tabControlConnection.SelectedIndexChanged += new System.EventHandler(this.tabControlConnection_SelectedIndexChanged);
             this.tabControlConnection.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControlConnection_Selected);
@@ -380,7 +380,7 @@ namespace Solecis_Novara.Forms
             this.tabPageCommands.Location = new System.Drawing.Point(4, 22);
             this.tabPageCommands.Name = "tabPageCommands";
             this.tabPageCommands.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageCommands.Size = new System.Drawing.Size(546, 340);
+            this.tabPageCommands.Size = new System.Drawing.Size(506, 340);
             this.tabPageCommands.TabIndex = 0;
             this.tabPageCommands.Text = "Commands";
             this.tabPageCommands.UseVisualStyleBackColor = true;
@@ -393,7 +393,7 @@ namespace Solecis_Novara.Forms
             this.dataGridViewCommands.Location = new System.Drawing.Point(3, 3);
             this.dataGridViewCommands.Name = "dataGridViewCommands";
             this.dataGridViewCommands.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewCommands.Size = new System.Drawing.Size(540, 334);
+            this.dataGridViewCommands.Size = new System.Drawing.Size(500, 334);
             this.dataGridViewCommands.TabIndex = 0;
             this.dataGridViewCommands.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewCommands_CellBeginEdit);
             this.dataGridViewCommands.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewCommands_CellEndEdit);
@@ -412,7 +412,7 @@ namespace Solecis_Novara.Forms
             this.tabPageStatus.Location = new System.Drawing.Point(4, 22);
             this.tabPageStatus.Name = "tabPageStatus";
             this.tabPageStatus.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageStatus.Size = new System.Drawing.Size(546, 340);
+            this.tabPageStatus.Size = new System.Drawing.Size(506, 340);
             this.tabPageStatus.TabIndex = 1;
             this.tabPageStatus.Text = "Status";
             this.tabPageStatus.UseVisualStyleBackColor = true;
@@ -425,7 +425,7 @@ namespace Solecis_Novara.Forms
             this.dataGridViewStatus.Location = new System.Drawing.Point(3, 3);
             this.dataGridViewStatus.Name = "dataGridViewStatus";
             this.dataGridViewStatus.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewStatus.Size = new System.Drawing.Size(540, 334);
+            this.dataGridViewStatus.Size = new System.Drawing.Size(500, 334);
             this.dataGridViewStatus.TabIndex = 0;
             this.dataGridViewStatus.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewStatus_CellBeginEdit);
             this.dataGridViewStatus.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewStatus_CellEndEdit);
@@ -446,7 +446,7 @@ namespace Solecis_Novara.Forms
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(0, 366);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(554, 32);
+            this.panel2.Size = new System.Drawing.Size(514, 32);
             this.panel2.TabIndex = 1;
             // 
             // label3
@@ -465,7 +465,7 @@ namespace Solecis_Novara.Forms
             this.textBoxData.Location = new System.Drawing.Point(42, 6);
             this.textBoxData.Name = "textBoxData";
             this.textBoxData.ReadOnly = true;
-            this.textBoxData.Size = new System.Drawing.Size(390, 20);
+            this.textBoxData.Size = new System.Drawing.Size(290, 20);
             this.textBoxData.TabIndex = 1;
             // 
             // lblRS232DataInfo
@@ -473,7 +473,7 @@ namespace Solecis_Novara.Forms
             this.lblRS232DataInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblRS232DataInfo.AutoSize = true;
             this.lblRS232DataInfo.ForeColor = System.Drawing.Color.Blue;
-            this.lblRS232DataInfo.Location = new System.Drawing.Point(438, 9);
+            this.lblRS232DataInfo.Location = new System.Drawing.Point(340, 9);
             this.lblRS232DataInfo.Name = "lblRS232DataInfo";
             this.lblRS232DataInfo.Size = new System.Drawing.Size(110, 13);
             this.lblRS232DataInfo.TabIndex = 2;
@@ -494,7 +494,7 @@ namespace Solecis_Novara.Forms
             this.panelCommandButtons.Controls.Add(this.buttonAscToHex);
             this.panelCommandButtons.Controls.Add(this.buttonSendCommandTest);
             this.panelCommandButtons.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panelCommandButtons.Location = new System.Drawing.Point(554, 0);
+            this.panelCommandButtons.Location = new System.Drawing.Point(514, 0);
             this.panelCommandButtons.Name = "panelCommandButtons";
             this.panelCommandButtons.Size = new System.Drawing.Size(120, 398);
             this.panelCommandButtons.TabIndex = 2;
@@ -603,7 +603,7 @@ namespace Solecis_Novara.Forms
             this.panelCommunication.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCommunication.Location = new System.Drawing.Point(3, 16);
             this.panelCommunication.Name = "panelCommunication";
-            this.panelCommunication.Size = new System.Drawing.Size(674, 200);
+            this.panelCommunication.Size = new System.Drawing.Size(634, 200);
             this.panelCommunication.TabIndex = 0;
             // 
             // panel4
@@ -613,7 +613,7 @@ namespace Solecis_Novara.Forms
             this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel4.Location = new System.Drawing.Point(0, 0);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(674, 26);
+            this.panel4.Size = new System.Drawing.Size(634, 26);
             this.panel4.TabIndex = 0;
             // 
             // label4
@@ -632,7 +632,7 @@ namespace Solecis_Novara.Forms
             this.labelSelectedDevice.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelSelectedDevice.Location = new System.Drawing.Point(100, 7);
             this.labelSelectedDevice.Name = "labelSelectedDevice";
-            this.labelSelectedDevice.Size = new System.Drawing.Size(568, 13);
+            this.labelSelectedDevice.Size = new System.Drawing.Size(528, 13);
             this.labelSelectedDevice.TabIndex = 1;
             this.labelSelectedDevice.Text = "(none)";
             // 
@@ -666,7 +666,7 @@ namespace Solecis_Novara.Forms
             this.propertyGridConnection.Location = new System.Drawing.Point(3, 58);
             this.propertyGridConnection.Name = "propertyGridConnection";
             this.propertyGridConnection.PropertySort = System.Windows.Forms.PropertySort.Categorized;
-            this.propertyGridConnection.Size = new System.Drawing.Size(420, 136);
+            this.propertyGridConnection.Size = new System.Drawing.Size(380, 136);
             this.propertyGridConnection.TabIndex = 3;
             this.propertyGridConnection.ToolbarVisible = false;
             // 
@@ -676,7 +676,7 @@ namespace Solecis_Novara.Forms
             this.panel3.Controls.Add(this.labelStatus);
             this.panel3.Controls.Add(this.buttonEditAMXLibraryVersion);
             this.panel3.Controls.Add(this.buttonSaveSchema);
-            this.panel3.Location = new System.Drawing.Point(430, 58);
+            this.panel3.Location = new System.Drawing.Point(390, 58);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(240, 136);
             this.panel3.TabIndex = 4;
