@@ -5,30 +5,36 @@
 # code sends, in the shapes that code waits for and parses, and keeps what it is given in memory
 # (settings, a 64 KiB "SPI memory" initialised to FF, firmware version) so that later reads answer
 # from that state. Sources (src/Solecis_Novara/..., R = src/RenvoLin/...):
-#   probe  "F2 09 EA 80" -> 6E 26 (device id 110 38): Forms/formSolecisFindDevices.cs:539-545,
-#          184-195 (2 bytes, 2nd = 38), ClassAvx400CommonVars.cs:13,19, UserControlEnovaPanel.4.cs:
-#          529-541 (byteData [110,38]). Other probes (A6 5D 9D 16, formSolecisFindDevices.cs:527-
-#          530) get no answer. The id comes 60 ms late: under Mono an early 2nd reply makes
-#          BytesToRead 4, not 2, on the first 10 ms poll (formSolecisFindDevices.cs:201-211). Text commands end in 0D (R/UserControlEnovaPanel.cs:695-709).
+#   probe  "F2 09 EA 80" -> 6E 26, device id 110 38 (Forms/formSolecisFindDevices.cs:187-246,
+#          258-345, 539-545, id 38 at :321; ClassAvx400CommonVars.cs:13,19; UserControlEnovaPanel.
+#          4.cs:536-547). Other probes (A6 5D 9D 16, formSolecisFindDevices.cs:527-530): no answer.
+#          Timing under Mono: the prober writes the probe twice and its 2nd call needs BytesToRead
+#          == 2 at a 10 ms poll, an empty-port ReadExisting (:223) waits ReadTimeout and throws, and
+#          bytes left when it closes the port are still there at the next open. So the id comes
+#          60 ms after the probe, and a probe repeated within 0.2 s of an answer gets none.
+#   Text commands end in 0D (R/Forms/UserControlEnovaPanel.cs:10-41, 697-709). Replies are parsed
+#   by UserControlEnovaPanel.4.cs (".4.cs") in the order of its else-if chain:
 #   set    ATIn= ATA= VLA= VLB= TONn= (dB, 0.5 steps) RGNn= GGNn= BGNn= VEQn= (integers), FON, FOF,
-#          WBT, EMM/EMC + 3 address bytes -> "OK\r" (.4.cs:142-149,202-210; Logic/ColleysDogConsole
-#          AppMisc.cs:1508-1540); bad value -> "ERROR\r", unknown -> "UNKNOWN COMMAND\r" (.4.cs:174-198).
-#          Ranges from the track bars (R/UserControlEnovaPanel.3.cs:1062-2125).
-#   INPn   -> "INPUT=n\r"; INP? -> "INPUT=n\r" (.4.cs:559-605, UserControlEnovaPanel.3.cs:177)
-#   FWV?   -> "v1.50\r" (.4.cs:543-556, Logic/formEnovaMainLogic.cs:329-385, ColleysDog...:2055-2082)
-#   GCT?   -> "1=PC\r2=COMPONENT\r3=COMPOSITE\r4=HDMI\r" (.4.cs:642-675, R/...Panel.cs:331-424)
-#   VOL?   -> "VOLUME\rA=amp dB\rB=balanced dB\r" (.4.cs:750-789); ATT? -> "1=x dB\r..4=..\rAux=..dB\r"
-#          (.4.cs:791-815); VEQ? -> "EQ1=n\r..EQ4=n\r" (.4.cs:817-837); VGN? -> "R1=n\rG1=n\rB1=n\r..
-#          B4=n\r" (.4.cs:839-880); TON? -> "1=x dB\r..7=x dB\r" (.4.cs:881-904); POL? -> "POL=n\r",
+#          WBT, EMM/EMC + 3 address bytes -> "OK\r" (.4.cs:141-149, 200-210; Logic/ColleysDogConsole
+#          AppMisc.cs:1508-1540); bad value -> "ERROR\r", unknown -> "UNKNOWN COMMAND\r" (.4.cs:176-198).
+#          Ranges from the track bars (R/Forms/UserControlEnovaPanel.3.cs:1062-2125).
+#   INPn, INP? -> "INPUT=n\r" (.4.cs:565-605; UserControlEnovaPanel.3.cs:169-186)
+#   FWV?   -> "v1.50\r" (.4.cs:549-563; Logic/formEnovaMainLogic.cs:329-385; ColleysDog...:2049-2090)
+#   GCT?   -> "1=PC\r2=COMPONENT\r3=COMPOSITE\r4=HDMI\r" (.4.cs:642-678: Substring(2) of each line
+#          must leave the type, R/Forms/UserControlEnovaPanel.cs:331-424)
+#   VOL?   -> "VOLUME\rA=amp dB\rB=balanced dB\r" (.4.cs:755-795); ATT? -> "1=x dB\r..4=..\rAux=..dB\r"
+#          (.4.cs:796-826); VEQ? -> "EQ1=n\r..EQ4=n\r" (.4.cs:827-851); VGN? -> "R1=n\rG1=n\rB1=n\r..
+#          B4=n\r" (.4.cs:852-895); TON? -> "1=x dB\r..7=x dB\r" (.4.cs:896-922); POL? -> "POL=n\r",
 #          BMT? -> "BMT=1|0\r" from memory 00 0F 0A-0C (.4.cs:923-968, userControlEnovaPanel.cs:849-871)
-#   RMM 0D a2 a1 a0 len -> len raw bytes of memory (R/UserControlEnovaPanel.cs:867-891, .4.cs:235-
-#          489, 499-533, 677-748).  WMM 0D a2 a1 a0 len data.. sum -> "OK\r", checksum = low byte of
-#          the data sum (UserControlEnovaPanel.3.cs:14-138, ColleysDog...:908-1035). EMM then EMC
+#   RMM 0D a2 a1 a0 len -> len raw bytes of memory (R/Forms/UserControlEnovaPanel.cs:867-891;
+#          .4.cs:233-547, 680-750). WMM 0D a2 a1 a0 len data.. sum -> "OK\r", sum = low byte of the
+#          data sum (UserControlEnovaPanel.3.cs:14-138, ColleysDog...:908-1035). EMM then EMC
 #          (3 address bytes each) erase the memory to FF (UserControlEnovaPanel.3.cs:140-164).
 #   LFW 0D -> '1', '2'; 16-byte header (bytes 4-7 = image length) -> '3'; image bytes with '9'
 #          after every 128; '4'; checksum byte (sum mod 256) -> '5' (Forms/formDcsFirmwareUpdate.cs:
 #          662-948, ColleysDog...:1575-1897). The new version is the first "v<d>.<dd>" text in the
-#          image, else --fw-after. A stream that stops for 5 s is dropped (previous firmware kept).
+#          image, else --fw-after. A stream that stops for 2 s is dropped (previous firmware kept);
+#          a bad header or checksum gets the single byte 'E' (any byte but '3'/'5' is an error there).
 #   COM speed Default/High (J37) only changes the program's timer intervals (UserControlEnovaPanel.
 #          5.cs:86-107): nothing reaches the device, every answer here is immediate.
 # Usage: avx400.py [--fw 1.50] [--fw-after 1.50] [--inputs PC,COMPONENT,COMPOSITE,HDMI]
@@ -60,7 +66,7 @@ def db(v):
 
 class Avx400:
     def __init__(self, a):
-        self.a, self.fd, self.buf, self.last = a, None, b'', time.time()
+        self.a, self.fd, self.buf, self.last, self.id_sent = a, None, b'', time.time(), 0.0
         self.fw, self.fw_updates, self.image = a.fw, 0, None
         self.inputs = a.inputs.split(',')
         self.active = next((i + 1 for i, t in enumerate(self.inputs) if t != 'NO INPUT'), 0)
@@ -71,7 +77,10 @@ class Avx400:
         self.mem = bytearray(b'\xff' * MEM)
         self.fwstate = None
         if a.store and os.path.exists(a.store):
-            self.load(a.store)
+            try:
+                self.load(a.store)
+            except (ValueError, KeyError, TypeError) as e:
+                sys.stderr.write('avx400: %s not loaded (%s), starting blank\n' % (a.store, e))
 
     # ---- I/O -----------------------------------------------------------------------------
     def log(self, what, b):
@@ -99,7 +108,7 @@ class Avx400:
             self.open()
             r, _, _ = select.select([self.fd], [], [], 0.5)
             if not r:
-                if self.fwstate and time.time() - self.last > 5:
+                if self.fwstate and time.time() - self.last > 2:
                     self.log('--', 'firmware stream stopped, update dropped')
                     self.fwstate, self.buf = None, b''
                 elif self.buf and time.time() - self.last > 2:
@@ -129,8 +138,10 @@ class Avx400:
                     return
                 if b[:4] == PROBE:
                     self.log('rx', PROBE)
-                    time.sleep(0.06)               # answer after the prober's first 10 ms poll
-                    self.send(bytes([110, 38]))
+                    if time.time() - self.id_sent > 0.2:   # see the header: probe timing
+                        time.sleep(0.06)
+                        self.send(bytes([110, 38]))
+                        self.id_sent = time.time()
                     self.buf = b[4:]
                 else:
                     self.buf = b[1:]
@@ -259,7 +270,7 @@ class Avx400:
             f.update(step='data', length=int.from_bytes(h[4:8], 'big'), image=bytearray())
             if f['length'] == 0 or h[:4] != b'\x00\x00\x20\x00':
                 self.fwstate = None
-                self.send(b'ERROR\r')
+                self.send(b'E')                    # one byte: the prober reads only one
                 return True
             self.send(b'3')
         elif f['step'] == 'data':
@@ -279,7 +290,7 @@ class Avx400:
             self.log('rx', bytes([cs]))
             self.fwstate = None
             if sum(f['image']) & 0xFF != cs:
-                self.send(b'ERROR\r')
+                self.send(b'E')
                 return True
             m = re.search(rb'v(\d\.\d\d)', bytes(f['image']))
             self.fw = m.group(1).decode() if m else self.a.fw_after

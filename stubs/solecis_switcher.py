@@ -5,6 +5,7 @@
 # program's own code sends, in the shapes that code waits for and parses, and keeps the settings
 # it is given so that later reads return them. Sources (src/Solecis_Novara/...):
 #   probe      Forms/formSolecisFindDevices.cs:258-345,539-545  "F2 09 EA 80" -> 2 bytes, id 29/37
+#              A repeat of the probe within 50 ms is not answered (the first reply is still unread).
 #   0201/0301  memory read "9F 15 01 AH AL N" -> N bytes; write "9F 15 02 AH AL N data" ->
 #              header echo (formDcsFirmwareUpdate.cs:1084-1093 checks reply bytes 3,4 = address);
 #              3-byte buttons "9F 15 xx", mic "9F 15 14 v" / "9F 15 15 b v".
@@ -17,7 +18,8 @@
 #              type model on off (.5.cs:190-226); "EF addr 80" -> 01 addr video audio volume
 #              (.5.cs:264-321), "EF addr 40" -> 01 addr + 10 attenuations (.5.cs:231-259);
 #              "E8 addr ..." front panel (.4.cs:663, .6.cs:261-302, DeviceAudio401601.cs);
-#              programming "58 93 BB slot ..." / "58 93 BE slot" (formSolMainLogic.cs:916-960),
+#              programming "58 93 BB slot ..." (acknowledged: its reply is read and dropped,
+#              formSolMainLogic.cs:936) / "58 93 BE slot" -> slot + stored bytes (:947-958),
 #              "58 93 A0 m t mo", "38 62 E1/E3/D9/DC" (UserControlSolecisPanel_Switcher_201301.cs:
 #              457-526, 201501Methods.cs:516-536, .6.cs:458, .3.cs:560).
 # Usage: solecis_switcher.py --model 0201|0401 [--address N] [--firmware 1.05] [--state F] [-v] PTY
@@ -52,11 +54,14 @@ class Port:
         if not r:
             return b''
         try:
-            return os.read(self.fd, 4096)
+            data = os.read(self.fd, 4096)
         except OSError:
+            data = b''
+        if not data:                                      # other side gone: reopen
             os.close(self.fd)
             self.fd = None
-            return b''
+            time.sleep(0.2)
+        return data
 
     def write(self, data):
         os.write(self.fd, data)
@@ -79,6 +84,13 @@ class Switcher:
     def feed(self, buf, idle):
         """Parse commands at the start of buf; returns (bytes consumed, reply) or None."""
         if buf[:4] == PROBE:
+            # The finder leaves the 2-byte reply unread, sends the probe again and then wants
+            # exactly 2 waiting bytes (formSolecisFindDevices.cs:213,271-300): a repeat that
+            # follows within 50 ms is therefore not answered a second time.
+            now, last = time.time(), getattr(self, 'probe_time', 0)
+            self.probe_time = now
+            if now - last < 0.05:
+                return 4, None, 'probe repeated, reply still unread'
             return 4, bytes([self.address & 0xFF, self.DEVICE_ID]), 'device id'
         if PROBE.startswith(bytes(buf)) and not idle:
             return None
@@ -248,8 +260,8 @@ class Switcher0401(Switcher):
             if c == 0xBB:                                  # slot len baud data stop parity n t data
                 if len(b) < 5 or len(b) < 11 + b[4]:
                     return short
-                self.slots[b[3]] = bytes(b[4:11 + b[4]])
-                return 11 + b[4], None, 'write slot %02X' % b[3]
+                self.slots[b[3]] = bytes(b[4:11 + b[4]])   # acknowledged: the program reads
+                return 11 + b[4], bytes(b[:4]), 'write slot %02X' % b[3]   # a reply (:936)
             return 3, None, 'unknown'
         if b[0] == 0xEF:
             if b[1] != self.address:

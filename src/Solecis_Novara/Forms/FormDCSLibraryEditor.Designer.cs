@@ -460,20 +460,17 @@ namespace Solecis_Novara.Forms
             // 
             // textBoxData
             // 
-            this.textBoxData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
             this.textBoxData.Location = new System.Drawing.Point(42, 6);
             this.textBoxData.Name = "textBoxData";
             this.textBoxData.ReadOnly = true;
-            this.textBoxData.Size = new System.Drawing.Size(290, 20);
+            this.textBoxData.Size = new System.Drawing.Size(250, 20);
             this.textBoxData.TabIndex = 1;
             // 
             // lblRS232DataInfo
             // 
-            this.lblRS232DataInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblRS232DataInfo.AutoSize = true;
             this.lblRS232DataInfo.ForeColor = System.Drawing.Color.Blue;
-            this.lblRS232DataInfo.Location = new System.Drawing.Point(340, 9);
+            this.lblRS232DataInfo.Location = new System.Drawing.Point(300, 9);
             this.lblRS232DataInfo.Name = "lblRS232DataInfo";
             this.lblRS232DataInfo.Size = new System.Drawing.Size(110, 13);
             this.lblRS232DataInfo.TabIndex = 2;

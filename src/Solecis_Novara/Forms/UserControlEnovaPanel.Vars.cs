@@ -405,9 +405,13 @@ namespace Solecis_Novara.Forms
                 m_DisplayDataLoaded = false;
 
                 //
-                // program device.... (only when connected)
+                // program device.... only a connected device is reprogrammed with the cleared
+                // settings
                 //
-                UpdateDeviceWithGuiData(true);
+                if (m_enovaDeviceAVX400SpConnected)
+                {
+                    ProgramEnovaDevice();
+                }
 
                 // The file name is cleared whether or not a device was reprogrammed, so the
                 // project counts as unsaved.
