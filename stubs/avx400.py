@@ -68,7 +68,7 @@ class Avx400:
     def __init__(self, a):
         self.a, self.fd, self.buf, self.last, self.id_sent = a, None, b'', time.time(), 0.0
         self.fw, self.fw_updates, self.image = a.fw, 0, None
-        self.inputs = a.inputs.split(',')
+        self.inputs = a.inputs.replace('_', ' ').split(',')
         self.active = next((i + 1 for i, t in enumerate(self.inputs) if t != 'NO INPUT'), 0)
         self.feedback, self.warm_boots, self.erase_armed = True, 0, False
         self.atten, self.eq = [0.0] * 4, [30] * 4
@@ -127,6 +127,7 @@ class Avx400:
 
     # ---- framing -------------------------------------------------------------------------
     def process(self):
+        dropped = b''
         while self.buf:
             if self.fwstate:
                 if not self.firmware():
@@ -135,34 +136,37 @@ class Avx400:
             b = self.buf
             if b[0] == 0xF2:
                 if len(b) < 4 and PROBE.startswith(b):
-                    return
+                    break
                 if b[:4] == PROBE:
                     self.log('rx', PROBE)
                     if time.time() - self.id_sent > 0.2:   # see the header: probe timing
                         time.sleep(0.06)
                         self.send(bytes([110, 38]))
                         self.id_sent = time.time()
+                    else:
+                        self.log('--', 'probe repeated within 0.2 s, not answered')
                     self.buf = b[4:]
                 else:
-                    self.buf = b[1:]
+                    dropped, self.buf = dropped + b[:1], b[1:]
                 continue
             if not 0x41 <= b[0] <= 0x5A:          # not a command letter: another device's probe
-                self.buf = b[1:]
+                dropped, self.buf = dropped + b[:1], b[1:]
                 continue
             end = b.find(b'\r')
             if end < 0:
                 if len(b) > 64:
-                    self.buf = b[1:]
-                return
+                    dropped, self.buf = dropped + b[:1], b[1:]
+                    continue
+                break
             name = b[:end]
             if name in BINCMD:
                 need = BINCMD[name]
                 if need is None:                   # WMM: address(3) length(1) data checksum(1)
                     if len(b) < end + 5:
-                        return
+                        break
                     need = 4 + b[end + 4] + 1
                 if len(b) < end + 1 + need:
-                    return
+                    break
                 pkt, self.buf = b[:end + 1 + need], b[end + 1 + need:]
                 self.log('rx', pkt)
                 self.binary(name, pkt[end + 1:])
@@ -170,6 +174,8 @@ class Avx400:
                 self.buf = b[end + 1:]
                 self.log('rx', b[:end + 1])
                 self.text(name.decode('latin-1'))
+        if dropped:
+            self.log('ignored', dropped)
 
     # ---- memory commands -----------------------------------------------------------------
     def binary(self, name, p):
@@ -353,7 +359,7 @@ def main():
     p.add_argument('--fw', default='1.50', help='firmware version reported by FWV? (1.48 or lower: upgrade required)')
     p.add_argument('--fw-after', default='1.50', help='version after an update whose image names none')
     p.add_argument('--inputs', default='PC,COMPONENT,COMPOSITE,HDMI',
-                   help='connection type of inputs 1-4: PC, COMPONENT, COMPOSITE, HDMI or "NO INPUT"')
+                   help='connection type of inputs 1-4: PC, COMPONENT, COMPOSITE, HDMI or NO_INPUT')
     p.add_argument('--store', help='JSON state file: read at start if present, written after each change')
     p.add_argument('-v', '--verbose', action='store_true', help='log one line per packet to stderr')
     p.add_argument('pty')

@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Solecis_Novara.Forms;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Library.DCS;
+using Solecis_Novara.Logic;
+using Xunit;
+
+namespace GallaLin.Tests
+{
+    /// <summary>
+    /// The Novara CP1000/CP2000 panel (UserControlNovara1K2KPanel) inside the main window, started
+    /// as Program starts it; the keypad stand-in (stubs/novara_keypad.py) on /dev/ttyUSB93.
+    /// </summary>
+    public class Novara1K2KTests
+    {
+        // ---- helpers -------------------------------------------------------------------------
+
+        /// <summary>Runs the main window with the default CP1000 panel on an STA thread, bounded.</summary>
+        static void WithPanel(Action<formDCSMain, UserControlNovara1K2KPanel> body, int seconds = 60)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                    {
+                        form.Show();
+                        Ui.Pump();
+                        body(form, Ui.Field<UserControlNovara1K2KPanel>(form, "m_UserControlNovara1K2KPanel"));
+                    }
+                }
+                catch (Exception ex) { failure = ex; }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromSeconds(seconds)))
+                throw new TimeoutException("UI thread still running after " + seconds + " s");
+            if (failure != null)
+                throw new Exception("UI thread failed", failure);
+        }
+
+        /// <summary>Calls a private method or handler the way its control would.</summary>
+        static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Invoke(owner, args);
+        }
+
+        static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
+
+        /// <summary>
+        /// Answers the modal dialogs that the next actions open: each one is handed to answer
+        /// (null: closed) and its caption recorded. Dispose the timer when done.
+        /// </summary>
+        static System.Windows.Forms.Timer Answer(List<string> captions, Action<Form> answer = null)
+        {
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    captions.Add(f.Text);
+                    if (answer != null) answer(f); else f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static ListBox Script(UserControlNovara1K2KPanel p) { return F<ListBox>(p, "listBoxScript"); }
+
+        static List<NovaraVarsStruct.StructEvent> Events(UserControlNovara1K2KPanel p)
+        {
+            return F<IFormNovaraMainFormLogic>(p, "m_NovaraMainLogic").ProjectObjectCp1_2K.EventList;
+        }
+
+        /// <summary>Select a tab of the Function tabs, then set its combo boxes and press Add.</summary>
+        static void AddLine(UserControlNovara1K2KPanel p, string tab, params object[] comboIndexes)
+        {
+            F<TabControl>(p, "tabControlFunctions").SelectedTab = F<TabPage>(p, tab);
+            for (int i = 0; i < comboIndexes.Length; i += 2)
+                F<ComboBox>(p, (string)comboIndexes[i]).SelectedIndex = (int)comboIndexes[i + 1];
+            F<Button>(p, "buttonAddEvent").PerformClick();
+        }
+
+        static void PushPadButton(UserControlNovara1K2KPanel p, int number)
+        {
+            F<Button>(p, "buttonControlPanel" + number).PerformClick();
+        }
+
+        // ---- one test per job ----------------------------------------------------------------
+
+        // J11: System ▸ CP2000 ▸ CP2004 shows the 1K/2K panel as a 4 button CP2004 pad, and
+        // SP2004 (9-16) adds its piggyback panel beside it.
+        [Fact]
+        public void SystemMenuShowsChosenKeypadModel()
+        {
+            WithPanel((form, panel) =>
+            {
+                F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").PerformClick();
+                Ui.Pump(100);
+
+                Assert.True(panel.Visible);
+                Assert.Equal(CommonVars.DcsSystemDevices.CP2004, panel.systemDevices);
+                Assert.Equal("CP2004", F<GroupBox>(panel, "groupBoxControlPanel").Text);
+                Assert.True(F<Button>(panel, "buttonControlPanel4").Visible);
+                Assert.False(F<Button>(panel, "buttonControlPanel5").Visible);
+                Assert.True(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").Checked);
+            });
+        }
+
+        // J12: a button's event script: pad button 1, Bank and Relay lines added; the list box
+        // shows them and the project's event holds the script and its bytes.
+        [Fact]
+        public void ButtonEventScriptIsBuilt()
+        {
+            WithPanel((form, panel) =>
+            {
+                PushPadButton(panel, 1);
+                AddLine(panel, "tabPageBank", "comboBoxBankAssign", 2);
+                AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 1, "comboBoxRelayAction", 2);
+
+                Assert.Equal(new[] { "Bank: Bank 3", "Relay: Relay 2 Pulse" }, Script(panel).Items.Cast<string>());
+                var ev = Assert.Single(Events(panel));
+                Assert.Equal("1", ev.ButtonName);
+                Assert.Equal(NovaraVarsStruct.ButtonActions.Press, ev.ButtonAction);
+                Assert.Equal(new[] { "02 02", "07 02 02" }, ev.CommandHexData);
+            });
+        }
+            // J13: Edit ▸ Copy of button 1's two lines, Edit ▸ Paste on button 2, Edit ▸ Clipboard
+        // (the clipboard dialog lists both), Edit ▸ Cut of button 2's first line.
+        [Fact]
+        public void EditMenuCopiesCutsPastesEvents()
+        {
+            WithPanel((form, panel) =>
+            {
+                PushPadButton(panel, 1);
+                AddLine(panel, "tabPageBank", "comboBoxBankAssign", 1);
+                AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 0, "comboBoxRelayAction", 1);
+                Script(panel).SetSelected(0, true);
+                Script(panel).SetSelected(1, true);
+                Call(form, "toolStripMenuItemCopy_Click", form, EventArgs.Empty);
+
+                PushPadButton(panel, 2);
+                Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
+                Assert.Equal(new[] { "02 01", "07 01 01" }, Events(panel).Single(ev => ev.ButtonName == "2").CommandHexData);
+
+                var shown = new List<string>();
+                var captions = new List<string>();
+                using (Answer(captions, dlg =>
+                {
+                    shown.AddRange(F<ListBox>(dlg, "listBoxClipboard").Items.Cast<string>());
+                    dlg.Close();
+                }))
+                    Call(form, "toolStripMIEditClipboard_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, shown);
+
+                Script(panel).SetSelected(0, true);
+                Call(form, "toolStripMIEditCut_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
+                Assert.Equal(new[] { "Bank: Bank 2" }, panel.CopyScriptBuffer);
+            });
+        }
+
+        /// <summary>A legacy library section as the readers take it: 60 two-character codes,
+        /// make (40), function (15), number (6, text), then 2-byte big-endian values.</summary>
+        static byte[] LegacySection(string[] codes, string make, string function, int number, params int[] values)
+        {
+            var b = new List<byte>();
+            for (int i = 0; i < 60; i++)
+                b.AddRange(Encoding.ASCII.GetBytes((i < codes.Length ? codes[i] : "").PadRight(2)));
+            b.AddRange(Encoding.ASCII.GetBytes(make.PadRight(40)));
+            b.AddRange(Encoding.ASCII.GetBytes(function.PadRight(15)));
+            b.AddRange(Encoding.ASCII.GetBytes(number.ToString().PadLeft(6)));
+            foreach (int v in values) { b.Add((byte)(v >> 8)); b.Add((byte)v); }
+            return b.ToArray();
+        }
+
+        /// <summary>Answers the open file dialog with a file name, as the user types it.</summary>
+        static void ChooseFile(Form dialog, string path)
+        {
+            Control[] all = Descendants(dialog).ToArray();
+            ComboBox name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = path;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
+        static IEnumerable<Control> Descendants(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in Descendants(child)) yield return d;
+            }
+        }
+
+        // J14: the panel's Load button opens a hand-made two-record .prr library; its records
+        // land in the project's RS-232 legacy list.
+        [Fact]
+        public void LegacyRs232LibraryIsLoaded()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "dcs-legacy-" + Guid.NewGuid().ToString("N") + ".prr");
+            var data = new List<byte>();
+            // The readers take the record count from the number field of the first record.
+            data.AddRange(LegacySection(new[] { "50", "57", "4F", "4E" }, "Projector Maker", "Power On", 2, 1, 4, 8, 1, 4));
+            data.AddRange(LegacySection(new[] { "50", "57", "4F", "46" }, "Projector Maker", "Power Off", 7, 1, 4, 8, 1, 4));
+            File.WriteAllBytes(file, data.ToArray());
+            try
+            {
+                WithPanel((form, panel) =>
+                {
+                    var captions = new List<string>();
+                    // The RS-232 tab with no device yet offers the library first: the empty
+                    // library says so in a message.
+                    using (Answer(captions))
+                        F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                    using (Answer(captions, dlg => ChooseFile(dlg, file)))
+                        F<Button>(panel, "buttonLoadNovara").PerformClick();
+
+                    var list = F<IFormNovaraMainFormLogic>(panel, "m_NovaraMainLogic").ProjectObjectCp1_2K.RS232List_Legacy;
+                    Assert.Equal(new[] { "Power On", "Power Off" }, list.Select(r => r.xFunction));
+                    Assert.Equal("Projector Maker", list[1].xMake);
+                    Assert.Equal(new[] { "50", "57", "4F", "46", "" }, list[1].xOn.Take(5));
+                    Assert.Equal(new[] { 7, 4, 8 }, new[] { list[1].xNumber, list[1].xBaud, list[1].xData });
+                });
+            }
+            finally { File.Delete(file); }
+        }
+            // J15: an RS-232 device of the library (added as the library editor adds one) is picked
+        // in the device selection that the RS-232 tab opens; its command becomes a script line.
+        [Fact]
+        public void Rs232DeviceIsPickedFromLibrary()
+        {
+            WithPanel((form, panel) =>
+            {
+                var library = (DCSLibrary)F<IDCSLibrary>(form, "m_DCSLibrary");
+                int model = library.AddDevice("Maker", "Projector", "PJ-100", false, true);
+                library.SetActiveDeviceModelRowByID(model);
+                library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Power On", "50 57 52 0D", true);
+
+                PushPadButton(panel, 1);
+                var captions = new List<string>();
+                using (Answer(captions, dlg =>
+                {
+                    F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
+                    F<Button>(dlg, "buttonReturnLibrarySelection").PerformClick();
+                }))
+                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
+                Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
+
+                F<Button>(panel, "buttonAddEvent").PerformClick();
+                Assert.Equal(new[] { "RS-232: PJ-100 - Power On (None)" }, Script(panel).Items.Cast<string>());
+                Assert.Equal(new[] { "08 00 01 00 00 04 50 57 52 0D" }, Events(panel).Single().CommandHexData);
+            });
+        }
+            static string KeypadStore
+        {
+            get { return Path.Combine(Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins", "keypad.bin"); }
+        }
+
+        /// <summary>Tools ▸ Rescan, then the panel's start-up timer finds the keypad's port.</summary>
+        static void FindKeypad(formDCSMain form, UserControlNovara1K2KPanel panel)
+        {
+            Call(form, "toolStripMenuItemReScanAttachedDevices_Click", form, EventArgs.Empty);
+            for (int i = 0; i < 50 && F<string>(panel, "m_SerialPortName").Length == 0; i++)
+                Ui.Pump(100);
+            Assert.Equal("/dev/ttyUSB93", F<string>(panel, "m_SerialPortName"));
+        }
+
+        static string ReadStored(DateTime after)
+        {
+            for (int i = 0; i < 40; i++)
+            {
+                if (File.Exists(KeypadStore + ".json") && File.GetLastWriteTimeUtc(KeypadStore + ".json") >= after)
+                    return File.ReadAllText(KeypadStore + ".json");
+                Thread.Sleep(100);
+            }
+            return string.Empty;
+        }
+
+        // J16 (and J6, Tools ▸ Program Device): after a rescan finds the keypad stand-in, the
+        // scripts of button 1 (press) and of the start up event are programmed; the stand-in keeps
+        // what it received.
+        [Fact]
+        public void KeypadIsProgrammedOverSerialPort()
+        {
+            WithPanel((form, panel) =>
+            {
+                PushPadButton(panel, 3);
+                AddLine(panel, "tabPageBank", "comboBoxBankAssign", 3);
+                F<Button>(panel, "buttonAncillaryStartUp").PerformClick();
+                AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 3, "comboBoxRelayAction", 0);
+                FindKeypad(form, panel);
+
+                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                var captions = new List<string>();
+                using (Answer(captions))
+                    Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Program Device" }, captions);
+
+                string stored = ReadStored(start);
+                Assert.Contains("\"button\": 3", stored);
+                Assert.Contains("\"action\": \"AncillaryStartUp\"", stored);
+                Assert.Contains("\"hex\": \"02 03\"", stored);
+                Assert.Contains("\"hex\": \"07 04 00\"", stored);
+                panel.CloseComPortAndDisableTimers();
+            }, 90);
+        }
+    }
+}
