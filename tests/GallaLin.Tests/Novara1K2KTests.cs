@@ -102,8 +102,9 @@ namespace GallaLin.Tests
 
         // ---- one test per job ----------------------------------------------------------------
 
-        // J11: System ▸ CP2000 ▸ CP2004 shows the 1K/2K panel as a 4 button CP2004 pad, and
-        // SP2004 (9-16) adds its piggyback panel beside it.
+        // J11: System ▸ CP2000 ▸ CP2004 shows the 1K/2K panel as a 4 button CP2004 pad. (The
+        // designer keeps the CP1000/CP2000 submenus hidden; their items are clicked here as
+        // SetDefaultSystem clicks CP1008-US.)
         [Fact]
         public void SystemMenuShowsChosenKeypadModel()
         {
@@ -139,8 +140,10 @@ namespace GallaLin.Tests
                 Assert.Equal(new[] { "02 02", "07 02 02" }, ev.CommandHexData);
             });
         }
-            // J13: Edit ▸ Copy of button 1's two lines, Edit ▸ Paste on button 2, Edit ▸ Clipboard
-        // (the clipboard dialog lists both), Edit ▸ Cut of button 2's first line.
+
+        // J13: Edit ▸ Copy of button 1's two lines, Edit ▸ Paste on button 2, Edit ▸ Clipboard
+        // (the clipboard dialog lists both), Edit ▸ Cut of button 2's first line. The designer
+        // keeps the Edit menu hidden, so its handlers are called directly.
         [Fact]
         public void EditMenuCopiesCutsPastesEvents()
         {
@@ -239,35 +242,52 @@ namespace GallaLin.Tests
             }
             finally { File.Delete(file); }
         }
-            // J15: an RS-232 device of the library (added as the library editor adds one) is picked
-        // in the device selection that the RS-232 tab opens; its command becomes a script line.
+
+        /// <summary>A user library file written by hand: one RS-232 projector with one command.</summary>
+        const string UserLibraryXml = @"<?xml version=""1.0"" standalone=""yes""?>
+<LibraryDataSet>
+  <dtManufacturer><ID>1</ID><Name>Maker</Name></dtManufacturer>
+  <dtDeviceType><ID>1</ID><fkManufacturerID>1</fkManufacturerID><Name>Projector</Name></dtDeviceType>
+  <dtDeviceModel><ID>1</ID><fkDeviceTypeID>1</fkDeviceTypeID><Name>PJ-100</Name><LegacyID></LegacyID><CreatedByAMX>false</CreatedByAMX></dtDeviceModel>
+  <dtRS232><ID>1</ID><fkDeviceModelID>1</fkDeviceModelID><RS232BaudRate>9600</RS232BaudRate><RS232DataBits>8</RS232DataBits><RS232Parity>None</RS232Parity><RS232StopBits>1</RS232StopBits><RS232FlowControl>None</RS232FlowControl><RS232DataFormat>HEX</RS232DataFormat></dtRS232>
+  <dtRS232CommandData><ID>1</ID><fkRS232ID>1</fkRS232ID><Name>Power On</Name><Data>50 57 52 0D</Data></dtRS232CommandData>
+</LibraryDataSet>";
+
+        // J15: a device of a user library file (merged in as ReadLibraryXML merges
+        // DCSUserLibrary.xml) is picked in the device selection that the RS-232 tab opens; its
+        // command becomes a script line with the library's hex bytes.
         [Fact]
         public void Rs232DeviceIsPickedFromLibrary()
         {
-            WithPanel((form, panel) =>
+            string file = Path.Combine(Path.GetTempPath(), "dcs-userlib-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, UserLibraryXml);
+            try
             {
-                var library = (DCSLibrary)F<IDCSLibrary>(form, "m_DCSLibrary");
-                int model = library.AddDevice("Maker", "Projector", "PJ-100", false, true);
-                library.SetActiveDeviceModelRowByID(model);
-                library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Power On", "50 57 52 0D", true);
-
-                PushPadButton(panel, 1);
-                var captions = new List<string>();
-                using (Answer(captions, dlg =>
+                WithPanel((form, panel) =>
                 {
-                    F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
-                    F<Button>(dlg, "buttonReturnLibrarySelection").PerformClick();
-                }))
-                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
-                Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
-                Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
+                    var library = (DCSLibrary)F<IDCSLibrary>(form, "m_DCSLibrary");
+                    Assert.Equal(1, library.MergeLibraryXML(file));
 
-                F<Button>(panel, "buttonAddEvent").PerformClick();
-                Assert.Equal(new[] { "RS-232: PJ-100 - Power On (None)" }, Script(panel).Items.Cast<string>());
-                Assert.Equal(new[] { "08 00 01 00 00 04 50 57 52 0D" }, Events(panel).Single().CommandHexData);
-            });
+                    PushPadButton(panel, 1);
+                    var captions = new List<string>();
+                    using (Answer(captions, dlg =>
+                    {
+                        F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
+                        F<Button>(dlg, "buttonReturnLibrarySelection").PerformClick();
+                    }))
+                        F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                    Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
+                    Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
+
+                    F<Button>(panel, "buttonAddEvent").PerformClick();
+                    Assert.Equal(new[] { "RS-232: PJ-100 - Power On (None)" }, Script(panel).Items.Cast<string>());
+                    Assert.Equal(new[] { "08 00 01 00 00 04 50 57 52 0D" }, Events(panel).Single().CommandHexData);
+                });
+            }
+            finally { File.Delete(file); }
         }
-            static string KeypadStore
+
+        static string KeypadStore
         {
             get { return Path.Combine(Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins", "keypad.bin"); }
         }
@@ -281,19 +301,17 @@ namespace GallaLin.Tests
             Assert.Equal("/dev/ttyUSB93", F<string>(panel, "m_SerialPortName"));
         }
 
-        static string ReadStored(DateTime after)
+        /// <summary>What the keypad stand-in decoded from the next programming.</summary>
+        static string ReadStored()
         {
-            for (int i = 0; i < 40; i++)
-            {
-                if (File.Exists(KeypadStore + ".json") && File.GetLastWriteTimeUtc(KeypadStore + ".json") >= after)
-                    return File.ReadAllText(KeypadStore + ".json");
+            for (int i = 0; i < 40 && !File.Exists(KeypadStore + ".json"); i++)
                 Thread.Sleep(100);
-            }
-            return string.Empty;
+            Thread.Sleep(200);  // the stand-in writes the file in place
+            return File.Exists(KeypadStore + ".json") ? File.ReadAllText(KeypadStore + ".json") : string.Empty;
         }
 
         // J16 (and J6, Tools ▸ Program Device): after a rescan finds the keypad stand-in, the
-        // scripts of button 1 (press) and of the start up event are programmed; the stand-in keeps
+        // scripts of button 3 (press) and of the start up event are programmed; the stand-in keeps
         // what it received.
         [Fact]
         public void KeypadIsProgrammedOverSerialPort()
@@ -306,17 +324,196 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 3, "comboBoxRelayAction", 0);
                 FindKeypad(form, panel);
 
-                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                File.Delete(KeypadStore + ".json");
                 var captions = new List<string>();
                 using (Answer(captions))
                     Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty);
                 Assert.Equal(new[] { "Program Device" }, captions);
 
-                string stored = ReadStored(start);
+                string stored = ReadStored();
                 Assert.Contains("\"button\": 3", stored);
                 Assert.Contains("\"action\": \"AncillaryStartUp\"", stored);
                 Assert.Contains("\"hex\": \"02 03\"", stored);
                 Assert.Contains("\"hex\": \"07 04 00\"", stored);
+                panel.CloseComPortAndDisableTimers();
+            }, 90);
+        }
+
+        // ---- rules, branches and error paths the jobs rest on --------------------------------
+
+        static void Scroll(UserControlNovara1K2KPanel p, string bar, int value)
+        {
+            F<HScrollBar>(p, bar).Value = value;
+            Call(p, bar + "_Scroll", p, new ScrollEventArgs(ScrollEventType.ThumbPosition, value));
+        }
+
+        // J11: a SP2000 piggyback panel joins the CP2000 pad it fits; a CP1000 model hides it.
+        [Fact]
+        public void PiggybackPanelFollowsTheControlPanel()
+        {
+            WithPanel((form, panel) =>
+            {
+                F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").PerformClick();
+                F<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16").PerformClick();
+                Assert.True(F<GroupBox>(panel, "groupBoxSP2004").Visible);
+                Assert.Equal("CP2004", F<GroupBox>(panel, "groupBoxControlPanel").Text);
+
+                F<ToolStripMenuItem>(form, "toolStripMenuItemCP1016").PerformClick();
+                Assert.False(F<GroupBox>(panel, "groupBoxSP2004").Visible);
+                Assert.True(F<Button>(panel, "buttonControlPanel16").Visible);
+            });
+        }
+
+        // J12: scripts belong to one button and one action; Insert goes before the selected line;
+        // Delete drops a line with its bytes; a Delay with no time set adds nothing.
+        [Fact]
+        public void ScriptLinesKeepTheirButtonActionAndPlace()
+        {
+            WithPanel((form, panel) =>
+            {
+                PushPadButton(panel, 1);
+                AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
+                AddLine(panel, "tabPageLockout");
+                Script(panel).SelectedIndex = 1;
+                F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageDelay");
+                Scroll(panel, "hScrollBarDelayMinutes", 1);
+                Scroll(panel, "hScrollBarDelaySeconds", 5);
+                F<Button>(panel, "buttonInsertEvent").PerformClick();
+                Assert.Equal(new[] { "Bank: Bank 1", "Delay: 1 minute  5seconds ", "Lockout" }, Script(panel).Items.Cast<string>());
+                Assert.Equal(new[] { "02 00", "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
+
+                Script(panel).SelectedIndex = 0;
+                F<Button>(panel, "buttonDeleteEvent").PerformClick();
+                Assert.Equal(new[] { "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
+                Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
+
+                F<RadioButton>(panel, "radioButtonActionRelease").Checked = true;
+                Assert.Empty(Script(panel).Items);
+                PushPadButton(panel, 2);
+                Assert.Empty(Script(panel).Items);
+
+                Scroll(panel, "hScrollBarDelayMinutes", 0);
+                Scroll(panel, "hScrollBarDelaySeconds", 0);
+                var captions = new List<string>();
+                using (Answer(captions))
+                    F<Button>(panel, "buttonAddEvent").PerformClick();
+                Assert.Equal(new[] { "Delay" }, captions);
+                Assert.Empty(Script(panel).Items);
+                Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
+            });
+        }
+
+        // J13: a paste that would pass the keypad's 1320 events adds nothing; the clipboard
+        // dialog's Clear empties the buffer; Edit ▸ Paste with an empty buffer only says so.
+        [Fact]
+        public void PasteRespectsEventLimitAndClearedClipboard()
+        {
+            WithPanel((form, panel) =>
+            {
+                PushPadButton(panel, 1);
+                AddLine(panel, "tabPageLockout");
+                AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
+                Script(panel).SetSelected(0, true);
+                Script(panel).SetSelected(1, true);
+                F<Button>(panel, "buttonCopyEvent").PerformClick();
+
+                PushPadButton(panel, 2);
+                typeof(UserControlNovara1K2KPanel).GetField("m_TotalEventCt", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(panel, NovaraVarsStruct.cMaxEvents - 1);
+                var captions = new List<string>();
+                using (Answer(captions))
+                    F<Button>(panel, "buttonPasteEvent").PerformClick();
+                Assert.Equal(new[] { "Events" }, captions);
+                Assert.Empty(Script(panel).Items);
+                Assert.Equal(NovaraVarsStruct.cMaxEvents - 1, F<int>(panel, "m_TotalEventCt"));
+
+                using (Answer(captions, dlg => { F<Button>(dlg, "buttonClear").PerformClick(); dlg.Close(); }))
+                    F<Button>(panel, "buttonClipboard").PerformClick();
+                Assert.Empty(panel.CopyScriptBuffer);
+                Assert.False(F<Button>(panel, "buttonClipboard").Enabled);
+
+                captions.Clear();
+                using (Answer(captions))
+                    Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "DCS Paste" }, captions);
+            });
+        }
+
+        // J14: the record count comes from the first record's number field and must match the
+        // file length exactly; IR records are 189 bytes.
+        [Fact]
+        public void LegacyLibrariesLoadOnlyWholeFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dcs-legacy-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var ir = new List<byte>();
+                ir.AddRange(LegacySection(new[] { "FF", "02", "03" }, "Player Maker", "Play", 2, 40, 10, 128, 3));
+                ir.AddRange(LegacySection(new[] { "0F" }, "Player Maker", "Stop", 0, 40, 10, 0, 1));
+                File.WriteAllBytes(Path.Combine(dir, "player.plr"), ir.ToArray());
+                var rs = new List<byte>(LegacySection(new[] { "41" }, "Maker", "On", 1, 1, 4, 8, 1, 1)) { 0 };
+                File.WriteAllBytes(Path.Combine(dir, "extra.prr"), rs.ToArray());
+
+                var logic = new formNovaraMainLogicAccess();
+                logic.Target.OpenLoadIRLegacyBinaryLibraryFile(Path.Combine(dir, "player.plr"));
+                logic.Target.OpenLoadRS232LegacyBinaryLibraryFile(Path.Combine(dir, "extra.prr"));
+
+                var project = logic.Target.ProjectObjectCp1_2K;
+                Assert.Equal(new[] { "Play", "Stop" }, project.IRList_Legacy.Select(r => r.xFunction));
+                Assert.Equal(new[] { 40, 10, 128, 3 }, new[] { project.IRList_Legacy[0].xFreq, project.IRList_Legacy[0].xPulseCount,
+                                                              project.IRList_Legacy[0].xCr_Carrier, project.IRList_Legacy[0].xLenF_DataLength });
+                Assert.Empty(project.RS232List_Legacy);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        /// <summary>The program's formNovaraMainLogic (internal), as formDCSMain creates it.</summary>
+        class formNovaraMainLogicAccess
+        {
+            public readonly IFormNovaraMainFormLogic Target = (IFormNovaraMainFormLogic)Activator.CreateInstance(
+                typeof(formDCSMain).Assembly.GetType("Solecis_Novara.Logic.formNovaraMainLogic"), true);
+        }
+
+        // J16: with no keypad port found Program Device says so and sends nothing; with the port
+        // but no events it says there is nothing to program; the time-out periods go with the
+        // events, and an event whose lines were all deleted is left out.
+        [Fact]
+        public void ProgrammingNeedsPortAndEventsAndSendsTimeOuts()
+        {
+            WithPanel((form, panel) =>
+            {
+                var captions = new List<string>();
+                using (Answer(captions))
+                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                Assert.Equal(new[] { "Novara" }, captions);
+                Assert.Equal(string.Empty, panel.CurrentCOMPortOpen);
+
+                FindKeypad(form, panel);
+                captions.Clear();
+                using (Answer(captions))
+                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                Assert.Equal(new[] { "Program Device" }, captions);
+                Assert.Equal("/dev/ttyUSB93", panel.CurrentCOMPortOpen);
+
+                PushPadButton(panel, 1);
+                AddLine(panel, "tabPageLockout");
+                Script(panel).SelectedIndex = 0;
+                F<Button>(panel, "buttonDeleteEvent").PerformClick();
+                F<Button>(panel, "buttonAncillaryTimeOut").PerformClick();
+                F<ComboBox>(panel, "comboBoxTimeOutPeriods").SelectedIndex = 1;
+                Scroll(panel, "hScrollBarTimeOutHours", 1);
+                Scroll(panel, "hScrollBarTimeOutMinutes", 30);
+                AddLine(panel, "tabPageLockout");
+
+                File.Delete(KeypadStore + ".json");
+                captions.Clear();
+                using (Answer(captions))
+                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                string stored = ReadStored();
+                Assert.Contains("\"action\": \"AncillaryTimeOut_TimePeriod2\"", stored);
+                Assert.DoesNotContain("\"action\": \"Press\"", stored);
+                Assert.Contains("\"hours\": 1,\n   \"minutes\": 30", stored);
                 panel.CloseComPortAndDisableTimers();
             }, 90);
         }

@@ -3,6 +3,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+// Mono's Windows Forms is not safe with forms created on several threads at once (a parallel run
+// crashes in GDI+), so the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GallaLin.Tests
 {
     /// <summary>

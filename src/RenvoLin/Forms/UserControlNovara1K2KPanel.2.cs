@@ -744,12 +744,9 @@ namespace Solecis_Novara.Forms
         }
         scriptLine += ")";
 
-        // ASCII commands of the library are sent as their character codes.
+        // Library RS-232 commands are hex, as formDCSMainLogic reads them ("set format to HEX");
+        // RS232DataFormat is not kept when the library is read from its files.
         string commandHex = commandRow.Data;
-        if (m_DCSLibrary.ActiveRS232Row != null && m_DCSLibrary.ActiveRS232Row.RS232DataFormat.ToUpper() != "HEX")
-        {
-          commandHex = m_NumConversion.ConvertStringToHex(commandRow.Data);
-        }
         data.Add(cFunctionRS232);
         data.Add((byte)comboBoxRSAction.SelectedIndex);
         data.Add((byte)(hScrollBarNumTransmissionStrings.Enabled ? hScrollBarNumTransmissionStrings.Value : 1));

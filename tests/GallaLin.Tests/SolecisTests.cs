@@ -1,0 +1,316 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Solecis_Novara.Forms;
+using Solecis_Novara.Interface;
+using Solecis_Novara.Library.DCS;
+using Solecis_Novara.Logic;
+using Xunit;
+
+namespace GallaLin.Tests
+{
+    /// <summary>
+    /// The Solecis switcher panels (UserControlSolecisPanel) in the main window started on the
+    /// Solecis system; the stand-ins stubs/solecis_switcher.py answer on /dev/ttyUSB90 (0201) and
+    /// /dev/ttyUSB91 (0401) and keep what they are sent.
+    /// </summary>
+    public class SolecisTests : IClassFixture<SolecisWindow>
+    {
+        readonly SolecisWindow w;
+        public SolecisTests(SolecisWindow w) { this.w = w; }
+
+        static UserControlSolecisPanel Panel(formDCSMain f) { return Ui.Field<UserControlSolecisPanel>(f, "m_UserControlSolecisPanel"); }
+        static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
+        static void Click(object o, string handler) { SolecisWindow.Click(o, handler); }
+        static bool Until(Func<bool> done, int seconds = 15) { return SolecisWindow.Until(done, seconds); }
+
+        /// <summary>Shows the 0201/0301 panel (System ▸ AVS-SL-PR-0201-0301) and waits for its data.</summary>
+        static UserControlSolecisPanel On0201(formDCSMain f)
+        {
+            SolecisWindow.Click(f, "toolStripMenuItemSwitcherSolecisAVS201_301_Click");
+            var p = Panel(f);
+            Assert.True(Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90", 30), "0201 panel not filled from the switcher");
+            return p;
+        }
+
+        // J17: the main window opens on the Solecis system, finds the 0201 on its port and fills
+        // the panel from the switcher's memory (firmware text, levels, mic settings).
+        [Fact]
+        public void SwitcherPanelIsFilledFromDevice()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                Assert.True(p.Visible);
+                Assert.Equal("/dev/ttyUSB90", p.CurrentCOMPortOpen);
+                Assert.Contains("1.05", F<Label>(p, "labelFirmwareVersion").Text);
+                Assert.Equal(100, F<TrackBar>(p, "TrackBarPc1_2010301").Value);
+            });
+        }
+
+        // J18: a front-panel button on the panel switches the switcher's input; the button lights
+        // from the switcher's feedback.
+        [Fact]
+        public void FrontPanelButtonSelectsInput()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                Click(p, "button201301_Video2_Click");
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 10")), SolecisWindow.State("0201"));
+                Assert.True(Until(() => F<Button>(p, "button5_Video2_201301").BackColor == System.Drawing.Color.Yellow));
+                Click(p, "button201301_PC1_Click");
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 7")));
+            });
+        }
+
+        // J19: a level slider let go at 60 writes 128 - 60 into the switcher's Video 2 level.
+        [Fact]
+        public void AudioLevelIsWrittenToDevice()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                F<TrackBar>(p, "TrackBarVideo2_2010301").Value = 60;
+                SolecisWindow.Call(p, "TrackBar4_v2_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                // status bytes from 0x38: 8 firmware, mode, 4 LEDs, PC1 PC2 V1 V2 -> V2 is the 17th
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"status\": \"" ) &&
+                    Status()[16] == "44"), SolecisWindow.State("0201"));
+            });
+        }
+
+        static string[] Status()
+        {
+            string s = SolecisWindow.State("0201");
+            int i = s.IndexOf("\"status\": \"") + 11;
+            return s.Substring(i, s.IndexOf('"', i) - i).Split(' ');
+        }
+
+        // J20: choosing S-video for Video 2 writes the input-type mask (0x52) into the switcher.
+        [Fact]
+        public void VideoInputTypeIsWrittenToDevice()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                F<RadioButton>(p, "radioButtonVideo2SVideo").Checked = true;
+                Assert.True(Until(() => Status()[26] == "02"), SolecisWindow.State("0201"));
+                F<RadioButton>(p, "radioButtonVideo2Composite").Checked = true;
+                Assert.True(Until(() => Status()[26] == "00"), SolecisWindow.State("0201"));
+            });
+        }
+
+        // J22: in lockout mode the Video 2 button is marked and "Set" writes the lock mask (0x92)
+        // and saves; "reset on power-up" writes 0x91.
+        [Fact]
+        public void LockoutAndPowerUpAreWrittenToDevice()
+        {
+            var dialogs = w.Do(f =>
+            {
+                var p = On0201(f);
+                Click(p, "buttonDisplayConfigureLockOutButtons_201301_Click");
+                Click(p, "button201301_Video2_Click");
+                Assert.Equal(System.Drawing.Color.Red, F<Button>(p, "button5_Video2_201301").BackColor);
+                Click(p, "buttonSetLockoutButtons_201301_Click");
+                F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = true;
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 01 04 00\"")), SolecisWindow.State("0201"));
+                Click(p, "buttonEnableAllButtons_201301_Click");
+                F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = false;
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 00 00 00\"")), SolecisWindow.State("0201"));
+            });
+            Assert.Contains(dialogs, d => d.StartsWith("Select Buttons to Disable"));
+        }
+
+        // J23: the password typed into the input box is written, space-padded to 8, at 0x20.
+        [Fact]
+        public void PasswordIsWrittenToDevice()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                Click(p, "buttonSetPasswordSwitcher301_Click");
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"password\": \"abc     \"")), SolecisWindow.State("0201"));
+            }, d =>
+            {
+                if (d.Name != "formInputBoxDialog") return false;
+                d.Controls.Find("textBoxInput", true)[0].Text = "abc";
+                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>A projector with RS-232 commands, added as the library editor adds one.</summary>
+        static void AddProjector(formDCSMain f)
+        {
+            var library = (DCSLibrary)F<IDCSLibrary>(f, "m_DCSLibrary");
+            if (library.GetSolecisRS232Manufacturers().ContainsKey("Maker")) return;
+            int model = library.AddDevice("Maker", "Projector", "PJ-100", false, true);
+            library.SetActiveDeviceModelRowByID(model);
+            library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Power On", "50 57 52 20 4F 4E 0D", true);
+            library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Power Off", "50 57 52 20 4F 46 46 0D", true);
+            library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Input PC1", "49 4E 50 20 31 0D", true);
+            library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Input Video 1", "49 4E 50 20 32 0D", true);
+        }
+
+        /// <summary>Display tab: display enabled, make, (single) type and model chosen.</summary>
+        static void ChooseProjector201301(formDCSMain f, UserControlSolecisPanel p)
+        {
+            AddProjector(f);
+            p.RefreshDCSLibrary();
+            F<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked = true;
+            F<ComboBox>(p, "ComboBoxDisplayMake201301").SelectedItem = "Maker";
+            Assert.Equal("Projector", F<ComboBox>(p, "ComboBoxDisplayType201301").Text);
+            F<ListBox>(p, "ListBoxDisplayModel201301").SelectedItem = "PJ-100";
+        }
+
+        // J21: a display of the library chosen on the Display tab puts its RS-232 command set in
+        // memory for programming.
+        [Fact]
+        public void DisplayCommandsAreTakenFromLibrary()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                ChooseProjector201301(f, p);
+                var data = F<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis");
+                Assert.True(F<bool>(p, "m_DisplayDataLoaded"));
+                Assert.Equal("50 57 52 20 4F 4E 0D", data.PowerOn.Trim());
+                Assert.Equal("49 4E 50 20 31 0D", data.PC_InputPC1.Trim());
+            });
+        }
+
+        // J24: "Program Device" writes the display's commands into the switcher's memory and adds
+        // the display to the programmed-device history.
+        [Fact]
+        public void DisplayIsProgrammedIntoDevice()
+        {
+            var dialogs = w.Do(f =>
+            {
+                var p = On0201(f);
+                ChooseProjector201301(f, p);
+                Click(p, "buttonProgramDeviceSwitcher301_Click");
+                string state = SolecisWindow.State("0201");
+                Assert.Contains("50 57 52 20 4F 4E 0D", state);
+                Assert.Contains("49 4E 50 20 31 0D", state);
+                var history = F<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
+                Assert.Contains(history.Cast<CommonVars.StructRecentDeviceLibrary>(), h => h.DeviceManTypeModelName == "Maker Projector PJ-100");
+            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
+            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+        }
+
+        /// <summary>Shows the 0401/0601 panel (System ▸ AVS-SL-PR-0401-0601) and waits until it has read the switcher.</summary>
+        static UserControlSolecisPanel On0401(formDCSMain f)
+        {
+            SolecisWindow.Click(f, "toolStripMenuItemSwitchSolecisAVS401_601_Click");
+            var p = Panel(f);
+            Assert.True(Until(() => F<bool>(p, "m_DeviceLoaded_401601") && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB91", 30), "0401 panel not loaded");
+            return p;
+        }
+
+        static string State401() { return SolecisWindow.State("0401"); }
+
+        // J25: the 0401's Video 2 button selects video and audio 6 on the switcher; Blank toggles.
+        [Fact]
+        public void Switcher401InputIsSelected()
+        {
+            w.Do(f =>
+            {
+                var p = On0401(f);
+                Click(p, "button401601Video2_Click");
+                Assert.True(Until(() => State401().Contains("\"video\": 6,") && State401().Contains("\"audio\": 6,")), State401());
+                Click(p, "buttonDevice401601BlankOnOff_Click");
+                Assert.True(Until(() => State401().Contains("\"video\": 0,")), State401());
+                Click(p, "buttonDevice401601BlankOnOff_Click");
+                Assert.True(Until(() => State401().Contains("\"video\": 6,")), State401());
+            });
+        }
+
+        // J26: the master volume slider let go at 30 sends 90 - 30 to the switcher.
+        [Fact]
+        public void Switcher401VolumeIsSet()
+        {
+            w.Do(f =>
+            {
+                var p = On0401(f);
+                F<TrackBar>(p, "trackBar401Volume").Value = 30;
+                SolecisWindow.Call(p, "trackBar401Volume_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(Until(() => State401().Contains("\"volume\": 60,")), State401());
+            });
+        }
+
+        // J27: the front panel is disabled and enabled; the device address is changed through the
+        // input box and the panel then talks to the new address.
+        [Fact]
+        public void Switcher401FrontPanelAndAddress()
+        {
+            string address = "5";
+            var dialogs = w.Do(f =>
+            {
+                var p = On0401(f);
+                Click(p, "buttonDisableDeviceFrontPanel_401601_Click");
+                Assert.True(Until(() => State401().Contains("\"front_panel_enabled\": false")), State401());
+                Click(p, "buttonEnableDeviceFrontPanel_401601_Click");
+                Assert.True(Until(() => State401().Contains("\"front_panel_enabled\": true")), State401());
+                Click(p, "buttonChangeDeviceAddress_401601_Click");
+                Assert.True(Until(() => State401().Contains("\"address\": 5,")), State401());
+                Assert.Equal("E8 05", F<string>(p, "m_HexSendData"));
+                address = "0";
+                Click(p, "buttonChangeDeviceAddress_401601_Click");
+                Assert.True(Until(() => State401().Contains("\"address\": 0,")), State401());
+            }, d =>
+            {
+                if (d.Name != "formInputBoxDialog") return false;
+                d.Controls.Find("textBoxInput", true)[0].Text = address;
+                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+                return true;
+            });
+            Assert.Contains(dialogs, d => d.StartsWith("Device Front Panel"));
+        }
+
+        /// <summary>0401 Display tab: display enabled, library projector chosen.</summary>
+        static void ChooseProjector401601(formDCSMain f, UserControlSolecisPanel p)
+        {
+            AddProjector(f);
+            p.RefreshDCSLibrary();
+            F<CheckBox>(p, "checkBoxEnabledDisplay401601").Checked = true;
+            F<ComboBox>(p, "comboBoxDisplayMake401601").SelectedItem = "Maker";
+            Assert.Equal("Projector", F<ComboBox>(p, "comboBoxDisplayType401601").Text);
+            F<ListBox>(p, "listBoxDisplayModel401601").SelectedItem = "PJ-100";
+        }
+
+        // J28: the display chosen from the library is held for programming; the display timers
+        // are set on and off in the switcher.
+        [Fact]
+        public void Switcher401DisplayAndTimers()
+        {
+            w.Do(f =>
+            {
+                var p = On0401(f);
+                ChooseProjector401601(f, p);
+                Assert.Equal("50 57 52 20 4F 4E 0D", F<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis").PowerOn.Trim());
+                F<NumericUpDown>(p, "NumericUpDownDisplayPowerOnTimer401601").Value = 10;
+                F<NumericUpDown>(p, "NumericUpDownDisplayPowerOffTimer401601").Value = 20;
+                Click(p, "buttonSetDisplayTimer401601_Click");
+                Assert.True(Until(() => State401().Contains("\"timers\": [\n  10,\n  20\n ]")), State401());
+                Click(p, "buttonDisableDisplayTimer401601_Click");
+                Assert.True(Until(() => State401().Contains("\"timers\": [\n  0,\n  0\n ]")), State401());
+            });
+        }
+
+        // J29: "Program Device" on the 0401 writes the display's commands into the switcher's
+        // slots, which read back.
+        [Fact]
+        public void Switcher401IsProgrammed()
+        {
+            var dialogs = w.Do(f =>
+            {
+                var p = On0401(f);
+                ChooseProjector401601(f, p);
+                Click(p, "button24_ProgramDevice_Click");
+                Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 31 0D"), 30), State401());
+            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
+            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+        }
+    }
+}
