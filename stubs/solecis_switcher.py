@@ -10,7 +10,8 @@
 #              header echo (formDcsFirmwareUpdate.cs:1084-1093 checks reply bytes 3,4 = address);
 #              3-byte buttons "9F 15 xx", mic "9F 15 14 v" / "9F 15 15 b v".
 #              Memory map read by UserControlSolecisPanel.3.cs:266-272,1008-1136 and .4.cs:37-317:
-#              0x20 password(8), 0x38 status(28: firmware text 8, mode, LEDs 4, levels 6,
+#              0x20 password(8), 0x30 '2' (marks a 0201/0301 image, UserControlSolecisPanel.3.cs:92),
+#              0x38 status(28: firmware text 8, mode, LEDs 4, levels 6,
 #              mic vol/gain/bass/mid/treble, 2 spare, input types 0x52, display source 0x53),
 #              0x54 display settings(23), 0x80 display record(16), 0x90 address, 0x91 reset on
 #              power-up, 0x92-93 locked buttons, 0x100-0x1EF display command slots (48 each).
@@ -109,6 +110,7 @@ class Switcher0201(Switcher):
         super().__init__(args)
         m = self.mem = bytearray(0x10000)
         m[0x20:0x28] = b'PASSWORD'                       # UserControlSolecisPanel.cs:16 default
+        m[0x30] = ord('2')                               # image byte 48: a 0201/0301 (.3.cs:92)
         m[0x38:0x40] = args.firmware.encode().ljust(8)[:8]
         m[0x40] = 1                                      # mode AV (201501Methods.cs:477)
         m[0x45:0x4B] = bytes([28] * 6)                   # levels shown as 128 - raw = 100

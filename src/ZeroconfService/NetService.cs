@@ -61,24 +61,25 @@ namespace ZeroconfService
         /// </summary>
         public bool AllowMultithreadedCallbacks { get; set; }
 
-        // Keypad data kept with the instance.
-        public string IPAddress { get; set; }
-        public string IPAddressPort { get; set; }
-        public string IPGateway { get; set; }
-        public string IPNetMask { get; set; }
-        public string MacAddress { get; set; }
-        public string Model { get; set; }
-        public string Location { get; set; }
-        public string Owner { get; set; }
-        public string PeerGroup { get; set; }
-        public string FirmwareVersion { get; set; }
-        public string TimeZone { get; set; }
-        public string DateTimeDataRetrievedFromDevice { get; set; }
-        public string ScriptFilename { get; set; }
-        public string WebAdminName { get; set; }
-        public string WebAdminPassword { get; set; }
-        public string WebUserName { get; set; }
-        public string WebUserPassword { get; set; }
+        // Keypad data kept with the instance. The text fields start empty: the program reads
+        // their Length without a null check.
+        public string IPAddress { get; set; } = string.Empty;
+        public string IPAddressPort { get; set; } = string.Empty;
+        public string IPGateway { get; set; } = string.Empty;
+        public string IPNetMask { get; set; } = string.Empty;
+        public string MacAddress { get; set; } = string.Empty;
+        public string Model { get; set; } = string.Empty;
+        public string Location { get; set; } = string.Empty;
+        public string Owner { get; set; } = string.Empty;
+        public string PeerGroup { get; set; } = string.Empty;
+        public string FirmwareVersion { get; set; } = string.Empty;
+        public string TimeZone { get; set; } = string.Empty;
+        public string DateTimeDataRetrievedFromDevice { get; set; } = string.Empty;
+        public string ScriptFilename { get; set; } = string.Empty;
+        public string WebAdminName { get; set; } = string.Empty;
+        public string WebAdminPassword { get; set; } = string.Empty;
+        public string WebUserName { get; set; } = string.Empty;
+        public string WebUserPassword { get; set; } = string.Empty;
         public bool FoundOnNetwork { get; set; }
         public bool PingedSuccess { get; set; }
         public bool ProgrammedAttempted { get; set; }
@@ -88,9 +89,9 @@ namespace ZeroconfService
         public bool TaggedForProgramming { get; set; }
         public NovaraCp3000DataOverIpStruct.StructDeviceConfigSettings DeviceConfigSettings { get; set; }
         public CommonVars.DcsSystemDevices DeviceModelType { get; set; }
-        public string DeviceLayoutHostname { get; set; }
-        public string DeviceLayoutIPAddress { get; set; }
-        public string DeviceLayoutName { get; set; }
+        public string DeviceLayoutHostname { get; set; } = string.Empty;
+        public string DeviceLayoutIPAddress { get; set; } = string.Empty;
+        public string DeviceLayoutName { get; set; } = string.Empty;
 
         /// <summary>
         /// Splits TXT record data into key/value pairs: keys are strings, values byte[] (empty for

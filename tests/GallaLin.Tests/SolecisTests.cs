@@ -30,7 +30,8 @@ namespace GallaLin.Tests
         {
             SolecisWindow.Click(f, "toolStripMenuItemSwitcherSolecisAVS201_301_Click");
             var p = Panel(f);
-            Assert.True(Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90", 30), "0201 panel not filled from the switcher");
+            Assert.True(Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90"
+                                && F<string>(p, "m_DisabledButtonsFlag").Length == 16, 30), "0201 panel not filled from the switcher");
             return p;
         }
 
@@ -44,8 +45,8 @@ namespace GallaLin.Tests
                 var p = On0201(f);
                 Assert.True(p.Visible);
                 Assert.Equal("/dev/ttyUSB90", p.CurrentCOMPortOpen);
-                Assert.Contains("1.05", F<Label>(p, "labelFirmwareVersion").Text);
-                Assert.Equal(100, F<TrackBar>(p, "TrackBarPc1_2010301").Value);
+                Assert.True(Until(() => F<Label>(p, "labelFirmwareVersion").Text.Contains("1.05")), F<Label>(p, "labelFirmwareVersion").Text);
+                Assert.Equal(128 - Convert.ToInt32(Status()[13], 16), F<TrackBar>(p, "TrackBarPc1_2010301").Value);
             });
         }
 
@@ -311,6 +312,203 @@ namespace GallaLin.Tests
                 Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 31 0D"), 30), State401());
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
             Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; }
+        }
+
+        /// <summary>Presses the button of a dialog (message box Yes/No, file dialog Save/Open).</summary>
+        static bool Press(Form d, string text)
+        {
+            var b = All(d).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
+            if (b == null) return false;
+            b.PerformClick();
+            return true;
+        }
+
+        /// <summary>Types a file name into a file dialog and presses its button.</summary>
+        static bool ChooseFile(Form d, string path, string button)
+        {
+            var name = All(d).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null) return false;
+            name.Text = path;
+            return Press(d, button);
+        }
+
+        // J2: File ▸ New on the 0201 (not saving the old project) clears the panel's display
+        // selection and programs the cleared settings: the display record the switcher kept is
+        // emptied.
+        [Fact]
+        public void FileNewClearsSwitcherProject()
+        {
+            w.Do(f =>
+            {
+                var p = On0201(f);
+                ChooseProjector201301(f, p);
+                Click(p, "buttonProgramDeviceSwitcher301_Click");
+                Assert.DoesNotContain("\"display_record\": \"00 00 00 20", SolecisWindow.State("0201"));
+                Click(f, "toolStripMIFileNew_Click");
+                Assert.False(F<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked);
+                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"display_record\": \"00 00 00 20 20 20 20 20 20 20 20 20 20 20 20 20\"")), SolecisWindow.State("0201"));
+            }, d => d.Text == "Save Project Data" ? Press(d, "No") : d.Text == "New Project Data" ? Press(d, "Yes") : Press(d, "Continue"), 120);
+        }
+
+        // J4: File ▸ Save As on the 0201 reads the switcher's 512-byte memory and writes it, after
+        // the model header, into the .sdf file typed into the save dialog.
+        [Fact]
+        public void SaveAsWritesSwitcherMemoryToFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Sol201301_" + Guid.NewGuid().ToString("N") + ".sdf");
+            try
+            {
+                w.Do(f =>
+                {
+                    On0201(f);
+                    Click(f, "toolStripMIFileSaveAs_Click");
+                }, d => d.Text == "Save Device Configuration" ? Press(d, "Yes") : ChooseFile(d, file, "Save"), 60);
+                string text = File.ReadAllText(file, System.Text.Encoding.GetEncoding(28591));
+                int nl = text.IndexOf('\n');
+                string[] lines = { text.Substring(0, nl), text.Substring(nl + 1) };
+                Assert.StartsWith("Solecis AVS-SL-PR-0201-0301", lines[0]);
+                Assert.Equal("1.05", lines[1].Substring(0x38, 4));
+                Assert.Equal('2', lines[1][48]);
+            }
+            finally { File.Delete(file); }
+        }
+
+        // J3: File ▸ Open of a hand-made .sdf (header + 512-byte image) syncs the image into the
+        // switcher: the password and a display slot of the file read back from the device.
+        [Fact]
+        public void OpenSyncsFileIntoSwitcher()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Sol201301_" + Guid.NewGuid().ToString("N") + ".sdf");
+            var image = new string('\0', 512).ToCharArray();
+            "OPENED!!".CopyTo(0, image, 0x20, 8);
+            image[48] = '2';
+            "1.05".CopyTo(0, image, 0x38, 4);
+            image[0x40] = (char)1;
+            "SLOTDATA".CopyTo(0, image, 0x100, 8);
+            "LASTSLOT".CopyTo(0, image, 0x1C0, 8);
+            File.WriteAllText(file, "Solecis AVS-SL-PR-0201-0301\r\n" + new string(image) + "\r\n");
+            try
+            {
+                var dialogs = w.Do(f =>
+                {
+                    On0201(f);
+                    Click(f, "toolStripMIFileOpen_Click");
+                    string state = SolecisWindow.State("0201");
+                    Assert.Contains("\"password\": \"OPENED!!\"", state);
+                    Assert.Contains("\"100\": \"53 4C 4F 54 44 41 54 41", state);
+                    Assert.Contains("\"1C0\": \"4C 41 53 54 53 4C 4F 54", state);
+                    Assert.Equal(file, Ui.Field<string>(f, "m_ProjectDeviceConfigFilename"));
+                }, d => d.Text == "Sync Device" ? Press(d, "Yes") : ChooseFile(d, file, "Open"), 60);
+                Assert.Contains(dialogs, d => d.StartsWith("Sync Device"));
+            }
+            finally { File.Delete(file); }
+        }
+
+        // J6: Tools ▸ Program Device programs the active 0201's display, as its own button does.
+        [Fact]
+        public void ToolsProgramDeviceProgramsSwitcher()
+        {
+            var dialogs = w.Do(f =>
+            {
+                var p = On0201(f);
+                ChooseProjector201301(f, p);
+                Click(f, "toolStripMenuItemProgramDevice_Click");
+                Assert.Contains("50 57 52 20 4F 46 46 0D", SolecisWindow.State("0201"));
+            }, d => Press(d, "Continue"), 120);
+            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+        }
+
+        // J80: Tools ▸ Show Attached Device(s) shows what the scan found on each port: the 0201 on
+        // /dev/ttyUSB90 and the 0401 on /dev/ttyUSB91, and their ports are handed to the panels.
+        [Fact]
+        public void AttachedDevicesAreListedByPort()
+        {
+            w.Do(f =>
+            {
+                Click(f, "toolStripMenuItemShowAttachedDevices_Click");
+                var find = Ui.Field<formSolecisFindDevices>(f, "m_formFindDevices");
+                try
+                {
+                    Assert.True(find.Visible);
+                    var ports = F<TreeView>(find, "treeViewDetectedDevices").Nodes[0].Nodes;
+                    Assert.Equal("Solecis AVS-SL-PR-0201-0301", ports["/dev/ttyUSB90"].Nodes[0].Text);
+                    Assert.Equal("Solecis AVS-SL-PR-0401-0601", ports["/dev/ttyUSB91"].Nodes[0].Text);
+                    var logic = Ui.Field<IFormSolMainLogic>(f, "m_SolecisMainFormLogic");
+                    Assert.Equal("/dev/ttyUSB91", logic.GetPortnameForThisAttachedDevice(CommonVars.DcsSystemDevices.Solecis_AVS_SL_PR_0401_0601_Switcher.ToString()));
+                }
+                finally { find.Hide(); }
+            });
+        }
+
+        // J81: WM_DEVICECHANGE while the 0201's port has gone closes the port and stops polling
+        // (the user is told); after Tools ▸ Re-Scan with the port back the panel is on it again.
+        [Fact]
+        public void UnpluggedSwitcherIsNoticed()
+        {
+            const string port = "/dev/ttyUSB90", away = "/dev/dcs-unplugged-switcher";
+            var dialogs = w.Do(f =>
+            {
+                var p = On0201(f);
+                var serial = Ui.Field<IFormSolMainLogic>(f, "m_SolecisMainFormLogic").IOAccess.SerialPortMain;
+                Assert.True(serial.IsOpen);
+                File.Move(port, away);
+                try
+                {
+                    var wndProc = typeof(formDCSMain).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    wndProc.Invoke(f, new object[] { Message.Create(f.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero) });
+                    Assert.False(serial.IsOpen);
+                    Assert.False(F<Timer>(p, "timerDoQueueAndGetFeedback201301").Enabled);
+                }
+                finally { File.Move(away, port); }
+                Click(f, "toolStripMenuItemReScanAttachedDevices_Click");
+                Assert.True(Until(() => p.SolecisPopulated && p.CurrentCOMPortOpen == port && serial.IsOpen, 30));
+            }, null, 120);
+            Assert.Contains(dialogs, d => d.StartsWith("Device Verification"));
+        }
+
+        // J79: File ▸ Firmware Update on the 0201: a hand-made .pff file is chosen and sent
+        // block by block; the switcher acknowledges each block and receives all its bytes and the
+        // closing command.
+        [Fact]
+        public void FirmwareIsSentToSwitcher()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "dcs-" + Guid.NewGuid().ToString("N") + ".pff");
+            File.WriteAllLines(file, new[] { "MODEL:Solecis AVS-SL-PR-0201-0301", "L2",
+                ":10000000" + string.Concat(Enumerable.Range(0, 16).Select(i => (0xA0 + i).ToString("X2"))),
+                ":10001000" + string.Concat(Enumerable.Range(0, 16).Select(i => (0xB0 + i).ToString("X2"))),
+                ":00000001FF", "END" });
+            bool done = false;
+            try
+            {
+                var dialogs = w.Do(f =>
+                {
+                    On0201(f);
+                    Click(f, "toolStripMenuItemFirmwareUpdate_Click");
+                    Assert.True(done, "firmware dialog did not finish");
+                }, d =>
+                {
+                    if (d.Name != "formDCSFirmwareUpdate") return ChooseFile(d, file, "Open");
+                    // Run the dialog's buttons from its own message loop, outside this timer tick.
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        Click(d, "buttonSelectFirmwareFile_Click");
+                        Click(d, "buttonDownloadFirmware_Click");
+                        done = SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,");
+                        Until(() => !F<bool>(d, "m_UpdateInProgress"), 20);
+                        Click(d, "buttonClose_Click");
+                    }));
+                    return true;
+                }, 90);
+                Assert.True(SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,"), SolecisWindow.State("0201"));
+                Assert.Contains("rx 9F 15 50", File.ReadAllText(Path.Combine(SolecisWindow.StandIns, "solecis0201.log")));
+                Assert.Contains("rx 9F 15 02 02 10 10 B0 B1", File.ReadAllText(Path.Combine(SolecisWindow.StandIns, "solecis0201.log")));
+            }
+            finally { File.Delete(file); }
         }
     }
 }

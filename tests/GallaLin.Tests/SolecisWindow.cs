@@ -131,7 +131,15 @@ namespace GallaLin.Tests
         public void Dispose()
         {
             var done = new ManualResetEvent(false);
-            queue.Add(() => { try { Form.Dispose(); } catch (Exception) { } stop = true; done.Set(); });
+            queue.Add(() =>
+            {
+                // Every form of this thread goes, the panel's message forms too, so that no later
+                // test finds them among Application.OpenForms.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
+                    try { f.Dispose(); } catch (Exception) { }
+                stop = true;
+                done.Set();
+            });
             done.WaitOne(TimeSpan.FromSeconds(20));
         }
     }

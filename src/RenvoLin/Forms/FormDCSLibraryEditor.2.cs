@@ -71,7 +71,7 @@ namespace Solecis_Novara.Forms
                     case (int)LibraryTreeNodeTypes.NodeDeviceType:
                         {
                             int databaseRowID = (int)e.Node.Tag;
-                            ClearAndEnableDeviceDefinition(true);
+                            ClearAndEnableDeviceDefinition(false);
                             m_DCSLibrary.ClearActive();
                             m_DCSLibrary.SetActiveDeviceTypeRowByID(databaseRowID);
                             buttonDelete.Enabled = true;

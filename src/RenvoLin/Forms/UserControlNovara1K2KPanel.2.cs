@@ -744,8 +744,7 @@ namespace Solecis_Novara.Forms
         }
         scriptLine += ")";
 
-        // Library RS-232 commands are hex, as formDCSMainLogic reads them ("set format to HEX");
-        // RS232DataFormat is not kept when the library is read from its files.
+        // Library RS-232 commands are hex, as formDCSMainLogic reads them ("set format to HEX").
         string commandHex = commandRow.Data;
         data.Add(cFunctionRS232);
         data.Add((byte)comboBoxRSAction.SelectedIndex);

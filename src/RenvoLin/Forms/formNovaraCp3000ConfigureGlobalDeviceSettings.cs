@@ -338,8 +338,8 @@ namespace Solecis_Novara.Forms
                 }
 
                 // Index 0 is selected in every list first. Assigning SelectedItem a value that is
-                // not in the list leaves the current selection unchanged, so an unmatched stored
-                // value falls back to the first entry. SaveGuiData reads SelectedItem from each of
+                // not in the list leaves the current selection unchanged on .NET (Mono clears it),
+                // so an unmatched stored value falls back to the first entry. SaveGuiData reads SelectedItem from each of
                 // these lists.
                 this.comboBoxOffsetHour.SelectedIndex = 0;
                 this.comboBoxOffsetMinutes.SelectedIndex = 0;
@@ -358,7 +358,10 @@ namespace Solecis_Novara.Forms
                 this.comboBoxOffsetHour.SelectedItem = this.m_DeviceGlobalProperties.NtpOffsetHours.ToString();
                 this.comboBoxOffsetMinutes.SelectedItem = m_MiscFunc.FormatMinutes(this.m_DeviceGlobalProperties.NtpOffsetMinutes);
 
-                this.comboBoxStartWeekOfMonth.SelectedItem = this.m_DeviceGlobalProperties.NtpDaylightStartWeekOfMonth.ToString();
+                // The week lists hold 1 to 5 and a new project stores 0. Mono, unlike .NET, clears
+                // the selection for an unmatched SelectedItem, so only a listed value is assigned.
+                if (this.comboBoxStartWeekOfMonth.Items.Contains(this.m_DeviceGlobalProperties.NtpDaylightStartWeekOfMonth.ToString()))
+                    this.comboBoxStartWeekOfMonth.SelectedItem = this.m_DeviceGlobalProperties.NtpDaylightStartWeekOfMonth.ToString();
 
                 // The day and month lists hold enum member names. The stored int is turned into
                 // its name here and parsed back in SaveGuiData. An undefined day keeps the index-0
@@ -379,7 +382,8 @@ namespace Solecis_Novara.Forms
                 this.comboBoxStartHour.SelectedItem = this.m_DeviceGlobalProperties.NtpDaylightStartHourToAdjustClock.ToString();
                 this.comboBoxStartMinutes.SelectedItem = m_MiscFunc.FormatMinutes(this.m_DeviceGlobalProperties.NtpDaylightStartMinutesToAdjustClock);
 
-                this.comboBoxEndWeekOfMonth.SelectedItem = this.m_DeviceGlobalProperties.NtpDaylightEndWeekOfMonth.ToString();
+                if (this.comboBoxEndWeekOfMonth.Items.Contains(this.m_DeviceGlobalProperties.NtpDaylightEndWeekOfMonth.ToString()))
+                    this.comboBoxEndWeekOfMonth.SelectedItem = this.m_DeviceGlobalProperties.NtpDaylightEndWeekOfMonth.ToString();
 
                 if (Enum.IsDefined(typeof(NovaraCp3000VarsStruct.DaysOfWeek), this.m_DeviceGlobalProperties.NtpDaylightEndDay))
                 {

@@ -234,7 +234,8 @@ namespace Solecis_Novara.Forms
                 {
                     expandRS232Manufacturer = 0;
                     expandRS232Device = 0;
-                    expandRS232 = 0;
+                    // The new device's root: "RS232" or "IR" (IR is root 0 only when shown).
+                    expandRS232 = this.treeViewDevices.Nodes.IndexOfKey(this.m_rs232Expand ? "RS232" : "IR");
                     this.treeViewDevices.Nodes[expandRS232].Expand();
                     expandRS232Manufacturer = this.treeViewDevices.Nodes[expandRS232].Nodes.IndexOfKey("M" + this.m_newMID);
                     this.treeViewDevices.Nodes[expandRS232].Nodes[expandRS232Manufacturer].Expand();

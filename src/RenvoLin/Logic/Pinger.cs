@@ -56,8 +56,8 @@ namespace Solecis_Novara.Logic
                 catch (Exception ex)
                 {
                     // Ping.Send reports failures as PingException, whose inner exception holds the
-                    // cause.
-                    m_ReplyData.Add("Ping Reply error: " + ex.InnerException.Message);
+                    // cause; Mono throws the cause itself.
+                    m_ReplyData.Add("Ping Reply error: " + (ex.InnerException ?? ex).Message);
                     m_PingComplete = true;
                     m_PingSuccess = false;
                     return;

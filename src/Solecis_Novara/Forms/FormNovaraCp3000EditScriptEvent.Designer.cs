@@ -444,13 +444,13 @@ namespace Solecis_Novara.Forms
             this.comboBoxFeedbackAction.FormattingEnabled = true;
             this.comboBoxFeedbackAction.Items.AddRange(new object[] {
             "On",
-            "Off",
-            "Flash",
             "Backlight",
+            "Flash",
             "Full Off",
-            "Group Off",
-            "Full Backlight",
-            "Group Backlight"});
+            "On, All Others Off",
+            "On, Group Off",
+            "On, All Others Backlight",
+            "On, Group Backlight"});
             this.comboBoxFeedbackAction.Location = new System.Drawing.Point(90, 37);
             this.comboBoxFeedbackAction.Name = "comboBoxFeedbackAction";
             this.comboBoxFeedbackAction.Size = new System.Drawing.Size(150, 21);
@@ -1159,7 +1159,8 @@ namespace Solecis_Novara.Forms
             this.comboBoxIRAction.FormattingEnabled = true;
             this.comboBoxIRAction.Items.AddRange(new object[] {
             "Until Released",
-            "# of Transmissions"});
+            "# of Transmissions",
+            "Forever"});
             this.comboBoxIRAction.Location = new System.Drawing.Point(100, 95);
             this.comboBoxIRAction.Name = "comboBoxIRAction";
             this.comboBoxIRAction.Size = new System.Drawing.Size(180, 21);

@@ -216,8 +216,10 @@ namespace Solecis_Novara.Forms
                 }
 
                 // Discards bytes already buffered, so the reply shown belongs only to this
-                // command.
-                m_SerialPort.ReadExisting();
+                // command. Only when there are any: Mono's ReadExisting waits for data and
+                // times out on an empty buffer.
+                if (m_SerialPort.BytesToRead > 0)
+                    m_SerialPort.ReadExisting();
 
                 // The hex string is converted to raw bytes and written straight to the base
                 // stream.
@@ -351,6 +353,13 @@ namespace Solecis_Novara.Forms
 
         private void timerWaitFeedback_Tick(object sender, EventArgs e)
         {
+            // Mono never raises SerialPort.DataReceived; there the tick reads what has arrived.
+            if (Type.GetType("Mono.Runtime") != null && m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
+            {
+                m_SerialPort_DataReceived(m_SerialPort, null);
+                return;
+            }
+
             m_TimerWaitFeedback++;
 
             // The timer ticks every 1000 ms, so the third tick ends the wait after about three

@@ -710,7 +710,7 @@ namespace Solecis_Novara.Forms
             try
             {
                 string buttonName = string.Empty;
-                if (this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Button)
+                if (this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None)
                 {
                     // The name source is chosen in this priority: any-number match, special
                     // button, virtual button, then the current panel button. An empty name means
@@ -739,7 +739,7 @@ namespace Solecis_Novara.Forms
                 bool flag = false;
                 bool flag2 = false;
                 string str2 = string.Empty;
-                if (this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Button)
+                if (this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None)
                 {
                     // Names containing "Port" and buttons 24 and 25 are matched on button number
                     // alone, without comparing the action.
@@ -747,7 +747,7 @@ namespace Solecis_Novara.Forms
                     flag2 = (buttonName == "button24") || buttonName.Contains("button24_") || ((buttonName == "button25") || buttonName.Contains("button25_"));
                 }
                 int index = -1;
-                if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Button) && !this.m_DoAnyButtonNumberMatch) && (!this.m_VirtualButtonActive && !flag))
+                if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None) && !this.m_DoAnyButtonNumberMatch) && (!this.m_VirtualButtonActive && !flag))
                 {
                     index = buttonName.IndexOf("_");
                     buttonName.Substring(0, index);
@@ -755,7 +755,7 @@ namespace Solecis_Novara.Forms
                 int num3 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList.Count - 1;
                 for (int i = 0; i <= num3; i++)
                 {
-                    if (this.m_ButtonActiveType != NovaraCp3000VarsStruct.ScriptType.Button)
+                    if (this.m_ButtonActiveType != NovaraCp3000VarsStruct.ScriptType.None)
                     {
                         if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Boot_Up) && (this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ScriptType == NovaraCp3000VarsStruct.ScriptType.Boot_Up)) || ((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Boot_Up) && this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup))
                         {

@@ -1923,6 +1923,8 @@ namespace Solecis_Novara.Forms
             // 
             this.comboBoxScriptSchedules.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxScriptSchedules.FormattingEnabled = true;
+            this.comboBoxScriptSchedules.Items.AddRange(new object[] {
+            "None"});
             this.comboBoxScriptSchedules.Location = new System.Drawing.Point(6, 8);
             this.comboBoxScriptSchedules.Name = "comboBoxScriptSchedules";
             this.comboBoxScriptSchedules.Size = new System.Drawing.Size(170, 21);

@@ -129,8 +129,8 @@ namespace Solecis_Novara.Forms
                 strSendData = string.Empty;
                 // Write header: "9F 15 02", two address bytes, then the data length. 80 hex is
                 // 128, the number of bytes the loop below appends. The four blocks go to addresses
-                // 00 00, 00 80, 10 00 and 10 80 and carry image bytes 0-127, 128-255, 256-383 and
-                // 384-511.
+                // 00 00, 00 80, 01 00 and 01 80 (where the save reads them) and carry image bytes
+                // 0-127, 128-255, 256-383 and 384-511.
                 strSendData = "9F 15 02 00 00 80 ";
 
                 chIdxStart = 0;
@@ -150,7 +150,7 @@ namespace Solecis_Novara.Forms
                 }
                 ComQueueAdd201301(strSendData);
 
-                strSendData = "9F 15 02 10 00 80 ";
+                strSendData = "9F 15 02 01 00 80 ";
                 chIdxStart = 256;
                 chIdxCutoff = 383;
                 for (chIdx = chIdxStart; chIdx <= chIdxCutoff; chIdx++)
@@ -159,7 +159,7 @@ namespace Solecis_Novara.Forms
                 }
                 ComQueueAdd201301(strSendData);
 
-                strSendData = "9F 15 02 10 80 80 ";
+                strSendData = "9F 15 02 01 80 80 ";
                 chIdxStart = 384;
                 chIdxCutoff = 511;
                 for (chIdx = chIdxStart; chIdx <= chIdxCutoff; chIdx++)

@@ -516,7 +516,9 @@ namespace Solecis_Novara.Forms
                 m_UserControlNovaraCP3000Panel.PromptSaveProjectDeviceScript(m_ProjectScriptFilename);
                 if (closeApplication)
                 {
-                    Close();
+                    // Closes once the cancelled FormClosing that called this has returned; Mono
+                    // disposes a form closed from inside its FormClosing without raising it.
+                    BeginInvoke(new MethodInvoker(Close));
                 }
             }
         }

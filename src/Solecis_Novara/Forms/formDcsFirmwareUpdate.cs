@@ -209,6 +209,7 @@ namespace Solecis_Novara.Forms
             m_UpdateInProgress          = false; 
             m_CloseTheForm              = false;
             m_FirmwareFilename          = string.Empty;
+            m_FirmwareVersion           = string.Empty;
 
             m_ComPortError = "Firmware Update COM port error or device is disconnected," +
                              "\r\nplease verify device is connected before continuing...";

@@ -220,7 +220,10 @@ namespace Solecis_Novara.Forms
                         {
                             // Bytes that do not yet meet the test are discarded. A reply spread
                             // over several polls is therefore dropped rather than accumulated.
-                            this.m_MainFormLogic.IOAccess.SerialPortMain.ReadExisting();
+                            // Only when there are any: Mono's ReadExisting waits for data and
+                            // times out on an empty buffer.
+                            if (rcBytes > 0)
+                                this.m_MainFormLogic.IOAccess.SerialPortMain.ReadExisting();
                         }
 
                         secondsCheck++;

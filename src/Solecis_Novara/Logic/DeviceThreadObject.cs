@@ -13,9 +13,10 @@ namespace Solecis_Novara.Logic
 
     /// <summary>
     /// One device being programmed by its own thread: the device name, the progress so far and
-    /// the thread's status.
+    /// the thread's status. A value type: each thread keeps its own copy and hands it to the
+    /// panel with every status update.
     /// </summary>
-    public class DeviceThreadObject
+    public struct DeviceThreadObject
     {
         public string Name { get; set; }
         public string ProgressDesc { get; set; }

@@ -373,6 +373,7 @@ namespace Solecis_Novara.Library.DCS
                     newRS232Row.RS232DataBits = srcDtRs232Row.RS232DataBits;
                     newRS232Row.RS232StopBits = srcDtRs232Row.RS232StopBits;
                     newRS232Row.RS232FlowControl = srcDtRs232Row.RS232FlowControl;
+                    newRS232Row.RS232DataFormat = srcDtRs232Row.RS232DataFormat;
 
                     this.dtRS232.Rows.Add(newRS232Row);
 
@@ -487,6 +488,7 @@ namespace Solecis_Novara.Library.DCS
                     newIRRow.IRFrequency = srcDtIrRow.IRFrequency;
                     newIRRow.IRPulsesBit = srcDtIrRow.IRPulsesBit;
                     newIRRow.IRCarrier = srcDtIrRow.IRCarrier;
+                    newIRRow.IRDataFormat = srcDtIrRow.IRDataFormat;
 
                     this.dtIR.Rows.Add(newIRRow);
 
@@ -507,12 +509,13 @@ namespace Solecis_Novara.Library.DCS
                 // There should only be one IP data set
                 if (srcDeviceModelRow.GetdtIPRows().Length > 0)
                 {
-                    // The IP row carries no settings of its own, so only its command and status
-                    // children are copied.
+                    // The IP row carries only its data format; its command and status children are
+                    // copied below.
                     dtIPRow srcDtIPRow = srcDeviceModelRow.GetdtIPRows()[0];
 
                     dtIPRow newIPRow = this.dtIP.NewdtIPRow();
                     newIPRow.fkDeviceModelID = newModelRow.ID;
+                    newIPRow.IPDataFormat = srcDtIPRow.IPDataFormat;
                     this.dtIP.Rows.Add(newIPRow);
 
                     foreach (LibraryDataSet.dtIPCommandDataRow cmdRow in srcDtIPRow.GetdtIPCommandDataRows())
@@ -3857,6 +3860,7 @@ namespace Solecis_Novara.Library.DCS
                         ActiveRS232Row.RS232StopBits = srcRS232Row.RS232StopBits;
                         ActiveRS232Row.RS232Parity = srcRS232Row.RS232Parity;
                         ActiveRS232Row.RS232FlowControl = srcRS232Row.RS232FlowControl;
+                        ActiveRS232Row.RS232DataFormat = srcRS232Row.RS232DataFormat;
 
                         // Update RS232 Commands (if any)
                         foreach (LibraryDataSet.dtRS232CommandDataRow cmdRow in singleDeviceLibrary.ActiveRS232Row.GetdtRS232CommandDataRows())
@@ -4019,6 +4023,7 @@ namespace Solecis_Novara.Library.DCS
                             singleDeviceLibrary.ActiveRS232Row.RS232StopBits = srcRS232Row.RS232StopBits;
                             singleDeviceLibrary.ActiveRS232Row.RS232Parity = srcRS232Row.RS232Parity;
                             singleDeviceLibrary.ActiveRS232Row.RS232FlowControl = srcRS232Row.RS232FlowControl;
+                            singleDeviceLibrary.ActiveRS232Row.RS232DataFormat = srcRS232Row.RS232DataFormat;
 
 
                             // Child rows are found by scanning the whole table and matching the
