@@ -158,12 +158,16 @@ def receive_file(kp, conn, fname, ftype, size, no_last_ack):
     kp.received(fname, ftype, data)
 
 
-def tcp_server(kp):
+def listen(kp):
     srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
     srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-    srv.bind(("127.0.0.1", kp.port))
+    srv.bind(("127.0.0.1", kp.port))  # fails (and the stand-in exits) when the port is taken
     srv.listen(8)
     log("%s listening on 127.0.0.1:%d" % (kp.name, kp.port))
+    return srv
+
+
+def tcp_server(kp, srv):
     while True:
         conn, _ = srv.accept()
         threading.Thread(target=serve_connection, args=(kp, conn), daemon=True).start()
@@ -278,8 +282,9 @@ def main():
     for i, spec in enumerate(args.keypads):
         name, _, port = spec.rpartition(":")
         keypads.append(Keypad(name, int(port), i, args.store))
-    for kp in keypads:
-        threading.Thread(target=tcp_server, args=(kp,), daemon=True).start()
+    servers = [listen(kp) for kp in keypads]
+    for kp, srv in zip(keypads, servers):
+        threading.Thread(target=tcp_server, args=(kp, srv), daemon=True).start()
     try:
         mdns_responder(keypads)
     except OSError as e:

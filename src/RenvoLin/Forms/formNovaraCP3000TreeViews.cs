@@ -151,7 +151,8 @@ namespace Solecis_Novara.Forms
         public formNovaraCP3000TreeViews(UserControlNovaraCp3000 userControlNovaraCP3000, ref IFormSolMainLogic SolveraMainFormLogic, ref ZeroconfService.NetServiceBrowser NsBrowser)
         {
             InitializeComponent();
-            this.Width = 550;
+            // No "this.Width = 550" here: Windows clamps it to MinimumSize (660) anyway, while Mono
+            // keeps 550 and cuts off the layout buttons on the right.
             m_SolveraMainLogic = SolveraMainFormLogic;
             m_UserControlNovaraCP3000 = userControlNovaraCP3000; 
             m_FormConfigGlobalDeviceSettings = new formNovaraCp3000ConfigureGlobalDeviceSettings(ref userControlNovaraCP3000);
