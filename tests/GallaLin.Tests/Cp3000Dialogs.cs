@@ -29,7 +29,8 @@ namespace GallaLin.Tests
                     m_Known.Remove(gone);
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Visible || !form.Modal)
+                    // Only this thread's dialogs: another thread's form cannot be closed here.
+                    if (form.InvokeRequired || !form.Visible || !form.Modal)
                         continue;
                     DialogResult? result;
                     if (m_Known.ContainsKey(form))

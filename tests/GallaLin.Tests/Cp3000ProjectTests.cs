@@ -21,7 +21,7 @@ namespace GallaLin.Tests
         /// <paramref name="answer"/> answers the dialogs the job shows.</summary>
         static void WithPanel(Func<Form, DialogResult?> answer, Action<formDCSMain, UserControlNovaraCp3000, Cp3000Dialogs> job)
         {
-            Ui.Run(() =>
+            Ui.Run(() => WithoutLeftovers(() =>
             {
                 using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP3000))
                 {
@@ -34,7 +34,21 @@ namespace GallaLin.Tests
                     using (var dialogs = new Cp3000Dialogs(answer))
                         job(form, F<UserControlNovaraCp3000>(form, "m_UserControlNovaraCP3000Panel"), dialogs);
                 }
-            });
+            }));
+        }
+
+        /// <summary>Runs the job and then disposes every form it left open (the panel's layout
+        /// window outlives the main window): a form whose thread has ended would hang a later
+        /// Application.Exit.</summary>
+        static void WithoutLeftovers(Action job)
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            try { job(); }
+            finally
+            {
+                foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    left.Dispose();
+            }
         }
 
         static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
@@ -283,7 +297,8 @@ namespace GallaLin.Tests
             });
         }
 
-        // J52: a schedule added, timeout 1 set to 2:15, and the restart time shown.
+        // J52: a schedule added and timeout 1 set to 2:15 (the restart time has no way into the
+        // script: see the closing note).
         [Fact]
         public void ScheduleAndTimeoutAreStored()
         {
@@ -378,8 +393,8 @@ namespace GallaLin.Tests
             Ui.Pump(200);
         }
 
-        // J62: the script goes to a memory stream and comes back with the same events; the
-        // 7-zip buttons stay empty.
+        // J62: the script goes to a memory stream and comes back with the same events (the
+        // 7-zip buttons stay empty).
         [Fact]
         public void ScriptStreamRoundTrip()
         {
@@ -484,7 +499,7 @@ namespace GallaLin.Tests
         [Fact]
         public void InterrogationDeviceIsChosenFromTheLibrary()
         {
-            Ui.Run(() =>
+            Ui.Run(() => WithoutLeftovers(() =>
             {
                 using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
                 using (var dialogs = new Cp3000Dialogs(d =>
@@ -527,7 +542,7 @@ namespace GallaLin.Tests
                     Assert.Equal("025052 03".Replace(" ", ""), BitConverter.ToString(data.RequestCommandsByteArrayList[0]).Replace("-", ""));
                     Assert.Equal(new[] { "Power Status On" }, data.StatusNameList);
                 }
-            });
+            }));
         }
 
         // Rules the script jobs rest on (J49, J56): each keypad button keeps its own script

@@ -137,7 +137,6 @@ namespace Solecis_Novara.Logic {
       Boot_Up = 1,
       Schedule = 2,
       Timeout = 3,
-      Button = 4,
     }
     [Serializable]
     public struct StructButton {
