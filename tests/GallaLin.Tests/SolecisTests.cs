@@ -152,6 +152,7 @@ namespace GallaLin.Tests
             library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Power Off", "50 57 52 20 4F 46 46 0D", true);
             library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Input PC1", "49 4E 50 20 31 0D", true);
             library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Input Video 1", "49 4E 50 20 32 0D", true);
+            library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, "Input S-Video", "49 4E 50 20 33 0D", true);
         }
 
         /// <summary>Display tab: display enabled, make, (single) type and model chosen.</summary>
@@ -309,9 +310,10 @@ namespace GallaLin.Tests
                 var p = On0401(f);
                 ChooseProjector401601(f, p);
                 Click(p, "button24_ProgramDevice_Click");
-                Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 31 0D"), 30), State401());
+                Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 33 0D"), 30), State401());
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
             Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+            Assert.DoesNotContain(dialogs, d => d.StartsWith("Program Device Error"));
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -6,6 +8,10 @@ using System.Windows.Forms;
 // Mono's Windows Forms is not safe with forms created on several threads at once (a parallel run
 // crashes in GDI+), so the test classes run one after another.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+// The classes and their tests run in name order on every machine (xunit's own order follows the
+// assembly's path), so a run elsewhere meets the program's shared state as a run here does.
+[assembly: Xunit.TestCollectionOrderer("GallaLin.Tests.ByName", "GallaLin.Tests")]
+[assembly: Xunit.TestCaseOrderer("GallaLin.Tests.ByName", "GallaLin.Tests")]
 
 namespace GallaLin.Tests
 {
@@ -13,9 +19,26 @@ namespace GallaLin.Tests
     /// Runs form code on its own STA thread, as the program's message loop would, and reads the
     /// forms' private parts.
     /// </summary>
+    public sealed class ByName : Xunit.ITestCollectionOrderer, Xunit.Sdk.ITestCaseOrderer
+    {
+        public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+        }
+
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : Xunit.Abstractions.ITestCase
+        {
+            return cases.OrderBy(c => c.TestMethod.Method.Name, StringComparer.Ordinal);
+        }
+    }
+
     static class Ui
     {
-        public static void Run(Action action)
+        /// <summary>
+        /// Runs the action on a new STA thread. A job still running after the time limit fails
+        /// its test and is left behind (a background thread), so one hang cannot stop the run.
+        /// </summary>
+        public static void Run(Action action, int minutes = 5)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -24,8 +47,10 @@ namespace GallaLin.Tests
                 catch (Exception ex) { failure = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(minutes)))
+                throw new TimeoutException("the job was still running after " + minutes + " minutes");
             if (failure != null)
                 throw new Exception("UI thread failed", failure);
         }
