@@ -45,7 +45,7 @@ namespace GallaLin.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!f.Modal || !f.Visible || done.Contains(f)) continue;
+                        if (f.InvokeRequired || !f.Modal || !f.Visible || done.Contains(f)) continue;
                         done.Add(f);
                         var owner = f.GetType().GetField("owner", Any);
                         var text = f.GetType().GetField("msgbox_text", Any);
@@ -102,6 +102,7 @@ namespace GallaLin.Tests
                     }
                 }
                 catch (Exception ex) { failure = ex; }
+                finally { Ui.DisposeOwnForms(); }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);

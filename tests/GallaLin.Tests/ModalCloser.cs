@@ -32,14 +32,14 @@ namespace GallaLin.Tests
                 if (DateTime.Now > m_Deadline)
                 {
                     // The job has run too long: every modal window is closed so the test ends.
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal && f.Visible).ToList())
                     {
                         Errors.Add("still open after the time limit: " + form.Text);
                         form.Close();
                     }
                     return;
                 }
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !m_Busy.Contains(f)).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal && f.Visible && !m_Busy.Contains(f)).ToList())
                 {
                     if (!Titles.Contains(form.GetType().Name + ":" + form.Text)) Titles.Add(form.GetType().Name + ":" + form.Text);
                     var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

@@ -38,6 +38,7 @@ namespace GallaLin.Tests
                     }
                 }
                 catch (Exception ex) { failure = ex; }
+                finally { Ui.DisposeOwnForms(); }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);

@@ -70,7 +70,7 @@ namespace GallaLin.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                        if (f.InvokeRequired || !f.Modal || !f.Visible || seen.Contains(f)) continue;
                         seen.Add(f);
                         captions.Add(f.Text + ": " + string.Join(" ", Texts(f)));
                         if (answer == null || !answer(f)) f.Close();
@@ -135,8 +135,7 @@ namespace GallaLin.Tests
             {
                 // Every form of this thread goes, the panel's message forms too, so that no later
                 // test finds them among Application.OpenForms.
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
-                    try { f.Dispose(); } catch (Exception) { }
+                Ui.DisposeOwnForms();
                 stop = true;
                 done.Set();
             });

@@ -45,6 +45,7 @@ namespace GallaLin.Tests
             {
                 try { action(); }
                 catch (Exception ex) { failure = ex; }
+                finally { DisposeOwnForms(); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -53,6 +54,17 @@ namespace GallaLin.Tests
                 throw new TimeoutException("the job was still running after " + minutes + " minutes");
             if (failure != null)
                 throw new Exception("UI thread failed", failure);
+        }
+
+        /// <summary>
+        /// Disposes every form of the calling thread (the CP3000 tree window, message forms), so
+        /// that no later test finds it among Application.OpenForms: Application.Exit closes
+        /// every open form, and one whose thread has ended would never answer.
+        /// </summary>
+        public static void DisposeOwnForms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                try { form.Dispose(); } catch (Exception) { }
         }
 
         public static T Field<T>(object owner, string name)
