@@ -59,12 +59,15 @@ namespace GallaLin.Tests
         /// <summary>
         /// Disposes every form of the calling thread (the CP3000 tree window, message forms), so
         /// that no later test finds it among Application.OpenForms: Application.Exit closes
-        /// every open form, and one whose thread has ended would never answer.
+        /// every open form, and one whose thread has ended would never answer. The garbage is then
+        /// finalized here, between jobs: libgdiplus frees fonts unsafely while another thread draws.
         /// </summary>
         public static void DisposeOwnForms()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 try { form.Dispose(); } catch (Exception) { }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static T Field<T>(object owner, string name)
