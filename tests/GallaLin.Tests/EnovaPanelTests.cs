@@ -85,11 +85,10 @@ namespace GallaLin.Tests
         /// </summary>
         static void WithEnova(Action<formDCSMain, UserControlEnovaPanel, Dialogs> body, int seconds = 90)
         {
-            Exception failure = null;
             Dialogs seen = null;
-            var thread = new Thread(() =>
+            try
             {
-                try
+                Ui.Run(() =>
                 {
                     using (var dialogs = seen = new Dialogs())
                     using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.Enova))
@@ -100,17 +99,12 @@ namespace GallaLin.Tests
                         Idle(panel);
                         body(form, panel, dialogs);
                     }
-                }
-                catch (Exception ex) { failure = ex; }
-                finally { Ui.DisposeOwnForms(); }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(seconds)))
-                throw new TimeoutException("UI thread still running after " + seconds + " s; dialogs: " + string.Join(" / ", seen.Seen));
-            if (failure != null)
-                throw new Exception("UI thread failed; dialogs: " + string.Join(" / ", seen.Seen), failure);
+                }, seconds);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("dialogs: " + (seen == null ? "" : string.Join(" / ", seen.Seen)), ex);
+            }
         }
 
         /// <summary>Pumps until the panel's command queue is empty and no request is pending.</summary>

@@ -95,26 +95,21 @@ namespace GallaLin.Tests
         [Fact]
         public void LibraryManagerOpensFromMainWindow()
         {
-            Ui.Run(() =>
+            Ui.MainWindow(main =>
             {
-                using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                int nodes = -1;
+                using (var modal = new Modal(f =>
                 {
-                    main.Show();
-                    Ui.Pump();
-                    int nodes = -1;
-                    using (var modal = new Modal(f =>
-                    {
-                        if (!(f is FormDCSLibraryEditor)) return false;
-                        nodes = Ui.Field<TreeView>(f, "treeViewDeviceLibrary").Nodes.Count;
-                        f.Close();
-                        return true;
-                    }))
-                    {
-                        typeof(formDCSMain).GetMethod("DCSLibraryManagerToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
-                        Assert.Equal(new string[0], modal.Messages);
-                    }
-                    Assert.Equal(1, nodes);
+                    if (!(f is FormDCSLibraryEditor)) return false;
+                    nodes = Ui.Field<TreeView>(f, "treeViewDeviceLibrary").Nodes.Count;
+                    f.Close();
+                    return true;
+                }))
+                {
+                    typeof(formDCSMain).GetMethod("DCSLibraryManagerToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new string[0], modal.Messages);
                 }
+                Assert.Equal(1, nodes);
             });
         }
 
@@ -198,33 +193,28 @@ namespace GallaLin.Tests
                 File.WriteAllText(file, userLibrary);
             try
             {
-                Ui.Run(() =>
+                Ui.MainWindow(main =>
                 {
-                    using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                    var modal = new Modal();
+                    var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
+                    library.UserLibraryFile = file;
+                    library.ReadLibraryXML();
+                    library.AMXCreationMode = creationMode;
+                    var editor = new FormDCSLibraryEditor(Ui.Field<CommonVars.DcsSystemTypes>(main, "m_DeviceSystemType"), ref library, FormDCSLibraryEditor.FormDCSLibraryEditorStartupFilter.All, main);
+                    editor.COMPortsAvailable = new List<string>();
+                    editor.Show();
+                    Ui.Pump(100);
+                    try { body(editor, library, file, modal); }
+                    finally
                     {
-                        main.Show();
-                        Ui.Pump(100);
-                        var modal = new Modal();
-                        var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
-                        library.UserLibraryFile = file;
-                        library.ReadLibraryXML();
-                        library.AMXCreationMode = creationMode;
-                        var editor = new FormDCSLibraryEditor(Ui.Field<CommonVars.DcsSystemTypes>(main, "m_DeviceSystemType"), ref library, FormDCSLibraryEditor.FormDCSLibraryEditorStartupFilter.All, main);
-                        editor.COMPortsAvailable = new List<string>();
-                        editor.Show();
-                        Ui.Pump(100);
-                        try { body(editor, library, file, modal); }
-                        finally
-                        {
-                            modal.Handler = null;
-                            library.IsDirty = false;
-                            library.AMXCreationMode = false;
-                            editor.Close();
-                            editor.Dispose();
-                            modal.Dispose();
-                        }
-                        Assert.Empty(modal.Messages);
+                        modal.Handler = null;
+                        library.IsDirty = false;
+                        library.AMXCreationMode = false;
+                        editor.Close();
+                        editor.Dispose();
+                        modal.Dispose();
                     }
+                    Assert.Empty(modal.Messages);
                 });
             }
             finally { Directory.Delete(dir, true); }
@@ -525,11 +515,13 @@ namespace GallaLin.Tests
         // A legacy Solecis library made by hand: one RS-232 device record.
         const string SolecisLegacyProjector = "M7P1\r\nManufacturer - Acme\r\nDevice Type - Projector\r\nModels - PX-10\r\nBaud - 9600\r\nData - 8\r\nStop - 1\r\nParity - None\r\nPower On - 02 50 4F 4E 03\r\nEND\r\n";
 
-        // J74: File > View Legacy Library opens the legacy library viewer over the Solecis
-        // libraries the main window loaded at start from Program Files\CALLABEX Solecis DCS\Library
-        // (under Mono Program Files is "", so the folder is /CALLABEX Solecis DCS/Library).
-        [Fact]
-        public void ViewLegacyLibraryShowsLoadedDevices()
+        /// <summary>
+        /// Runs job in the main window (Ui.MainWindow), with the folder, while SolecisLegacyProjector stands in a
+        /// library folder of its own under Program Files\CALLABEX Solecis DCS\Library, which the
+        /// window loads at start (under Mono Program Files is "", so the folder is
+        /// /CALLABEX Solecis DCS/Library); the folder is removed afterwards.
+        /// </summary>
+        static void WithLegacyProjector(Action<formDCSMain, string> job)
         {
             string root = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "/CALLABEX Solecis DCS";
             string dir = root + "/Library/Acme-test-" + Guid.NewGuid().ToString("N");
@@ -538,28 +530,7 @@ namespace GallaLin.Tests
             File.WriteAllText(dir + "/Projector.txt", SolecisLegacyProjector);
             try
             {
-                Ui.Run(() =>
-                {
-                    using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
-                    {
-                        main.Show();
-                        Ui.Pump(100);
-                        string[] devices = null;
-                        using (var modal = new Modal(f =>
-                        {
-                            if (!(f is formSolveraLibraryMain)) return false;
-                            TreeNode rs232 = Ui.Field<TreeView>(f, "treeViewDevices").Nodes["RS232"];
-                            devices = rs232.Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>().Select(d => m.Text + "/" + d.Text)).ToArray();
-                            f.Close();
-                            return true;
-                        }))
-                        {
-                            Click(main, "toolStripMenuItemViewLibrary_Click");
-                            Assert.Empty(modal.Messages);
-                        }
-                        Assert.Contains("Acme/Projector", devices);
-                    }
-                });
+                Ui.MainWindow(main => job(main, dir));
             }
             finally
             {
@@ -568,52 +539,65 @@ namespace GallaLin.Tests
             }
         }
 
+        // J74: File > View Legacy Library opens the legacy library viewer over the Solecis
+        // libraries the main window loaded at start from Program Files\CALLABEX Solecis DCS\Library
+        // (under Mono Program Files is "", so the folder is /CALLABEX Solecis DCS/Library).
+        [Fact]
+        public void ViewLegacyLibraryShowsLoadedDevices()
+        {
+            WithLegacyProjector((main, dir) =>
+            {
+                string[] devices = null;
+                using (var modal = new Modal(f =>
+                {
+                    if (!(f is formSolveraLibraryMain)) return false;
+                    TreeNode rs232 = Ui.Field<TreeView>(f, "treeViewDevices").Nodes["RS232"];
+                    devices = rs232.Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>().Select(d => m.Text + "/" + d.Text)).ToArray();
+                    f.Close();
+                    return true;
+                }))
+                {
+                    Click(main, "toolStripMenuItemViewLibrary_Click");
+                    Assert.Empty(modal.Messages);
+                }
+                Assert.Contains("Acme/Projector", devices);
+            });
+        }
+
         // J73: File > Import Legacy Libraries opens formDCSImportLegacyLibraries with the Solecis
         // libraries loaded at start; Check All and Import port the device into the DCS library,
         // which is saved (to a user library file of the test's own) and read again.
         [Fact]
         public void ImportLegacyLibrariesFromMainWindow()
         {
-            string root = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "/CALLABEX Solecis DCS";
-            string dir = root + "/Library/Acme-test-" + Guid.NewGuid().ToString("N");
-            bool rootExisted = Directory.Exists(root);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "/Projector.txt", SolecisLegacyProjector);
             string user = Path.Combine(Path.GetTempPath(), "dcs-legacy-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
-                Ui.Run(() =>
+                WithLegacyProjector((main, dir) =>
                 {
-                    using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                    var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
+                    library.UserLibraryFile = user;
+                    int solecisDevices = -1;
+                    using (var modal = new Modal(f =>
                     {
-                        main.Show();
-                        Ui.Pump(100);
-                        var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
-                        library.UserLibraryFile = user;
-                        int solecisDevices = -1;
-                        using (var modal = new Modal(f =>
-                        {
-                            if (!(f is formDCSImportLegacyLibraries)) return false;
-                            solecisDevices = Ui.Field<UserControlLegacyLibraryGrid>(f, "m_SolecisLibraryGrid").DeviceCount;
-                            Click(f, "buttonSolecisCheckAll_Click");
-                            Click(f, "buttonImport_Click");
-                            f.Close();
-                            return true;
-                        }))
-                        {
-                            Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
-                            Assert.Equal(new[] { "Legacy libraries successfully imported." }, modal.Messages);
-                        }
-                        Assert.True(solecisDevices >= 1);
-                        Assert.Contains("Acme/Projector/PX-10", Dump(library));
-                        Assert.True(File.Exists(user));
+                        if (!(f is formDCSImportLegacyLibraries)) return false;
+                        solecisDevices = Ui.Field<UserControlLegacyLibraryGrid>(f, "m_SolecisLibraryGrid").DeviceCount;
+                        Click(f, "buttonSolecisCheckAll_Click");
+                        Click(f, "buttonImport_Click");
+                        f.Close();
+                        return true;
+                    }))
+                    {
+                        Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
+                        Assert.Equal(new[] { "Legacy libraries successfully imported." }, modal.Messages);
                     }
+                    Assert.True(solecisDevices >= 1);
+                    Assert.Contains("Acme/Projector/PX-10", Dump(library));
+                    Assert.True(File.Exists(user));
                 });
             }
             finally
             {
-                Directory.Delete(dir, true);
-                if (!rootExisted) Directory.Delete(root, true);
                 File.Delete(user);
             }
         }
@@ -641,60 +625,49 @@ namespace GallaLin.Tests
         [Fact]
         public void LegacyLibraryNewDeviceEditedAndSaved()
         {
-            string programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
-            string root = programFiles + "/CALLABEX Solecis DCS", procon = programFiles + "/ProCon";
+            string procon = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "/ProCon";
             string maker = "Zeta" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dir = root + "/Library/Acme-test-" + Guid.NewGuid().ToString("N");
-            bool rootExisted = Directory.Exists(root), proconExisted = Directory.Exists(procon);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "/Projector.txt", SolecisLegacyProjector);
+            bool proconExisted = Directory.Exists(procon);
             string created = procon + "/Library/RS232/" + maker + "/Screen.txt";
             try
             {
-                Ui.Run(() =>
+                WithLegacyProjector((main, dir) =>
                 {
-                    using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                    string shown = null, selected = null;
+                    using (var modal = new Modal(f =>
                     {
-                        main.Show();
-                        Ui.Pump(100);
-                        string shown = null, selected = null;
-                        using (var modal = new Modal(f =>
+                        if (f is formSolecisLibraryAdd)
                         {
-                            if (f is formSolecisLibraryAdd)
-                            {
-                                Ui.Field<RadioButton>(f, "radioButtonRS232").Checked = true;
-                                Ui.Field<ComboBox>(f, "comboBoxManufacture").Text = maker;
-                                Ui.Field<ComboBox>(f, "comboBoxDeviceType").Text = "Screen";
-                                Click(f, "buttonCreate_Click");
-                                return true;
-                            }
-                            if (!(f is formSolveraLibraryMain)) return false;
-                            Click(f, "buttonNewDevice_Click");
-                            var text = Ui.Field<TextBox>(f, "textbox1_LibraryFile");
-                            shown = text.Text;
-                            selected = Ui.Field<TreeView>(f, "treeViewDevices").SelectedNode?.FullPath;
-                            text.Text = text.Text.Replace("Power On - ", "Power On - 02 50 4F 4E 03");
-                            Click(f, "buttonSave_Click");
-                            f.Close();
+                            Ui.Field<RadioButton>(f, "radioButtonRS232").Checked = true;
+                            Ui.Field<ComboBox>(f, "comboBoxManufacture").Text = maker;
+                            Ui.Field<ComboBox>(f, "comboBoxDeviceType").Text = "Screen";
+                            Click(f, "buttonCreate_Click");
                             return true;
-                        }))
-                        {
-                            Click(main, "toolStripMenuItemViewLibrary_Click");
-                            Assert.Equal(2, modal.Messages.Count);
-                            Assert.Equal("new device created", modal.Messages[0]);
-                            Assert.StartsWith("Old library file backed up to", modal.Messages[1]);
                         }
-                        Assert.Equal("RS232\\" + maker + "\\Screen", selected);
-                        Assert.Contains("Manufacturer - " + maker, shown);
-                        Assert.Contains("Power On - 02 50 4F 4E 03", File.ReadAllText(created));
-                        Assert.True(File.Exists(Path.ChangeExtension(created, "bak")));
+                        if (!(f is formSolveraLibraryMain)) return false;
+                        Click(f, "buttonNewDevice_Click");
+                        var text = Ui.Field<TextBox>(f, "textbox1_LibraryFile");
+                        shown = text.Text;
+                        selected = Ui.Field<TreeView>(f, "treeViewDevices").SelectedNode?.FullPath;
+                        text.Text = text.Text.Replace("Power On - ", "Power On - 02 50 4F 4E 03");
+                        Click(f, "buttonSave_Click");
+                        f.Close();
+                        return true;
+                    }))
+                    {
+                        Click(main, "toolStripMenuItemViewLibrary_Click");
+                        Assert.Equal(2, modal.Messages.Count);
+                        Assert.Equal("new device created", modal.Messages[0]);
+                        Assert.StartsWith("Old library file backed up to", modal.Messages[1]);
                     }
+                    Assert.Equal("RS232\\" + maker + "\\Screen", selected);
+                    Assert.Contains("Manufacturer - " + maker, shown);
+                    Assert.Contains("Power On - 02 50 4F 4E 03", File.ReadAllText(created));
+                    Assert.True(File.Exists(Path.ChangeExtension(created, "bak")));
                 });
             }
             finally
             {
-                Directory.Delete(dir, true);
-                if (!rootExisted) Directory.Delete(root, true);
                 if (Directory.Exists(Path.GetDirectoryName(created))) Directory.Delete(Path.GetDirectoryName(created), true);
                 if (!proconExisted && Directory.Exists(procon)) Directory.Delete(procon, true);
             }
@@ -706,51 +679,33 @@ namespace GallaLin.Tests
         [Fact]
         public void RenameLegacyDeviceBeforeImport()
         {
-            string root = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "/CALLABEX Solecis DCS";
-            string dir = root + "/Library/Acme-test-" + Guid.NewGuid().ToString("N");
-            bool rootExisted = Directory.Exists(root);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "/Projector.txt", SolecisLegacyProjector);
-            try
+            WithLegacyProjector((main, dir) =>
             {
-                Ui.Run(() =>
+                string[] row = null;
+                using (var modal = new Modal(f =>
                 {
-                    using (var main = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
+                    if (f is formDCSLegacyLibraryRename)
                     {
-                        main.Show();
-                        Ui.Pump(100);
-                        string[] row = null;
-                        using (var modal = new Modal(f =>
-                        {
-                            if (f is formDCSLegacyLibraryRename)
-                            {
-                                Ui.Field<TextBox>(f, "textBoxDeviceModel").Text = "PX-10R";
-                                Ui.Field<Button>(f, "buttonOK").PerformClick();
-                                return true;
-                            }
-                            if (!(f is formDCSImportLegacyLibraries)) return false;
-                            var grid = Ui.Field<UserControlLegacyLibraryGrid>(f, "m_SolecisLibraryGrid");
-                            var rows = Ui.Field<DataGridView>(grid, "dataGridViewLibrary");
-                            DataGridViewRow ours = rows.Rows.Cast<DataGridViewRow>().First(r => ((string)r.Cells[6].Value).Contains(Path.GetFileName(dir)));
-                            rows.CurrentCell = ours.Cells[2];
-                            Click(grid, "renameDevicesToolStripMenuItem_Click");
-                            row = new[] { 2, 3, 4 }.Select(c => (string)ours.Cells[c].Value).ToArray();
-                            f.Close();
-                            return true;
-                        }))
-                        {
-                            Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
-                            Assert.Empty(modal.Messages);
-                        }
-                        Assert.Equal(new[] { "Acme", "Projector", "PX-10R" }, row);
+                        Ui.Field<TextBox>(f, "textBoxDeviceModel").Text = "PX-10R";
+                        Ui.Field<Button>(f, "buttonOK").PerformClick();
+                        return true;
                     }
-                });
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-                if (!rootExisted) Directory.Delete(root, true);
-            }
+                    if (!(f is formDCSImportLegacyLibraries)) return false;
+                    var grid = Ui.Field<UserControlLegacyLibraryGrid>(f, "m_SolecisLibraryGrid");
+                    var rows = Ui.Field<DataGridView>(grid, "dataGridViewLibrary");
+                    DataGridViewRow ours = rows.Rows.Cast<DataGridViewRow>().First(r => ((string)r.Cells[6].Value).Contains(Path.GetFileName(dir)));
+                    rows.CurrentCell = ours.Cells[2];
+                    Click(grid, "renameDevicesToolStripMenuItem_Click");
+                    row = new[] { 2, 3, 4 }.Select(c => (string)ours.Cells[c].Value).ToArray();
+                    f.Close();
+                    return true;
+                }))
+                {
+                    Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
+                    Assert.Empty(modal.Messages);
+                }
+                Assert.Equal(new[] { "Acme", "Projector", "PX-10R" }, row);
+            });
         }
     }
 }

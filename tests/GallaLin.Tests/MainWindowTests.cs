@@ -15,21 +15,16 @@ namespace GallaLin.Tests
         [Fact]
         public void MainWindowOpensWithDefaultPanelAndLibrary()
         {
-            Ui.Run(() =>
+            Ui.MainWindow(form =>
             {
-                using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
-                {
-                    form.Show();
-                    Ui.Pump();
 
-                    Assert.True(form.Visible);
-                    Assert.True(Ui.Field<Control>(form, "m_UserControlNovara1K2KPanel").Visible);
-                    var library = (DCSLibrary)Ui.Field<IDCSLibrary>(form, "m_DCSLibrary");
-                    Assert.Equal(1, library.dtVersion.Rows.Count);
-                    var misc = new MiscFunctions();
-                    Assert.True(Directory.Exists(misc.GetLibraryCommonAppDataFolder()));
-                    Assert.True(Directory.Exists(misc.GetNovaraDataCommonAppScriptDataFolder()));
-                }
+                Assert.True(form.Visible);
+                Assert.True(Ui.Field<Control>(form, "m_UserControlNovara1K2KPanel").Visible);
+                var library = (DCSLibrary)Ui.Field<IDCSLibrary>(form, "m_DCSLibrary");
+                Assert.Equal(1, library.dtVersion.Rows.Count);
+                var misc = new MiscFunctions();
+                Assert.True(Directory.Exists(misc.GetLibraryCommonAppDataFolder()));
+                Assert.True(Directory.Exists(misc.GetNovaraDataCommonAppScriptDataFolder()));
             });
         }
     }

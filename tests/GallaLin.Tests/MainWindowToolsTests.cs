@@ -262,15 +262,10 @@ namespace GallaLin.Tests
         [Fact]
         public void DebugWindowItemStaysHidden()
         {
-            Ui.Run(() =>
+            Ui.MainWindow(form =>
             {
-                using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
-                {
-                    form.Show();
-                    Ui.Pump();
-                    Assert.False(Ui.Field<bool>(form, "m_DebugMode"));
-                    Assert.False(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemDebugWindow").Available);
-                }
+                Assert.False(Ui.Field<bool>(form, "m_DebugMode"));
+                Assert.False(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemDebugWindow").Available);
             });
         }
     }

@@ -25,28 +25,7 @@ namespace GallaLin.Tests
         /// <summary>Runs the main window with the default CP1000 panel on an STA thread, bounded.</summary>
         static void WithPanel(Action<formDCSMain, UserControlNovara1K2KPanel> body, int seconds = 60)
         {
-            Exception failure = null;
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
-                    {
-                        form.Show();
-                        Ui.Pump();
-                        body(form, Ui.Field<UserControlNovara1K2KPanel>(form, "m_UserControlNovara1K2KPanel"));
-                    }
-                }
-                catch (Exception ex) { failure = ex; }
-                finally { Ui.DisposeOwnForms(); }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(seconds)))
-                throw new TimeoutException("UI thread still running after " + seconds + " s");
-            if (failure != null)
-                throw new Exception("UI thread failed", failure);
+            Ui.MainWindow(form => body(form, Ui.Field<UserControlNovara1K2KPanel>(form, "m_UserControlNovara1K2KPanel")), seconds: seconds);
         }
 
         /// <summary>Calls a private method or handler the way its control would.</summary>

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Solecis_Novara.Forms;
+using Solecis_Novara.Logic;
 
 // Mono's Windows Forms is not safe with forms created on several threads at once (a parallel run
 // crashes in GDI+), so the test classes run one after another.
@@ -15,10 +17,6 @@ using System.Windows.Forms;
 
 namespace GallaLin.Tests
 {
-    /// <summary>
-    /// Runs form code on its own STA thread, as the program's message loop would, and reads the
-    /// forms' private parts.
-    /// </summary>
     public sealed class ByName : Xunit.ITestCollectionOrderer, Xunit.Sdk.ITestCaseOrderer
     {
         public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> collections)
@@ -32,13 +30,17 @@ namespace GallaLin.Tests
         }
     }
 
+    /// <summary>
+    /// Runs form code on its own STA thread, as the program's message loop would, and reads the
+    /// forms' private parts.
+    /// </summary>
     static class Ui
     {
         /// <summary>
         /// Runs the action on a new STA thread. A job still running after the time limit fails
         /// its test and is left behind (a background thread), so one hang cannot stop the run.
         /// </summary>
-        public static void Run(Action action, int minutes = 5)
+        public static void Run(Action action, int seconds = 300)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -50,10 +52,27 @@ namespace GallaLin.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(minutes)))
-                throw new TimeoutException("the job was still running after " + minutes + " minutes");
+            if (!thread.Join(TimeSpan.FromSeconds(seconds)))
+                throw new TimeoutException("the job was still running after " + seconds + " s");
             if (failure != null)
                 throw new Exception("UI thread failed", failure);
+        }
+
+        /// <summary>
+        /// Runs job (through Run) with the main window opened as Program opens it, on the given
+        /// system (the CP1000 panel, which scans no COM port, by default), and shown.
+        /// </summary>
+        public static void MainWindow(Action<formDCSMain> job, CommonVars.DCSSystemModuleType system = CommonVars.DCSSystemModuleType.NovaraCP1000, int seconds = 300)
+        {
+            Run(() =>
+            {
+                using (var form = new formDCSMain(system))
+                {
+                    form.Show();
+                    Pump();
+                    job(form);
+                }
+            }, seconds);
         }
 
         /// <summary>
