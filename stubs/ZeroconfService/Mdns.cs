@@ -1,3 +1,4 @@
+// Stands in for the ZeroconfService Bonjour wrapper (over Makaretu.Dns.Multicast); multicast stays on the loopback interface, where the keypad stand-ins answer.
 using System.Linq;
 using System.Net.NetworkInformation;
 using Makaretu.Dns;
