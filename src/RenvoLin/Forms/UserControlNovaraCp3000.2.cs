@@ -71,6 +71,9 @@ namespace Solecis_Novara.Forms
                 // Elements are copied into this control's own list, so later Add or Clear calls on
                 // the source list do not change it.
                 m_DeviceNetServiceListForProgramming.AddRange((IEnumerable<NetService>)m_FormProjectConfigLayoutTreeViews.DeviceNetServiceListForProgramming);
+                // Their properties come along: the tree window's Deactivate, which also hands
+                // them over, is not raised where no window manager runs (Mono under Xvfb).
+                m_DevicePropsList = m_FormProjectConfigLayoutTreeViews.DevicePropsList;
             }
         }
         #endregion

@@ -3345,7 +3345,7 @@ namespace Solecis_Novara.Forms
 
             try
             {
-                treeViewProjectDevice.SelectedNode = treeViewServiceList.GetNodeAt(e.X, e.Y);
+                treeViewServiceList.SelectedNode = treeViewServiceList.GetNodeAt(e.X, e.Y);
                 TreeNode node = treeViewServiceList.SelectedNode;
                 NetService nsTag = (ZeroconfService.NetService)node.Tag;
 

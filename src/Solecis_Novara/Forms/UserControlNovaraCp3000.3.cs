@@ -112,7 +112,10 @@ namespace Solecis_Novara.Forms
                         // Undoes the ownership and disabling done in InitShowFormProgress. This
                         // runs only while the progress form is visible, so a second call does
                         // nothing.
-                        m_FormDcsMain.RemoveOwnedForm(m_FormProjectConfigLayoutTreeViews);
+                        // Mono's RemoveOwnedForm moves the form's window into its hidden parking
+                        // window, out of sight for good; there the tree view form stays owned.
+                        if (Type.GetType("Mono.Runtime") == null)
+                            m_FormDcsMain.RemoveOwnedForm(m_FormProjectConfigLayoutTreeViews);
                         m_FormProjectConfigLayoutTreeViews.RemoveOwnedForm(m_FormProgress);
                         m_FormDcsMain.SetMainMenu(true);
                         m_FormDcsMain.SetMainToolStrip(true);
