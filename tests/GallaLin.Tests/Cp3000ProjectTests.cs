@@ -158,6 +158,8 @@ namespace GallaLin.Tests
                 Assert.DoesNotContain("Building", Dump(tree.Nodes));
                 Menu(form, "toolStripMIOpenProjectConfigLayoutCp3000");
                 Assert.Equal(built, Dump(tree.Nodes));
+                Click(panel, "buttonProjectDeviceConfig2");
+                Assert.True(Ui.OnScreen(trees));
 
                 fileName = again;
                 Menu(form, "toolStripMISaveAsProjectConfigLayoutCp3000");

@@ -89,6 +89,22 @@ namespace GallaLin.Tests
             GC.WaitForPendingFinalizers();
         }
 
+        /// <summary>
+        /// True when the form's window is viewable on the X screen (Mono keeps Visible true for a
+        /// form whose window it has moved into its hidden parking window).
+        /// </summary>
+        public static bool OnScreen(Form form)
+        {
+            const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assembly forms = typeof(Form).Assembly;
+            Type x11 = forms.GetType("System.Windows.Forms.XplatUIX11");
+            object hwnd = forms.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle", any).Invoke(null, new object[] { form.Handle });
+            object[] args = { x11.GetField("DisplayHandle", any).GetValue(null), hwnd.GetType().GetField("whole_window", any).GetValue(hwnd),
+                Activator.CreateInstance(forms.GetType("System.Windows.Forms.XWindowAttributes")) };
+            x11.GetMethod("XGetWindowAttributes", any).Invoke(null, args);
+            return args[2].GetType().GetField("map_state", any).GetValue(args[2]).ToString() == "IsViewable";
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
