@@ -241,7 +241,9 @@ namespace Solecis_Novara.Forms
             Application.UseWaitCursor = true;
             this.Cursor = Cursors.WaitCursor;
 
-            // Application-wide click block, lifted again by SetCursorToDefault.
+            // Application-wide click block, lifted again by SetCursorToDefault. Registered once
+            // however often the wait calls come, so SetCursorToDefault's one removal lifts it.
+            Application.RemoveMessageFilter(this);
             Application.AddMessageFilter(this);
         }
 
@@ -254,6 +256,7 @@ namespace Solecis_Novara.Forms
         {
             this.Cursor = Cursors.WaitCursor;
 
+            Application.RemoveMessageFilter(this);
             Application.AddMessageFilter(this);
         }
 
