@@ -987,14 +987,15 @@ namespace Solecis_Novara.Forms
     }
 
     /// <summary>
-    /// Close the serial port and stop polling it. timerStartupNovara is left running, it calls
-    /// this method itself.
+    /// Close the serial port and stop polling it. timerStartupNovara is stopped as well, so a
+    /// hidden panel does not close or re-point the shared port under another panel.
     /// </summary>
     public void CloseComPortAndDisableTimers()
     {
       try
       {
         timerCOMPortOpen.Enabled = false;
+        timerStartupNovara.Enabled = false;
 
         if (m_SolecisMainLogic.IOAccess.SerialPortMain.IsOpen)
         {
