@@ -67,7 +67,7 @@ namespace GallaLin.Tests
             var name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             var button = all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
             name.Text = path;
-            button.PerformClick();
+            Ui.Click(button);
             return true;
         }
 

@@ -52,8 +52,8 @@ namespace GallaLin.Tests
         }
 
         static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
-        static void Click(object owner, string name) { F<Button>(owner, name).PerformClick(); Ui.Pump(300); }
-        static void Menu(object owner, string name) { F<ToolStripItem>(owner, name).PerformClick(); Ui.Pump(300); }
+        static void Click(object owner, string name) { Ui.Click(F<Button>(owner, name)); Ui.Pump(300); }
+        static void Menu(object owner, string name) { Ui.Click(F<ToolStripItem>(owner, name)); Ui.Pump(300); }
         static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
@@ -131,7 +131,7 @@ namespace GallaLin.Tests
                 if (d is formNovaraCp3000AddItem)
                 {
                     F<ListBox>(d, "listBoxItems").SelectedItem = addWhat;
-                    F<Button>(d, "buttonOK").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonOK"));
                     return null;
                 }
                 return Cp3000Dialogs.Message(d).Contains("like to save") ? DialogResult.No : DialogResult.OK;
@@ -178,7 +178,7 @@ namespace GallaLin.Tests
                 if (d is FormNovaraCp3000EditScriptEvent)
                 {
                     F<ComboBox>(d, "comboBoxRelayAction").SelectedIndex = 0;
-                    F<Button>(d, "buttonSave").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonSave"));
                     return null;
                 }
                 return Cp3000Dialogs.Message(d).Contains("like to save") ? DialogResult.No : DialogResult.OK;
@@ -282,7 +282,7 @@ namespace GallaLin.Tests
                 {
                     F<ComboBox>(d, "comboBoxFeedbackButton").SelectedIndex = 0;
                     F<CheckBox>(d, "checkBoxGroup1").Checked = true;
-                    F<Button>(d, "buttonSaveAll").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonSaveAll"));
                     return null;
                 }
                 return DialogResult.OK;
@@ -308,14 +308,14 @@ namespace GallaLin.Tests
                 {
                     F<TextBox>(d, "textBoxSchedulingScheduleName").Text = "Morning";
                     F<ComboBox>(d, "comboBoxHours").SelectedIndex = 7;
-                    F<Button>(d, "buttonSave").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonSave"));
                     return null;
                 }
                 if (d is FormTimeout)
                 {
                     F<ComboBox>(d, "comboBoxHours").SelectedIndex = 2;
                     F<ComboBox>(d, "comboBoxMinutes").SelectedIndex = 15;
-                    F<Button>(d, "buttonSave").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonSave"));
                     return null;
                 }
                 return DialogResult.OK;
@@ -345,13 +345,13 @@ namespace GallaLin.Tests
                 if (d is formInputBoxDialog)
                 {
                     F<TextBox>(d, "textBoxInput").Text = "abc";
-                    F<Button>(d, "buttonOK").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonOK"));
                     return null;
                 }
                 if (d is FormNovaraCp3000ConfigureAdvanced)
                 {
                     F<TextBox>(d, "textBoxKeypadName").Text = "Lobby";
-                    F<Button>(d, "buttonOK").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonOK"));
                     return null;
                 }
                 return DialogResult.OK;
@@ -509,7 +509,7 @@ namespace GallaLin.Tests
                         F<ComboBox>(d, "ComboBoxMake").SelectedItem = "Maker";
                         Ui.Pump(100);
                         F<ComboBox>(d, "ComboBoxType").SelectedItem = "Projector";
-                        F<Button>(d, "buttonReturnLibrarySelection").PerformClick();
+                        Ui.Click(F<Button>(d, "buttonReturnLibrarySelection"));
                         return null;
                     }
                     return DialogResult.OK;
@@ -561,7 +561,7 @@ namespace GallaLin.Tests
                     editorFeedback = F<ComboBox>(d, "comboBoxFeedbackAction").Items.Cast<string>().ToArray();
                     editorIr = F<ComboBox>(d, "comboBoxIRAction").Items.Cast<string>().ToArray();
                     editorShows = F<ComboBox>(d, "comboBoxFeedbackAction").Text;
-                    F<Button>(d, "buttonSave").PerformClick();
+                    Ui.Click(F<Button>(d, "buttonSave"));
                     return null;
                 }
                 return DialogResult.OK;

@@ -59,7 +59,7 @@ namespace GallaLin.Tests
                         else if (text != null)
                         {
                             var button = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == Answer.ToString());
-                            if (button != null) button.PerformClick(); else f.Close();
+                            if (button != null) Ui.Click(button); else f.Close();
                         }
                         else if (Other != null) { if (!Other(f)) done.Remove(f); }
                         else f.Close();
@@ -120,6 +120,11 @@ namespace GallaLin.Tests
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                         .Invoke(owner, args);
+        }
+
+        static void Click(object owner, string handler)
+        {
+            Ui.Click((Control)owner, () => Call(owner, handler, owner, EventArgs.Empty));
         }
 
         static T C<T>(UserControlEnovaPanel panel, string name) { return Ui.Field<T>(panel, name); }
@@ -187,6 +192,9 @@ namespace GallaLin.Tests
                 Assert.Equal("1.50", panel.FirmwareVersion);
                 Assert.Equal(int.Parse(Dev("active_input")), C<int>(panel, "m_CurrentActiveInput"));
                 Assert.Equal(Dev("amp_volume_db"), (C<TrackBar>(panel, "trackBarAudioAmpOutVolume").Value / 2.0).ToString("0.0"));
+                // The read leaves no click block behind: the user's next click arrives.
+                Ui.Click(C<Button>(panel, "buttonActiveInput" + Dev("active_input")));
+                Idle(panel);
             });
         }
 
@@ -198,7 +206,7 @@ namespace GallaLin.Tests
             {
                 foreach (int input in new[] { 1, 4 })
                 {
-                    Call(panel, "pictureBoxInput" + input + "_Click", panel, EventArgs.Empty);
+                    Click(panel, "pictureBoxInput" + input + "_Click");
                     Idle(panel);
                     Assert.Equal(input.ToString(), Dev("active_input"));
                     Assert.Equal(input, C<int>(panel, "m_CurrentActiveInput"));
@@ -242,9 +250,9 @@ namespace GallaLin.Tests
             WithEnova((form, panel, dialogs) =>
             {
                 dialogs.Answer = DialogResult.Yes;
-                Call(form, "toolStripMenuItemComSpeedDefault_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemComSpeedDefault_Click");
                 Assert.Equal(250, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
-                Call(form, "toolStripMenuItemComSpeedHigh_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemComSpeedHigh_Click");
                 Assert.Equal(100, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
             });
         }
@@ -260,17 +268,17 @@ namespace GallaLin.Tests
                 var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 12;
                 dialogs.File = file;
-                Call(form, "toolStripMIFileSaveAs_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMIFileSaveAs_Click");
                 Assert.True(System.IO.File.Exists(file));
 
                 volume.Value = 3;
-                Call(form, "toolStripMIFileOpen_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMIFileOpen_Click");
                 Assert.Equal(12, volume.Value);
                 Assert.Equal(file, panel.ProjectFilename);
 
                 dialogs.Answer = DialogResult.Yes;
                 dialogs.File = file;
-                Call(form, "toolStripMIFileNew_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMIFileNew_Click");
                 Idle(panel);
                 Assert.True(0 == volume.Value, string.Join(" / ", dialogs.Seen));
                 Assert.Equal("", panel.ProjectFilename);
@@ -293,7 +301,7 @@ namespace GallaLin.Tests
                 Assert.True(C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").DataLoaded, string.Join(" / ", dialogs.Seen));
                 Assert.Equal("50 4F 4E 0D", C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").PowerOn);
 
-                Call(panel, "buttonProgramDevice_Click", panel, EventArgs.Empty);
+                Click(panel, "buttonProgramDevice_Click");
                 Idle(panel, 60);
                 Assert.Equal("\"" + Make.Replace(" ", "") + "\"", Dev("manufacturer"));
                 Assert.Equal("\"" + Model + "\"", Dev("model"));
@@ -314,13 +322,13 @@ namespace GallaLin.Tests
                             editor.Add(Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(f, "m_StructDisplayLibrary"));
                         if (names == null) return false;    // closed once its Add Device dialog is
                         dialogs.Answer = DialogResult.No;   // the library is left unsaved
-                        f.BeginInvoke(new Action(() => Call(f, "buttonExit_Click", f, EventArgs.Empty)));
+                        f.BeginInvoke(new Action(() => Click(f, "buttonExit_Click")));
                         return true;
                     }
                     f.Close();
                     return true;
                 };
-                Call(form, "toolStripMenuItemAddDisplayDataToLibrary_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemAddDisplayDataToLibrary_Click");
                 for (int i = 0; i < 60 && (names == null || Application.OpenForms.OfType<FormDCSLibraryEditor>().Any()); i++) Ui.Pump(500);
                 Assert.True(names != null, string.Join(" / ", dialogs.Seen));
                 Assert.Equal(Make + "|" + Type + "|" + Model, names);
@@ -340,13 +348,13 @@ namespace GallaLin.Tests
                 dialogs.Answer = DialogResult.OK;
                 C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = true;
                 C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = false;
-                Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemProgramDevice_Click");
                 Idle(panel, 60);
                 Assert.Equal("true", Dev("wallplate_buttons_disabled"));
                 string modeToggle = Dev("mode");
                 C<RadioButton>(panel, "radioButtonSwitchingModeTakeover").Checked = true;
                 C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = false;
-                Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemProgramDevice_Click");
                 Idle(panel, 60);
                 Assert.Equal("false", Dev("wallplate_buttons_disabled"));
                 Assert.NotEqual(modeToggle, Dev("mode"));
@@ -445,20 +453,20 @@ namespace GallaLin.Tests
                     var update = f as formDCSFirmwareUpdate;
                     if (update == null) { f.Close(); return true; }
                     if (step == 0)
-                        f.BeginInvoke(new Action(() => Call(f, "buttonSelectFirmwareFile_Click", f, EventArgs.Empty)));
+                        f.BeginInvoke(new Action(() => Click(f, "buttonSelectFirmwareFile_Click")));
                     else if (step == 1 && Ui.Field<List<byte>>(f, "m_ArrayOut").Count == image.Count)
-                        f.BeginInvoke(new Action(() => Call(f, "buttonDownloadFirmware_Click", f, EventArgs.Empty)));
+                        f.BeginInvoke(new Action(() => Click(f, "buttonDownloadFirmware_Click")));
                     else if (step == 2 && update.FirmwareUpdatedToDevice && !Ui.Field<bool>(f, "m_UpdateInProgress"))
                     {
                         dialogs.Answer = DialogResult.No;   // no library prompts after the re-read
-                        f.BeginInvoke(new Action(() => Call(f, "buttonClose_Click", f, EventArgs.Empty)));
+                        f.BeginInvoke(new Action(() => Click(f, "buttonClose_Click")));
                     }
                     else
                         return false;
                     step++;
                     return step == 3;
                 };
-                Call(form, "toolStripMenuItemFirmwareUpdate_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMenuItemFirmwareUpdate_Click");
                 Assert.True(step == 3, "step " + step + "; " + string.Join(" / ", dialogs.Seen));
                 Assert.Equal((updatesBefore + 1).ToString(), Dev("firmware_updates"));
                 Assert.Contains("\"length\": 256", Device());
@@ -482,14 +490,14 @@ namespace GallaLin.Tests
                 var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 5;
                 dialogs.File = junk;
-                Call(form, "toolStripMIFileOpen_Click", form, EventArgs.Empty);
+                Click(form, "toolStripMIFileOpen_Click");
                 Assert.Contains(dialogs.Seen, d => d.Contains("Invalid enova AVX-400-SP configuration file"));
                 Assert.Equal(5, volume.Value);
                 Assert.True(string.IsNullOrEmpty(panel.ProjectFilename));
 
                 string before = Device();
                 C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
-                Call(panel, "buttonProgramDevice_Click", panel, EventArgs.Empty);
+                Click(panel, "buttonProgramDevice_Click");
                 Idle(panel);
                 Assert.Equal(before, Device());
             });

@@ -106,7 +106,7 @@ namespace GallaLin.Tests
                     return true;
                 }))
                 {
-                    typeof(formDCSMain).GetMethod("DCSLibraryManagerToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Click(main, "DCSLibraryManagerToolStripMenuItem_Click");
                     Assert.Equal(new string[0], modal.Messages);
                 }
                 Assert.Equal(1, nodes);
@@ -145,7 +145,7 @@ namespace GallaLin.Tests
 
         static void Click(object owner, string handler)
         {
-            Call(owner, handler, null, EventArgs.Empty);
+            Ui.Click((Control)owner, () => Call(owner, handler, null, EventArgs.Empty));
         }
 
         static TreeNode Node(FormDCSLibraryEditor editor, params string[] path)

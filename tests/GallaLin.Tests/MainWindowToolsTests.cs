@@ -68,7 +68,7 @@ namespace GallaLin.Tests
                         return;
                     clicker.Stop();
                     before?.Invoke(form);
-                    Ui.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
+                    Ui.Click(Ui.Field<ToolStripMenuItem>(form, menuItem));
                     if (menuItem != "toolStripMIFileExit")
                         Stop(form);
                 });
@@ -247,7 +247,7 @@ namespace GallaLin.Tests
                 foreach (string host in new[] { "127.0.0.1", "no-such-host.invalid" })
                 {
                     Ui.Field<TextBox>(dialog, "textBoxHost").Text = host;
-                    Ui.Field<Button>(dialog, "buttonPing").PerformClick();
+                    Ui.Click(Ui.Field<Button>(dialog, "buttonPing"));
                 }
                 replies.AddRange(Ui.Field<ListBox>(dialog, "listBoxReply").Items.Cast<string>());
                 dialog.Close();

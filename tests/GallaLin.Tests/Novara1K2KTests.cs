@@ -72,12 +72,12 @@ namespace GallaLin.Tests
             F<TabControl>(p, "tabControlFunctions").SelectedTab = F<TabPage>(p, tab);
             for (int i = 0; i < comboIndexes.Length; i += 2)
                 F<ComboBox>(p, (string)comboIndexes[i]).SelectedIndex = (int)comboIndexes[i + 1];
-            F<Button>(p, "buttonAddEvent").PerformClick();
+            Ui.Click(F<Button>(p, "buttonAddEvent"));
         }
 
         static void PushPadButton(UserControlNovara1K2KPanel p, int number)
         {
-            F<Button>(p, "buttonControlPanel" + number).PerformClick();
+            Ui.Click(F<Button>(p, "buttonControlPanel" + number));
         }
 
         // ---- one test per job ----------------------------------------------------------------
@@ -90,7 +90,7 @@ namespace GallaLin.Tests
         {
             WithPanel((form, panel) =>
             {
-                F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").PerformClick();
+                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
                 Ui.Pump(100);
 
                 Assert.True(panel.Visible);
@@ -134,10 +134,10 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 0, "comboBoxRelayAction", 1);
                 Script(panel).SetSelected(0, true);
                 Script(panel).SetSelected(1, true);
-                Call(form, "toolStripMenuItemCopy_Click", form, EventArgs.Empty);
+                Ui.Click(form, () => Call(form, "toolStripMenuItemCopy_Click", form, EventArgs.Empty));
 
                 PushPadButton(panel, 2);
-                Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty);
+                Ui.Click(form, () => Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "02 01", "07 01 01" }, Events(panel).Single(ev => ev.ButtonName == "2").CommandHexData);
 
@@ -148,11 +148,11 @@ namespace GallaLin.Tests
                     shown.AddRange(F<ListBox>(dlg, "listBoxClipboard").Items.Cast<string>());
                     dlg.Close();
                 }))
-                    Call(form, "toolStripMIEditClipboard_Click", form, EventArgs.Empty);
+                    Ui.Click(form, () => Call(form, "toolStripMIEditClipboard_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, shown);
 
                 Script(panel).SetSelected(0, true);
-                Call(form, "toolStripMIEditCut_Click", form, EventArgs.Empty);
+                Ui.Click(form, () => Call(form, "toolStripMIEditCut_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "Bank: Bank 2" }, panel.CopyScriptBuffer);
             });
@@ -178,7 +178,7 @@ namespace GallaLin.Tests
             Control[] all = Descendants(dialog).ToArray();
             ComboBox name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             name.Text = path;
-            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            Ui.Click(all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open"));
         }
 
         static IEnumerable<Control> Descendants(Control c)
@@ -211,7 +211,7 @@ namespace GallaLin.Tests
                     using (Answer(captions))
                         F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
                     using (Answer(captions, dlg => ChooseFile(dlg, file)))
-                        F<Button>(panel, "buttonLoadNovara").PerformClick();
+                        Ui.Click(F<Button>(panel, "buttonLoadNovara"));
 
                     var list = F<IFormNovaraMainFormLogic>(panel, "m_NovaraMainLogic").ProjectObjectCp1_2K.RS232List_Legacy;
                     Assert.Equal(new[] { "Power On", "Power Off" }, list.Select(r => r.xFunction));
@@ -253,13 +253,13 @@ namespace GallaLin.Tests
                     using (Answer(captions, dlg =>
                     {
                         F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
-                        F<Button>(dlg, "buttonReturnLibrarySelection").PerformClick();
+                        Ui.Click(F<Button>(dlg, "buttonReturnLibrarySelection"));
                     }))
                         F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
                     Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
                     Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
 
-                    F<Button>(panel, "buttonAddEvent").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonAddEvent"));
                     Assert.Equal(new[] { "RS-232: PJ-100 - Power On (None)" }, Script(panel).Items.Cast<string>());
                     Assert.Equal(new[] { "08 00 01 00 00 04 50 57 52 0D" }, Events(panel).Single().CommandHexData);
                 });
@@ -275,7 +275,7 @@ namespace GallaLin.Tests
         /// <summary>Tools ▸ Rescan, then the panel's start-up timer finds the keypad's port.</summary>
         static void FindKeypad(formDCSMain form, UserControlNovara1K2KPanel panel)
         {
-            Call(form, "toolStripMenuItemReScanAttachedDevices_Click", form, EventArgs.Empty);
+            Ui.Click(form, () => Call(form, "toolStripMenuItemReScanAttachedDevices_Click", form, EventArgs.Empty));
             for (int i = 0; i < 50 && F<string>(panel, "m_SerialPortName").Length == 0; i++)
                 Ui.Pump(100);
             Assert.Equal("/dev/ttyUSB93", F<string>(panel, "m_SerialPortName"));
@@ -300,14 +300,14 @@ namespace GallaLin.Tests
             {
                 PushPadButton(panel, 3);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 3);
-                F<Button>(panel, "buttonAncillaryStartUp").PerformClick();
+                Ui.Click(F<Button>(panel, "buttonAncillaryStartUp"));
                 AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 3, "comboBoxRelayAction", 0);
                 FindKeypad(form, panel);
 
                 File.Delete(KeypadStore + ".json");
                 var captions = new List<string>();
                 using (Answer(captions))
-                    Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty);
+                    Ui.Click(form, () => Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "Program Device" }, captions);
 
                 string stored = ReadStored();
@@ -333,12 +333,12 @@ namespace GallaLin.Tests
         {
             WithPanel((form, panel) =>
             {
-                F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").PerformClick();
-                F<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16").PerformClick();
+                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
+                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16"));
                 Assert.True(F<GroupBox>(panel, "groupBoxSP2004").Visible);
                 Assert.Equal("CP2004", F<GroupBox>(panel, "groupBoxControlPanel").Text);
 
-                F<ToolStripMenuItem>(form, "toolStripMenuItemCP1016").PerformClick();
+                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP1016"));
                 Assert.False(F<GroupBox>(panel, "groupBoxSP2004").Visible);
                 Assert.True(F<Button>(panel, "buttonControlPanel16").Visible);
             });
@@ -358,12 +358,12 @@ namespace GallaLin.Tests
                 F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageDelay");
                 Scroll(panel, "hScrollBarDelayMinutes", 1);
                 Scroll(panel, "hScrollBarDelaySeconds", 5);
-                F<Button>(panel, "buttonInsertEvent").PerformClick();
+                Ui.Click(F<Button>(panel, "buttonInsertEvent"));
                 Assert.Equal(new[] { "Bank: Bank 1", "Delay: 1 minute  5seconds ", "Lockout" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "02 00", "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
 
                 Script(panel).SelectedIndex = 0;
-                F<Button>(panel, "buttonDeleteEvent").PerformClick();
+                Ui.Click(F<Button>(panel, "buttonDeleteEvent"));
                 Assert.Equal(new[] { "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
                 Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
 
@@ -376,7 +376,7 @@ namespace GallaLin.Tests
                 Scroll(panel, "hScrollBarDelaySeconds", 0);
                 var captions = new List<string>();
                 using (Answer(captions))
-                    F<Button>(panel, "buttonAddEvent").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonAddEvent"));
                 Assert.Equal(new[] { "Delay" }, captions);
                 Assert.Empty(Script(panel).Items);
                 Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
@@ -395,26 +395,26 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
                 Script(panel).SetSelected(0, true);
                 Script(panel).SetSelected(1, true);
-                F<Button>(panel, "buttonCopyEvent").PerformClick();
+                Ui.Click(F<Button>(panel, "buttonCopyEvent"));
 
                 PushPadButton(panel, 2);
                 typeof(UserControlNovara1K2KPanel).GetField("m_TotalEventCt", BindingFlags.Instance | BindingFlags.NonPublic)
                     .SetValue(panel, NovaraVarsStruct.cMaxEvents - 1);
                 var captions = new List<string>();
                 using (Answer(captions))
-                    F<Button>(panel, "buttonPasteEvent").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonPasteEvent"));
                 Assert.Equal(new[] { "Events" }, captions);
                 Assert.Empty(Script(panel).Items);
                 Assert.Equal(NovaraVarsStruct.cMaxEvents - 1, F<int>(panel, "m_TotalEventCt"));
 
-                using (Answer(captions, dlg => { F<Button>(dlg, "buttonClear").PerformClick(); dlg.Close(); }))
-                    F<Button>(panel, "buttonClipboard").PerformClick();
+                using (Answer(captions, dlg => { Ui.Click(F<Button>(dlg, "buttonClear")); dlg.Close(); }))
+                    Ui.Click(F<Button>(panel, "buttonClipboard"));
                 Assert.Empty(panel.CopyScriptBuffer);
                 Assert.False(F<Button>(panel, "buttonClipboard").Enabled);
 
                 captions.Clear();
                 using (Answer(captions))
-                    Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty);
+                    Ui.Click(form, () => Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty));
                 Assert.Equal(new[] { "DCS Paste" }, captions);
             });
         }
@@ -465,22 +465,22 @@ namespace GallaLin.Tests
             {
                 var captions = new List<string>();
                 using (Answer(captions))
-                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
                 Assert.Equal(new[] { "Novara" }, captions);
                 Assert.Equal(string.Empty, panel.CurrentCOMPortOpen);
 
                 FindKeypad(form, panel);
                 captions.Clear();
                 using (Answer(captions))
-                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
                 Assert.Equal(new[] { "Program Device" }, captions);
                 Assert.Equal("/dev/ttyUSB93", panel.CurrentCOMPortOpen);
 
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageLockout");
                 Script(panel).SelectedIndex = 0;
-                F<Button>(panel, "buttonDeleteEvent").PerformClick();
-                F<Button>(panel, "buttonAncillaryTimeOut").PerformClick();
+                Ui.Click(F<Button>(panel, "buttonDeleteEvent"));
+                Ui.Click(F<Button>(panel, "buttonAncillaryTimeOut"));
                 F<ComboBox>(panel, "comboBoxTimeOutPeriods").SelectedIndex = 1;
                 Scroll(panel, "hScrollBarTimeOutHours", 1);
                 Scroll(panel, "hScrollBarTimeOutMinutes", 30);
@@ -489,7 +489,7 @@ namespace GallaLin.Tests
                 File.Delete(KeypadStore + ".json");
                 captions.Clear();
                 using (Answer(captions))
-                    F<Button>(panel, "buttonProgramDevice").PerformClick();
+                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
                 string stored = ReadStored();
                 Assert.Contains("\"action\": \"AncillaryTimeOut_TimePeriod2\"", stored);
                 Assert.DoesNotContain("\"action\": \"Press\"", stored);

@@ -136,7 +136,7 @@ namespace GallaLin.Tests
             {
                 if (d.Name != "formInputBoxDialog") return false;
                 d.Controls.Find("textBoxInput", true)[0].Text = "abc";
-                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+                Ui.Click((Button)d.Controls.Find("buttonOK", true)[0]);
                 return true;
             });
         }
@@ -197,7 +197,7 @@ namespace GallaLin.Tests
                 Assert.Contains("49 4E 50 20 31 0D", state);
                 var history = F<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
                 Assert.Contains(history.Cast<CommonVars.StructRecentDeviceLibrary>(), h => h.DeviceManTypeModelName == "Maker Projector PJ-100");
-            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
+            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
             Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
         }
 
@@ -264,7 +264,7 @@ namespace GallaLin.Tests
             {
                 if (d.Name != "formInputBoxDialog") return false;
                 d.Controls.Find("textBoxInput", true)[0].Text = address;
-                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+                Ui.Click((Button)d.Controls.Find("buttonOK", true)[0]);
                 return true;
             });
             Assert.Contains(dialogs, d => d.StartsWith("Device Front Panel"));
@@ -311,7 +311,7 @@ namespace GallaLin.Tests
                 ChooseProjector401601(f, p);
                 Click(p, "button24_ProgramDevice_Click");
                 Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 33 0D"), 30), State401());
-            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; ((Button)c[0]).PerformClick(); return true; }, 120);
+            }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
             Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
             Assert.DoesNotContain(dialogs, d => d.StartsWith("Program Device Error"));
         }
@@ -326,7 +326,7 @@ namespace GallaLin.Tests
         {
             var b = All(d).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
             if (b == null) return false;
-            b.PerformClick();
+            Ui.Click(b);
             return true;
         }
 

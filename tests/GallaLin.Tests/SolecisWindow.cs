@@ -77,7 +77,9 @@ namespace GallaLin.Tests
                     }
                 };
                 timer.Start();
-                try { body(Form); }
+                // The panel lifts its click block once it has heard from the switcher; the next
+                // job starts then, as the user's next click would.
+                try { body(Form); Xunit.Assert.True(Until(() => Ui.ClickArrives(Form), 30), "clicks still blocked 30 s after the job"); }
                 catch (Exception ex) { failure = ex; }
                 finally { timer.Dispose(); done.Set(); }
             });
@@ -116,7 +118,7 @@ namespace GallaLin.Tests
             return m.Invoke(owner, args);
         }
 
-        public static void Click(object owner, string handler) { Call(owner, handler, owner, EventArgs.Empty); }
+        public static void Click(object owner, string handler) { Ui.Click((Control)owner, () => Call(owner, handler, owner, EventArgs.Empty)); }
 
         /// <summary>What a switcher stand-in keeps (its --state file), as text.</summary>
         public static string State(string model)

@@ -89,6 +89,27 @@ namespace GallaLin.Tests
             GC.WaitForPendingFinalizers();
         }
 
+        /// <summary>
+        /// Clicks as the user does: a WM_LBUTTONDOWN for the control (for a menu item, its menu)
+        /// first passes the application's message filters, and the test fails when one swallows
+        /// it, since the user's click would never arrive. Then click runs (by default the button's
+        /// or menu item's PerformClick).
+        /// </summary>
+        public static void Click(System.ComponentModel.Component item, Action click = null)
+        {
+            Xunit.Assert.True(ClickArrives(item as Control ?? ((ToolStripItem)item).Owner), "a message filter swallows the click on " + item);
+            if (click != null) click();
+            else if (item is ToolStripItem) ((ToolStripItem)item).PerformClick();
+            else ((IButtonControl)item).PerformClick();
+        }
+
+        /// <summary>Whether a WM_LBUTTONDOWN for the control passes the application's message filters.</summary>
+        public static bool ClickArrives(Control control)
+        {
+            var down = Message.Create(control.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero);
+            return !Application.FilterMessage(ref down);
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
