@@ -140,5 +140,117 @@ namespace GallaLin.Tests
                 Thread.Sleep(20);
             }
         }
+        /// <summary>The text of a Mono message box (drawn by the form, not held by a control); "" for other forms.</summary>
+        public static string MessageBoxText(Form form)
+        {
+            var field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field == null ? "" : (string)field.GetValue(form);
+        }
+
+        /// <summary>Answers a Mono file dialog as a user does: types the path into its file-name box
+        /// and presses Open/Save. Returns false when the form is not a file dialog.</summary>
+        public static bool AnswerFileDialog(Form form, string path)
+        {
+            if (form.GetType().Name != "DialogForm" && form.GetType().Name != "FileDialogForm")
+                return false;
+            var all = All(form).ToList();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            return true;
+        }
+
+        /// <summary>Every control inside control, depth first.</summary>
+        public static IEnumerable<Control> All(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>Calls a private method (by name and argument count) as the program would.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
+        /// <summary>Pumps messages until done() holds or the time is up.</summary>
+        public static bool Until(Func<bool> done, int seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                Pump(100);
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal windows (message boxes, file dialogs, the program's dialogs) that a job
+    /// opens on the test's UI thread: a timer on that thread finds each one and records it in Seen
+    /// ("type: caption: message box text"; the texts alone in Messages). Each is first handed to
+    /// the answer, which returns true when it dealt with it; otherwise a message box is closed with
+    /// the button Answer, a file dialog gets the next name of Files, and any other window is closed.
+    /// Answers run outside the timer's tick (Mono does not tick a timer again while its tick runs),
+    /// so windows an answer opens are answered too. After the time limit every modal window is
+    /// closed and the overrun recorded in Errors, so a job cannot hang a test.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly HashSet<Form> m_Busy = new HashSet<Form>();
+        public readonly List<string> Seen = new List<string>();
+        public readonly List<string> Messages = new List<string>();
+        public readonly List<string> Errors = new List<string>();
+        public readonly Queue<string> Files = new Queue<string>();
+        public Func<Form, bool> Answer;
+        public DialogResult Button = DialogResult.OK;
+
+        public Dialogs(Func<Form, bool> answer = null, int seconds = 120)
+        {
+            Answer = answer;
+            DateTime deadline = DateTime.Now.AddSeconds(seconds);
+            m_Timer.Tick += (s, e) =>
+            {
+                // Only this thread's windows: another thread's form cannot be closed here.
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal && f.Visible && !m_Busy.Contains(f)).ToList())
+                {
+                    if (DateTime.Now > deadline)
+                    {
+                        Errors.Add("still open after the time limit: " + form.Text);
+                        form.Close();
+                        continue;
+                    }
+                    string message = Ui.MessageBoxText(form);
+                    Seen.Add(form.GetType().Name + ": " + form.Text + ": " + message);
+                    if (message.Length > 0) Messages.Add(message);
+                    m_Busy.Add(form);
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            if (Answer != null && Answer(form)) return;
+                            if (message.Length > 0) form.DialogResult = Button;
+                            if (!(Files.Count > 0 && Ui.AnswerFileDialog(form, Files.Peek()) && Files.Dequeue() != null))
+                                form.Close();
+                        }
+                        catch (Exception ex) { Errors.Add(ex.ToString()); }
+                        finally { m_Busy.Remove(form); }
+                    }));
+                }
+            };
+            m_Timer.Start();
+        }
+
+        public void Dispose()
+        {
+            m_Timer.Stop();
+            m_Timer.Dispose();
+        }
     }
 }
