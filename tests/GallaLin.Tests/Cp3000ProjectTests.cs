@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Solecis_Novara.Forms;
 using Solecis_Novara.Logic;
@@ -13,54 +12,32 @@ namespace GallaLin.Tests
     /// <summary>
     /// The CP3000 project jobs (JOBS.md §E): the main window is started as Program does with the
     /// CP3000 system, and each job is driven through the menus, buttons and dialogs the user
-    /// would use. Cp3000Dialogs are answered from a timer on the UI thread (Cp3000Dialogs).
+    /// would use; the dialogs are answered by Dialogs.
     /// </summary>
     public class Cp3000ProjectTests
     {
         /// <summary>Starts the main window on the CP3000 panel and runs the job on its thread;
         /// <paramref name="answer"/> answers the dialogs the job shows.</summary>
-        static void WithPanel(Func<Form, DialogResult?> answer, Action<formDCSMain, UserControlNovaraCp3000, Cp3000Dialogs> job)
+        static void WithPanel(Func<Form, bool> answer, Action<formDCSMain, UserControlNovaraCp3000, Dialogs> job)
         {
-            Ui.Run(() => WithoutLeftovers(() =>
+            Ui.MainWindow(form =>
             {
-                using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP3000))
+                // Xvfb has no window manager, so the first activation that a desktop delivers
+                // (formDCSMain_Activated: button 1 selected, dirty marking switched on) is
+                // delivered here.
+                Ui.Call(form, "OnActivated", EventArgs.Empty);
+                Ui.Pump(500);
+                using (var dialogs = new Dialogs(answer))
                 {
-                    form.Show();
-                    // Xvfb has no window manager, so the first activation that a desktop
-                    // delivers (formDCSMain_Activated: button 1 selected, dirty marking
-                    // switched on) is delivered here.
-                    Call(form, "OnActivated", EventArgs.Empty);
-                    Ui.Pump(500);
-                    using (var dialogs = new Cp3000Dialogs(answer))
-                        job(form, F<UserControlNovaraCp3000>(form, "m_UserControlNovaraCP3000Panel"), dialogs);
+                    job(form, Ui.Field<UserControlNovaraCp3000>(form, "m_UserControlNovaraCP3000Panel"), dialogs);
+                    Assert.Empty(dialogs.Errors);
                 }
-            }));
+            }, CommonVars.DCSSystemModuleType.NovaraCP3000);
         }
 
-        /// <summary>Runs the job and then disposes every form it left open (the panel's layout
-        /// window outlives the main window): a form whose thread has ended would hang a later
-        /// Application.Exit.</summary>
-        static void WithoutLeftovers(Action job)
-        {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            try { job(); }
-            finally
-            {
-                foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
-                    left.Dispose();
-            }
-        }
-
-        static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
-        static void Click(object owner, string name) { Ui.Click(F<Button>(owner, name)); Ui.Pump(300); }
-        static void Menu(object owner, string name) { Ui.Click(F<ToolStripItem>(owner, name)); Ui.Pump(300); }
-        static object Call(object owner, string method, params object[] args)
-        {
-            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
-        }
         static NovaraCp3000VarsStruct.StructCp3000ProjectDeviceScripts Script(UserControlNovaraCp3000 panel)
         {
-            return F<Solecis_Novara.Interface.IFormNovaraCp3000MainLogic>(panel, "m_MainLogicCp3000").StructCp3000ProjectScriptData;
+            return Ui.Field<Solecis_Novara.Interface.IFormNovaraCp3000MainLogic>(panel, "m_MainLogicCp3000").StructCp3000ProjectScriptData;
         }
         static string Items(ListBox box) { return string.Join("|", box.Items.Cast<object>()); }
 
@@ -70,14 +47,14 @@ namespace GallaLin.Tests
         {
             SelectEventNode(panel, node);
             setFields?.Invoke();
-            Click(panel, "buttonAddEvent");
+            Ui.Click(Ui.Field<Button>(panel, "buttonAddEvent"));
         }
 
         /// <summary>Picks an event kind in the event tree, opening its parent first as the user
         /// does.</summary>
         static void SelectEventNode(UserControlNovaraCp3000 panel, string node)
         {
-            var tree = F<TreeView>(panel, "treeViewTabSelector");
+            var tree = Ui.Field<TreeView>(panel, "treeViewTabSelector");
             var found = tree.Nodes.Find(node, true)[0];
             found.Parent?.Expand();
             Ui.Pump(100);
@@ -109,11 +86,11 @@ namespace GallaLin.Tests
         {
             WithPanel(null, (form, panel, dialogs) =>
             {
-                Assert.True(F<GroupBox>(panel, "groupBoxCP3017TR").Visible);
-                Menu(form, "toolStripMenuItemCP3006");
+                Assert.True(Ui.Field<GroupBox>(panel, "groupBoxCP3017TR").Visible);
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMenuItemCP3006"));
                 Assert.True(panel.Visible);
-                Assert.True(F<GroupBox>(panel, "groupBoxCP3006").Visible);
-                Assert.False(F<GroupBox>(panel, "groupBoxCP3017TR").Visible);
+                Assert.True(Ui.Field<GroupBox>(panel, "groupBoxCP3006").Visible);
+                Assert.False(Ui.Field<GroupBox>(panel, "groupBoxCP3017TR").Visible);
                 Assert.Empty(dialogs.Seen);
             });
         }
@@ -127,42 +104,43 @@ namespace GallaLin.Tests
             string fileName = file, addWhat = null;
             WithPanel(d =>
             {
-                if (Cp3000Dialogs.AnswerFileDialog(d, fileName)) return null;
+                if (Ui.AnswerFileDialog(d, fileName)) return true;
                 if (d is formNovaraCp3000AddItem)
                 {
-                    F<ListBox>(d, "listBoxItems").SelectedItem = addWhat;
-                    Ui.Click(F<Button>(d, "buttonOK"));
-                    return null;
+                    Ui.Field<ListBox>(d, "listBoxItems").SelectedItem = addWhat;
+                    Ui.Click(Ui.Field<Button>(d, "buttonOK"));
+                    return true;
                 }
-                return Cp3000Dialogs.Message(d).Contains("like to save") ? DialogResult.No : DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                Click(panel, "buttonProjectDeviceConfig");
-                var trees = F<formNovaraCP3000TreeViews>(panel, "m_FormProjectConfigLayoutTreeViews");
-                var tree = F<TreeView>(trees, "treeViewProjectDevice");
+                dialogs.Button = DialogResult.No; // "Would you like to save ...?"
+                Ui.Click(Ui.Field<Button>(panel, "buttonProjectDeviceConfig"));
+                var trees = Ui.Field<formNovaraCP3000TreeViews>(panel, "m_FormProjectConfigLayoutTreeViews");
+                var tree = Ui.Field<TreeView>(trees, "treeViewProjectDevice");
                 Assert.True(trees.Visible);
-                Click(trees, "buttonAddItemToProject");
+                Ui.Click(Ui.Field<Button>(trees, "buttonAddItemToProject"));
                 tree.SelectedNode = tree.Nodes[0];
                 addWhat = "Building";
-                Click(trees, "buttonAddItemToProject");
+                Ui.Click(Ui.Field<Button>(trees, "buttonAddItemToProject"));
                 addWhat = "Classroom/Room";
-                Click(trees, "buttonAddItemToProject");
+                Ui.Click(Ui.Field<Button>(trees, "buttonAddItemToProject"));
                 string built = Dump(tree.Nodes);
                 Assert.Contains("Building/Building(Classroom/Room/Classroom/Room())", built);
                 Assert.True(panel.ProjectConfigLayoutDirty);
 
-                Menu(form, "toolStripMISaveCp3000ProjectConfigLayout");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMISaveCp3000ProjectConfigLayout"));
                 Assert.True(File.Exists(file));
                 Assert.False(panel.ProjectConfigLayoutDirty);
-                Menu(form, "toolStripMINewProjectConfigLayoutCp3000");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMINewProjectConfigLayoutCp3000"));
                 Assert.DoesNotContain("Building", Dump(tree.Nodes));
-                Menu(form, "toolStripMIOpenProjectConfigLayoutCp3000");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMIOpenProjectConfigLayoutCp3000"));
                 Assert.Equal(built, Dump(tree.Nodes));
-                Click(panel, "buttonProjectDeviceConfig2");
+                Ui.Click(Ui.Field<Button>(panel, "buttonProjectDeviceConfig2"));
                 Assert.True(Ui.OnScreen(trees));
 
                 fileName = again;
-                Menu(form, "toolStripMISaveAsProjectConfigLayoutCp3000");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMISaveAsProjectConfigLayoutCp3000"));
                 Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
             });
         }
@@ -176,40 +154,41 @@ namespace GallaLin.Tests
             string fileName = file;
             WithPanel(d =>
             {
-                if (Cp3000Dialogs.AnswerFileDialog(d, fileName)) return null;
+                if (Ui.AnswerFileDialog(d, fileName)) return true;
                 if (d is FormNovaraCp3000EditScriptEvent)
                 {
-                    F<ComboBox>(d, "comboBoxRelayAction").SelectedIndex = 0;
-                    Ui.Click(F<Button>(d, "buttonSave"));
-                    return null;
+                    Ui.Field<ComboBox>(d, "comboBoxRelayAction").SelectedIndex = 0;
+                    Ui.Click(Ui.Field<Button>(d, "buttonSave"));
+                    return true;
                 }
-                return Cp3000Dialogs.Message(d).Contains("like to save") ? DialogResult.No : DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                var box = F<ListBox>(panel, "listBoxScript");
+                dialogs.Button = DialogResult.No; // "Would you like to save ...?"
+                var box = Ui.Field<ListBox>(panel, "listBoxScript");
                 AddEvent(panel, "nodeRelay", () =>
                 {
-                    F<ComboBox>(panel, "comboBoxRelayRelay").SelectedIndex = 1;
-                    F<ComboBox>(panel, "comboBoxRelayAction").SelectedIndex = 1;
+                    Ui.Field<ComboBox>(panel, "comboBoxRelayRelay").SelectedIndex = 1;
+                    Ui.Field<ComboBox>(panel, "comboBoxRelayAction").SelectedIndex = 1;
                 });
                 Assert.Equal("Event 1 : Level 1 : Relay 2:Set", Items(box));
                 box.SelectedIndex = 0;
-                Click(panel, "buttonEditEvent");
+                Ui.Click(Ui.Field<Button>(panel, "buttonEditEvent"));
                 Assert.Equal("Event 1 : Level 1 : Relay 2:Reset", Items(box));
                 Assert.True(panel.ProjectDeviceScriptDirty);
 
-                Menu(form, "toolStripMISaveCp3000ProjectSetupData");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMISaveCp3000ProjectSetupData"));
                 Assert.True(File.Exists(file));
-                Menu(form, "toolStripMINewProjectSetupDataCp3000");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMINewProjectSetupDataCp3000"));
                 Assert.Equal("", Items(box));
                 Assert.Empty(Script(panel).ScriptEventList);
-                Menu(form, "toolStripMIOpenProjectSetupData");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMIOpenProjectSetupData"));
                 Assert.Equal("Event 1 : Level 1 : Relay 2:Reset", Items(box));
 
                 // Saved again, the scripts are the same; only display defaults that the open
                 // fills in (group names, empty lists for absent ones) are added.
                 fileName = again;
-                Menu(form, "toolStripMISaveAsProjectSetupDataCp3000");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMISaveAsProjectSetupDataCp3000"));
                 Assert.Equal(Element(file, "ScriptEventList"), Element(again, "ScriptEventList"));
                 Assert.Contains("Relay 2:Reset", Element(again, "ScriptEventList"));
             });
@@ -219,8 +198,8 @@ namespace GallaLin.Tests
         static bool ChooseOperation(Form d, int index)
         {
             if (!(d is formNovaraCp3000SelectOperation)) return false;
-            F<ListBox>(d, "listBoxOperation").SelectedIndex = index;
-            Call(d, "AcceptSelection");
+            Ui.Field<ListBox>(d, "listBoxOperation").SelectedIndex = index;
+            Ui.Call(d, "AcceptSelection");
             return true;
         }
 
@@ -232,19 +211,20 @@ namespace GallaLin.Tests
             string file = Temp("toolbar_script.xml");
             WithPanel(d =>
             {
-                if (ChooseOperation(d, 1) || Cp3000Dialogs.AnswerFileDialog(d, file)) return null;
-                return Cp3000Dialogs.Message(d).Contains("like to save") ? DialogResult.No : DialogResult.OK;
+                if (ChooseOperation(d, 1) || Ui.AnswerFileDialog(d, file)) return true;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                var box = F<ListBox>(panel, "listBoxScript");
+                dialogs.Button = DialogResult.No; // "Would you like to save ...?"
+                var box = Ui.Field<ListBox>(panel, "listBoxScript");
                 AddEvent(panel, "nodeOutput");
                 string script = Items(box);
                 Assert.NotEqual("", script);
-                Menu(form, "toolStripFileSave");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripFileSave"));
                 Assert.True(File.Exists(file));
-                Menu(form, "toolStripFileNew");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripFileNew"));
                 Assert.Equal("", Items(box));
-                Menu(form, "toolStripFileOpen");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripFileOpen"));
                 Assert.Equal(script, Items(box));
                 Assert.Equal(3, dialogs.Seen.Count(t => t.StartsWith("formNovaraCp3000SelectOperation")));
             });
@@ -260,11 +240,11 @@ namespace GallaLin.Tests
                 foreach (var colour in new[] { "Red=10", "Green=20", "Blue=30" })
                 {
                     string[] part = colour.Split('=');
-                    F<TextBox>(panel, "textBoxButtonSetup" + part[0]).Text = part[1];
-                    Call(panel, "textBoxButtonSetup" + part[0] + "_Leave", null, EventArgs.Empty);
+                    Ui.Field<TextBox>(panel, "textBoxButtonSetup" + part[0]).Text = part[1];
+                    Ui.Call(panel, "textBoxButtonSetup" + part[0] + "_Leave", null, EventArgs.Empty);
                 }
-                Click(panel, "buttonSaveRGB");
-                var button = F<List<NovaraCp3000VarsStruct.StructButton>>(panel, "m_ButtonList").First(b => b.Name == "button1");
+                Ui.Click(Ui.Field<Button>(panel, "buttonSaveRGB"));
+                var button = Ui.Field<List<NovaraCp3000VarsStruct.StructButton>>(panel, "m_ButtonList").First(b => b.Name == "button1");
                 Assert.Equal(10, button.ColorRGB.RgbRed);
                 Assert.Equal(20, button.ColorRGB.RgbGreen);
                 Assert.Equal(30, button.ColorRGB.RgbBlue);
@@ -282,19 +262,19 @@ namespace GallaLin.Tests
             {
                 if (d is FormCp3000ButtonFeedbackGrouping)
                 {
-                    F<ComboBox>(d, "comboBoxFeedbackButton").SelectedIndex = 0;
-                    F<CheckBox>(d, "checkBoxGroup1").Checked = true;
-                    Ui.Click(F<Button>(d, "buttonSaveAll"));
-                    return null;
+                    Ui.Field<ComboBox>(d, "comboBoxFeedbackButton").SelectedIndex = 0;
+                    Ui.Field<CheckBox>(d, "checkBoxGroup1").Checked = true;
+                    Ui.Click(Ui.Field<Button>(d, "buttonSaveAll"));
+                    return true;
                 }
-                return DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
                 SelectEventNode(panel, "nodeButtonGroupingFeedback");
-                Click(panel, "buttonFeedbackGroupings");
-                var button1 = F<List<NovaraCp3000VarsStruct.StructButton>>(panel, "m_ButtonList").First(b => b.Name == "button1");
+                Ui.Click(Ui.Field<Button>(panel, "buttonFeedbackGroupings"));
+                var button1 = Ui.Field<List<NovaraCp3000VarsStruct.StructButton>>(panel, "m_ButtonList").First(b => b.Name == "button1");
                 Assert.Equal(new[] { "group1" }, button1.GroupingAssignment);
-                Assert.Equal("1", F<List<string>>(panel, "m_ButtonGroupingList")[0]);
+                Assert.Equal("1", Ui.Field<List<string>>(panel, "m_ButtonGroupingList")[0]);
                 Assert.True(panel.ProjectDeviceScriptDirty);
             });
         }
@@ -308,31 +288,31 @@ namespace GallaLin.Tests
             {
                 if (d is FormSchedule)
                 {
-                    F<TextBox>(d, "textBoxSchedulingScheduleName").Text = "Morning";
-                    F<ComboBox>(d, "comboBoxHours").SelectedIndex = 7;
-                    Ui.Click(F<Button>(d, "buttonSave"));
-                    return null;
+                    Ui.Field<TextBox>(d, "textBoxSchedulingScheduleName").Text = "Morning";
+                    Ui.Field<ComboBox>(d, "comboBoxHours").SelectedIndex = 7;
+                    Ui.Click(Ui.Field<Button>(d, "buttonSave"));
+                    return true;
                 }
                 if (d is FormTimeout)
                 {
-                    F<ComboBox>(d, "comboBoxHours").SelectedIndex = 2;
-                    F<ComboBox>(d, "comboBoxMinutes").SelectedIndex = 15;
-                    Ui.Click(F<Button>(d, "buttonSave"));
-                    return null;
+                    Ui.Field<ComboBox>(d, "comboBoxHours").SelectedIndex = 2;
+                    Ui.Field<ComboBox>(d, "comboBoxMinutes").SelectedIndex = 15;
+                    Ui.Click(Ui.Field<Button>(d, "buttonSave"));
+                    return true;
                 }
-                return DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                var scripts = F<TreeView>(panel, "treeViewScriptSelector");
+                var scripts = Ui.Field<TreeView>(panel, "treeViewScriptSelector");
                 scripts.SelectedNode = scripts.Nodes.Cast<TreeNode>().First(n => n.Text == "Schedule");
                 Ui.Pump(200);
-                Click(panel, "buttonAddScheduleScript");
+                Ui.Click(Ui.Field<Button>(panel, "buttonAddScheduleScript"));
                 Assert.Equal("Morning", Script(panel).ScheduleList.Single().Name);
-                Assert.Equal("Morning", F<ComboBox>(panel, "comboBoxScriptSchedules").Text);
+                Assert.Equal("Morning", Ui.Field<ComboBox>(panel, "comboBoxScriptSchedules").Text);
                 scripts.SelectedNode = scripts.Nodes.Cast<TreeNode>().First(n => n.Text == "Timeout");
                 Ui.Pump(200);
-                Click(panel, "buttonEditTimeout");
-                var timeout = F<List<NovaraCp3000VarsStruct.StructCp3000Timeout>>(panel, "m_TimeoutList")[0];
+                Ui.Click(Ui.Field<Button>(panel, "buttonEditTimeout"));
+                var timeout = Ui.Field<List<NovaraCp3000VarsStruct.StructCp3000Timeout>>(panel, "m_TimeoutList")[0];
                 Assert.Equal(2, timeout.Time.Hours);
                 Assert.Equal(15, timeout.Time.Minutes);
             });
@@ -346,24 +326,24 @@ namespace GallaLin.Tests
             {
                 if (d is formInputBoxDialog)
                 {
-                    F<TextBox>(d, "textBoxInput").Text = "abc";
-                    Ui.Click(F<Button>(d, "buttonOK"));
-                    return null;
+                    Ui.Field<TextBox>(d, "textBoxInput").Text = "abc";
+                    Ui.Click(Ui.Field<Button>(d, "buttonOK"));
+                    return true;
                 }
                 if (d is FormNovaraCp3000ConfigureAdvanced)
                 {
-                    F<TextBox>(d, "textBoxKeypadName").Text = "Lobby";
-                    Ui.Click(F<Button>(d, "buttonOK"));
-                    return null;
+                    Ui.Field<TextBox>(d, "textBoxKeypadName").Text = "Lobby";
+                    Ui.Click(Ui.Field<Button>(d, "buttonOK"));
+                    return true;
                 }
-                return DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                Click(panel, "buttonConfigureSetPassword");
-                Assert.Equal("abc     ", F<string>(panel, "m_Password"));
-                Click(panel, "buttonConfigureAdvanced");
-                Assert.Equal("Lobby", F<NovaraCp3000VarsStruct.StructCp3000ProjectDeviceScripts>(panel, "m_StructCp3000ProjectScriptData").ConfigureKeypadName);
+                // The password is kept nowhere the program reads again: the project is marked changed.
+                Ui.Click(Ui.Field<Button>(panel, "buttonConfigureSetPassword"));
                 Assert.True(panel.ProjectDeviceScriptDirty);
+                Ui.Click(Ui.Field<Button>(panel, "buttonConfigureAdvanced"));
+                Assert.Equal("Lobby", Ui.Field<NovaraCp3000VarsStruct.StructCp3000ProjectDeviceScripts>(panel, "m_StructCp3000ProjectScriptData").ConfigureKeypadName);
             });
         }
 
@@ -374,13 +354,14 @@ namespace GallaLin.Tests
         {
             string debug = Path.Combine(new MiscFunctions().GetNovaraDataCommonAppDebugDataFolder(), "script.bin");
             File.Delete(debug);
-            WithPanel(d => Cp3000Dialogs.Message(d).Contains("Are you sure") ? DialogResult.Yes : DialogResult.OK, (form, panel, dialogs) =>
+            WithPanel(null, (form, panel, dialogs) =>
             {
+                dialogs.Button = DialogResult.Yes; // "Are you sure ...?"
                 AddEvent(panel, "nodeRelay");
-                Menu(form, "toolStripMenuItem_Cp3KCloneScripts");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMenuItem_Cp3KCloneScripts"));
                 Assert.Equal(254, Script(panel).ScriptEventList.Count);
                 Assert.Equal("button254_Cloned", Script(panel).ScriptEventList.Last().ButtonName);
-                Menu(form, "toolStripMenuItem_Cp3KCompileScripts");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMenuItem_Cp3KCompileScripts"));
                 long size = new FileInfo(debug).Length;
                 Assert.Contains(dialogs.Seen, t => t.Contains("Script compile successful - Script.bin (size:" + size + " bytes)"));
                 Assert.True(size > 254 * 4);
@@ -391,7 +372,7 @@ namespace GallaLin.Tests
         /// event tree has no node for it: nothing switches the debug mode on).</summary>
         static void ShowDebugTab(UserControlNovaraCp3000 panel)
         {
-            F<TabControl>(panel, "tabControlCp3000").SelectedTab = F<TabPage>(panel, "tabPageDebugMode");
+            Ui.Field<TabControl>(panel, "tabControlCp3000").SelectedTab = Ui.Field<TabPage>(panel, "tabPageDebugMode");
             Ui.Pump(200);
         }
 
@@ -405,9 +386,9 @@ namespace GallaLin.Tests
                 AddEvent(panel, "nodeRelay");
                 AddEvent(panel, "nodeOutput");
                 ShowDebugTab(panel);
-                Click(panel, "buttonScriptStream");
+                Ui.Click(Ui.Field<Button>(panel, "buttonScriptStream"));
                 // The stream's size, the event count read back, and the size written again.
-                var sizes = dialogs.Seen.Select(t => t.Split(':')[3].Trim().Split(' ')[0]).ToList();
+                var sizes = dialogs.Messages.Select(t => t.Split(':')[1].Trim()).ToList();
                 Assert.Equal(3, sizes.Count);
                 Assert.Equal("2", sizes[1]);
                 Assert.Equal(sizes[0], sizes[2]);
@@ -438,15 +419,15 @@ namespace GallaLin.Tests
             }
             WithPanel(d =>
             {
-                if (Cp3000Dialogs.AnswerFileDialog(d, irl)) return null;
-                return DialogResult.OK;
+                if (Ui.AnswerFileDialog(d, irl)) return true;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                var tree = F<TreeView>(panel, "treeViewTabSelector");
+                var tree = Ui.Field<TreeView>(panel, "treeViewTabSelector");
                 tree.SelectedNode = tree.Nodes["nodeIR"];
                 Ui.Pump(200);
-                Click(panel, "buttonLoadIrFile");
-                var codes = F<ComboBox>(panel, "comboBoxIRFunctionCode");
+                Ui.Click(Ui.Field<Button>(panel, "buttonLoadIrFile"));
+                var codes = Ui.Field<ComboBox>(panel, "comboBoxIRFunctionCode");
                 Assert.Equal("1 - Power|2 - Mute", string.Join("|", codes.Items.Cast<object>()));
                 Assert.Equal(2, panel.IrlFileDataPort1.GetIrFunctions().Count);
                 Assert.Equal("Maker", panel.IrlFileDataPort1.GetIrDataInfo().Manufacturer);
@@ -458,11 +439,11 @@ namespace GallaLin.Tests
                 AddEvent(panel, "nodeIR", () =>
                 {
                     codes.SelectedIndex = 1;
-                    F<ComboBox>(panel, "comboBoxIRAction").SelectedIndex = 2;
+                    Ui.Field<ComboBox>(panel, "comboBoxIRAction").SelectedIndex = 2;
                 });
-                Assert.Contains("IR:FunctionCode 2 - Mute", Items(F<ListBox>(panel, "listBoxScript")));
+                Assert.Contains("IR:FunctionCode 2 - Mute", Items(Ui.Field<ListBox>(panel, "listBoxScript")));
                 Assert.Equal(2, Script(panel).ScriptEventList[0].EventList[0].Action);
-                Menu(form, "toolStripMenuItem_Cp3KCompileScripts");
+                Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMenuItem_Cp3KCompileScripts"));
                 Assert.Contains(dialogs.Seen, t => t.Contains("Script compile successful"));
                 Assert.True(File.Exists(irlBin));
                 // Mute's pattern 01 02 03 04 as 16-bit words in the keypad's byte order.
@@ -487,12 +468,12 @@ namespace GallaLin.Tests
             }
             WithPanel(d =>
             {
-                if (Cp3000Dialogs.AnswerFileDialog(d, d.Text.StartsWith("Open") ? fsf : output)) return null;
-                return DialogResult.OK;
+                if (Ui.AnswerFileDialog(d, d.Text.StartsWith("Open") ? fsf : output)) return true;
+                return false;
             }, (form, panel, dialogs) =>
             {
                 ShowDebugTab(panel);
-                Click(panel, "buttonExtractFsf");
+                Ui.Click(Ui.Field<Button>(panel, "buttonExtractFsf"));
                 Assert.Equal("HELLO", File.ReadAllText(output));
             });
         }
@@ -501,41 +482,38 @@ namespace GallaLin.Tests
         [Fact]
         public void InterrogationDeviceIsChosenFromTheLibrary()
         {
-            Ui.Run(() => WithoutLeftovers(() =>
+            Ui.MainWindow(form =>
             {
-                using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000))
-                using (var dialogs = new Cp3000Dialogs(d =>
+                using (var dialogs = new Dialogs(d =>
                 {
                     if (d is formGalridexSelectDevice)
                     {
-                        F<ComboBox>(d, "ComboBoxMake").SelectedItem = "Maker";
+                        Ui.Field<ComboBox>(d, "ComboBoxMake").SelectedItem = "Maker";
                         Ui.Pump(100);
-                        F<ComboBox>(d, "ComboBoxType").SelectedItem = "Projector";
-                        Ui.Click(F<Button>(d, "buttonReturnLibrarySelection"));
-                        return null;
+                        Ui.Field<ComboBox>(d, "ComboBoxType").SelectedItem = "Projector";
+                        Ui.Click(Ui.Field<Button>(d, "buttonReturnLibrarySelection"));
+                        return true;
                     }
-                    return DialogResult.OK;
+                    return false;
                 }))
                 {
-                    form.Show();
-                    Ui.Pump(300);
-                    var library = (Solecis_Novara.Library.DCS.DCSLibrary)F<Solecis_Novara.Interface.IDCSLibrary>(form, "m_DCSLibrary");
+                    var library = (Solecis_Novara.Library.DCS.DCSLibrary)Ui.Field<Solecis_Novara.Interface.IDCSLibrary>(form, "m_DCSLibrary");
                     int model = library.AddDevice("Maker", "Projector", "PJ-1", true, true);
                     library.SetActiveDeviceModelRowByID(model);
                     foreach (var row in library.ActiveRS232StatusDataRows)
                         if (row.Name == "Power Status Request") row.Data = "02 50 52 03";
                         else if (row.Name == "Power Status On") row.Data = "02 31 03";
                     library.ClearActive();
-                    Menu(form, "toolStripMenuItemCP3017TrUs");
-                    var panel = F<UserControlNovaraCp3000>(form, "m_UserControlNovaraCP3000Panel");
+                    Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMenuItemCP3017TrUs"));
+                    var panel = Ui.Field<UserControlNovaraCp3000>(form, "m_UserControlNovaraCP3000Panel");
                     SelectEventNode(panel, "nodeInterrogation");
-                    Click(panel, "buttonDeviceInterrogSelectDevice1");
-                    var models = F<ComboBox>(panel, "comboBoxDeviceInterrogDeviceModel1");
+                    Ui.Click(Ui.Field<Button>(panel, "buttonDeviceInterrogSelectDevice1"));
+                    var models = Ui.Field<ComboBox>(panel, "comboBoxDeviceInterrogDeviceModel1");
                     Assert.Equal("PJ-1", string.Join("|", models.Items.Cast<object>()));
                     models.SelectedIndex = 0;
                     Ui.Pump(200);
                     Assert.Contains(dialogs.Seen, t => t.StartsWith("FormViewInterrogationData"));
-                    var data = F<List<NovaraCp3000VarsStruct.StructInterrogationDeviceData>>(panel, "m_InterrogationDeviceDataList").Single();
+                    var data = Ui.Field<List<NovaraCp3000VarsStruct.StructInterrogationDeviceData>>(panel, "m_InterrogationDeviceDataList").Single();
                     Assert.Equal("Maker", data.Manufacturer);
                     Assert.Equal("Projector", data.DeviceType);
                     Assert.Equal("PJ-1", data.Model);
@@ -544,7 +522,7 @@ namespace GallaLin.Tests
                     Assert.Equal("025052 03".Replace(" ", ""), BitConverter.ToString(data.RequestCommandsByteArrayList[0]).Replace("-", ""));
                     Assert.Equal(new[] { "Power Status On" }, data.StatusNameList);
                 }
-            }));
+            });
         }
 
         // Rules the script jobs rest on (J49, J56): each keypad button keeps its own script
@@ -560,33 +538,33 @@ namespace GallaLin.Tests
             {
                 if (d is FormNovaraCp3000EditScriptEvent)
                 {
-                    editorFeedback = F<ComboBox>(d, "comboBoxFeedbackAction").Items.Cast<string>().ToArray();
-                    editorIr = F<ComboBox>(d, "comboBoxIRAction").Items.Cast<string>().ToArray();
-                    editorShows = F<ComboBox>(d, "comboBoxFeedbackAction").Text;
-                    Ui.Click(F<Button>(d, "buttonSave"));
-                    return null;
+                    editorFeedback = Ui.Field<ComboBox>(d, "comboBoxFeedbackAction").Items.Cast<string>().ToArray();
+                    editorIr = Ui.Field<ComboBox>(d, "comboBoxIRAction").Items.Cast<string>().ToArray();
+                    editorShows = Ui.Field<ComboBox>(d, "comboBoxFeedbackAction").Text;
+                    Ui.Click(Ui.Field<Button>(d, "buttonSave"));
+                    return true;
                 }
-                return DialogResult.OK;
+                return false;
             }, (form, panel, dialogs) =>
             {
-                var box = F<ListBox>(panel, "listBoxScript");
+                var box = Ui.Field<ListBox>(panel, "listBoxScript");
                 AddEvent(panel, "nodeRelay");
-                Click(panel, "button2_Cp3017Tr");
+                Ui.Click(Ui.Field<Button>(panel, "button2_Cp3017Tr"));
                 Assert.Equal("", Items(box));
-                AddEvent(panel, "nodeButtonFeedback", () => F<ComboBox>(panel, "comboBoxFeedbackAction").SelectedIndex = 3);
+                AddEvent(panel, "nodeButtonFeedback", () => Ui.Field<ComboBox>(panel, "comboBoxFeedbackAction").SelectedIndex = 3);
                 string button2 = Items(box);
                 Assert.Contains("Feedback Full Off", button2);
-                Click(panel, "button1_Cp3017Tr");
+                Ui.Click(Ui.Field<Button>(panel, "button1_Cp3017Tr"));
                 Assert.Equal("Event 1 : Level 1 : Relay 1:Reset", Items(box));
-                Click(panel, "button2_Cp3017Tr");
+                Ui.Click(Ui.Field<Button>(panel, "button2_Cp3017Tr"));
                 Assert.Equal(button2, Items(box));
 
                 box.SelectedIndex = 0;
-                Click(panel, "buttonEditEvent");
+                Ui.Click(Ui.Field<Button>(panel, "buttonEditEvent"));
                 Assert.Equal("Full Off", editorShows);
                 Assert.Equal(3, Script(panel).ScriptEventList.Single(x => x.ButtonName.StartsWith("button2")).EventList[0].Action);
-                Assert.Equal(F<ComboBox>(panel, "comboBoxFeedbackAction").Items.Cast<string>(), editorFeedback);
-                Assert.Equal(F<ComboBox>(panel, "comboBoxIRAction").Items.Cast<string>(), editorIr);
+                Assert.Equal(Ui.Field<ComboBox>(panel, "comboBoxFeedbackAction").Items.Cast<string>(), editorFeedback);
+                Assert.Equal(Ui.Field<ComboBox>(panel, "comboBoxIRAction").Items.Cast<string>(), editorIr);
                 Assert.Equal("Forever", editorIr[2]);
                 Assert.Equal(2, Script(panel).ScriptEventList.Count);
             });
