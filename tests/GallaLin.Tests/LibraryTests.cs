@@ -123,6 +123,7 @@ namespace GallaLin.Tests
   <dtRS232CommandData><ID>1</ID><fkRS232ID>1</fkRS232ID><Name>Power On</Name><Data>02 50 4F 4E 03</Data></dtRS232CommandData>
   <dtRS232CommandData><ID>2</ID><fkRS232ID>1</fkRS232ID><Name>Power Off</Name><Data>02 50 4F 46 03</Data></dtRS232CommandData>
   <dtRS232StatusData><ID>1</ID><fkRS232ID>1</fkRS232ID><Name>Power Status Request</Name><Data>02 51 50 57 03</Data></dtRS232StatusData>
+  <dtRS232StatusData><ID>2</ID><fkRS232ID>1</fkRS232ID><Name>Lamp Hours Request</Name><Data>02 4C 48 52 03</Data></dtRS232StatusData>
   <dtIR><ID>1</ID><fkDeviceModelID>1</fkDeviceModelID><IRDataFormat>HEX</IRDataFormat></dtIR>
   <dtIP><ID>1</ID><fkDeviceModelID>1</fkDeviceModelID><IPDataFormat>ASCII</IPDataFormat></dtIP>
 </LibraryDataSet>";
@@ -161,15 +162,17 @@ namespace GallaLin.Tests
             return grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[2].Value as string) == name);
         }
 
-        // Fills in the new (empty) row of a grid through its binding, as typing into its name
-        // and data cells does.
-        static void Type(DataGridView grid, string name, string data)
+        // Types text into a cell of the row named name as the user does: the cell made current,
+        // the edit begun, the text typed into the editing control, the edit ended and the row
+        // left for the same cell of another.
+        static void Type(DataGridView grid, string name, int column, string text)
         {
-            grid.CancelEdit();
-            var row = (System.Data.DataRowView)grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[2].Value as string) == "").DataBoundItem;
-            row["Name"] = name;
-            row["Data"] = data;
-            row.EndEdit();
+            grid.CurrentCell = Row(grid, name).Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Ui.Pump(50);
+            grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex == 0 ? 1 : 0].Cells[column];
             Ui.Pump(50);
         }
 
@@ -247,31 +250,36 @@ namespace GallaLin.Tests
             });
         }
 
-        // J65: on a selected model, Add Method adds a command row (and, on the Status tab, a
-        // status row) that the grid edits; the names and data land in the library rows.
+        // J65: data typed into the grid for an existing command and status marks the library
+        // changed (Save enabled) and lands in its rows; Save writes it. Exit on the unsaved edit
+        // asks to save, and the main window stays.
         [Fact]
         public void EditCommandAndStatusStrings()
         {
             WithEditor(OneProjector, (editor, library, file, modal) =>
             {
                 Select(editor, "Acme", "Projector", "PX-10");
-                var grid = Ui.Field<DataGridView>(editor, "dataGridViewCommands");
-                int before = grid.RowCount;
-                Click(editor, "buttonAddMethod_Click");
-                Type(grid, "Input PC1", "02 49 50 31 03");
+                var tabs = Ui.Field<TabControl>(editor, "tabControlConnection");
+                var save = Ui.Field<Button>(editor, "buttonSave");
+                tabs.SelectedIndex = 1;
                 Ui.Pump(100);
-                Assert.Equal(before + 1, grid.RowCount);
+                Type(Ui.Field<DataGridView>(editor, "dataGridViewStatus"), "Power Status Request", 3, "02 51 50 57 31 03");
+                Assert.True(save.Enabled);
+                Click(editor, "buttonSave_Click");
+                Assert.Contains("<Data>02 51 50 57 31 03</Data>", File.ReadAllText(file));
 
-                Ui.Field<TabControl>(editor, "tabControlConnection").SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
                 Ui.Pump(100);
-                var status = Ui.Field<DataGridView>(editor, "dataGridViewStatus");
-                Click(editor, "buttonAddMethod_Click");
-                Type(status, "Power Status On", "02 30 03");
-                Ui.Pump(100);
+                Type(Ui.Field<DataGridView>(editor, "dataGridViewCommands"), "Power Off", 3, "50 57 52 31 0D");
+                Assert.True(save.Enabled);
+                Assert.Equal("50 57 52 31 0D", library.dtRS232CommandData.Cast<LibraryDataSet.dtRS232CommandDataRow>().Single(r => r.Name == "Power Off").Data);
 
-                Assert.Equal("02 49 50 31 03", library.dtRS232CommandData.Cast<LibraryDataSet.dtRS232CommandDataRow>().Single(r => r.Name == "Input PC1").Data);
-                Assert.Equal("02 30 03", library.dtRS232StatusData.Cast<LibraryDataSet.dtRS232StatusDataRow>().Single(r => r.Name == "Power Status On").Data);
-                Assert.True(library.IsDirty);
+                modal.Answer = DialogResult.No;
+                Click(editor, "buttonExit_Click");
+                Assert.Equal(new[] { "Device Library has changed, save changes before exiting?" }, modal.Messages);
+                modal.Messages.Clear();
+                Ui.Pump();
+                Assert.True(Ui.Field<formDCSMain>(editor, "m_PtrFormDcsMain").Visible);
             });
         }
 

@@ -93,6 +93,12 @@ namespace Solecis_Novara.Forms
                         }
                     }
                 }
+
+                // Marked here as in the commands grid: Mono commits the edit before CellLeave.
+                if (!e.Cancel && !Equals(dgv[e.ColumnIndex, e.RowIndex].EditedFormattedValue, dgv[e.ColumnIndex, e.RowIndex].FormattedValue))
+                {
+                    m_DCSLibrary.IsDirty = true;
+                }
             }
             catch (Exception ex)
             {

@@ -592,6 +592,13 @@ namespace Solecis_Novara.Forms
                         }
                     }
                 }
+
+                // An accepted change marks the library here: Mono commits the edit before
+                // CellLeave, where its IsCurrentRowDirty is never true.
+                if (!e.Cancel && !Equals(dataGridView[e.ColumnIndex, e.RowIndex].EditedFormattedValue, dataGridView[e.ColumnIndex, e.RowIndex].FormattedValue))
+                {
+                    m_DCSLibrary.IsDirty = true;
+                }
             }
             catch (Exception exc)
             {

@@ -404,6 +404,18 @@ namespace Solecis_Novara.Forms
                 }
                 this.tabControlConnection.Enabled = enableControls;
 
+                // Mono scrolls a grid past its hidden ID columns when a data cell becomes current
+                // and keeps that scroll when DataSource = null takes the columns, then fails to
+                // paint the grid; its first cell made current, with the column shown, scrolls back.
+                foreach (DataGridView dataGridView in new DataGridView[] { this.dataGridViewCommands, this.dataGridViewStatus })
+                {
+                    if (dataGridView.RowCount > 0)
+                    {
+                        dataGridView.Columns[0].Visible = true;
+                        dataGridView.CurrentCell = dataGridView[0, 0];
+                    }
+                }
+
                 this.dataGridViewCommands.DataBindings.Clear();
                 this.dataGridViewCommands.DataSource = null;
                 this.dataGridViewCommands.Enabled = enableControls;
