@@ -7,110 +7,19 @@ using System.Windows.Forms;
 using Solecis_Novara.Forms;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Library.DCS;
-using Solecis_Novara.Logic;
 using Xunit;
 
 namespace GallaLin.Tests
 {
-    /// <summary>
-    /// Answers the modal windows the code under test opens: on a UI-thread timer each open form
-    /// is offered to the handler (which returns true when it dealt with it); message boxes are
-    /// recorded and closed. After the deadline every other open modal form is closed, so no test
-    /// can hang on a dialog. Only forms of the timer's own (UI) thread are touched.
-    /// </summary>
-    sealed class Modal : IDisposable
-    {
-        readonly Timer m_Timer = new Timer { Interval = 50 };
-        public Func<Form, bool> Handler;
-        readonly DateTime m_Deadline;
-        readonly HashSet<Form> m_Done = new HashSet<Form>();
-        public readonly List<string> Messages = new List<string>();
-        /// <summary>The button pressed on message boxes.</summary>
-        public DialogResult Answer = DialogResult.OK;
-        /// <summary>The file names typed into the next file dialogs, one per dialog.</summary>
-        public readonly Queue<string> Files = new Queue<string>();
-
-        public Modal(Func<Form, bool> handler = null, int seconds = 20)
-        {
-            Handler = handler;
-            m_Deadline = DateTime.Now.AddSeconds(seconds);
-            m_Timer.Tick += delegate { Tick(); };
-            m_Timer.Start();
-        }
-
-        void Tick()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (form.InvokeRequired)
-                    continue; // another test's thread
-                if (form.GetType().Name == "MessageBoxForm")
-                {
-                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                    form.DialogResult = Answer;
-                    form.Close();
-                }
-                else if (form.GetType().Name == "DialogForm" && Files.Count > 0)
-                {
-                    // Mono's file dialog: type the name into its file box and press Open/Save.
-                    object dialog = Field(form, "owner");
-                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = Files.Dequeue();
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-                else if (form.Modal && !m_Done.Contains(form))
-                {
-                    if (DateTime.Now > m_Deadline)
-                    {
-                        form.Close();
-                    }
-                    else if (Handler != null)
-                    {
-                        // Run outside the tick (Mono does not tick a timer again while its tick
-                        // runs), so dialogs that the handler's clicks open are answered too.
-                        m_Done.Add(form);
-                        Func<Form, bool> handler = Handler;
-                        form.BeginInvoke(new Action(() => { if (!handler(form)) m_Done.Remove(form); }));
-                    }
-                }
-            }
-        }
-
-        static object Field(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (f != null) return f.GetValue(owner);
-            }
-            return null;
-        }
-
-        public void Dispose() { m_Timer.Dispose(); }
-    }
-
     public class LibraryTests
     {
-        // J63: File > Device Library Manager opens the modal editor over the library, with the
-        // tree built; after it closes the library is read again.
+        // J63: File > Device Library Manager opens the modal editor, its tree built from the
+        // user library.
         [Fact]
         public void LibraryManagerOpensFromMainWindow()
         {
-            Ui.MainWindow(main =>
-            {
-                int nodes = -1;
-                using (var modal = new Modal(f =>
-                {
-                    if (!(f is FormDCSLibraryEditor)) return false;
-                    nodes = Ui.Field<TreeView>(f, "treeViewDeviceLibrary").Nodes.Count;
-                    f.Close();
-                    return true;
-                }))
-                {
-                    Click(main, "DCSLibraryManagerToolStripMenuItem_Click");
-                    Assert.Equal(new string[0], modal.Messages);
-                }
-                Assert.Equal(1, nodes);
-            });
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
+                Assert.Equal(new[] { "Acme" }, Node(editor).Nodes.Cast<TreeNode>().Select(n => n.Text)));
         }
 
         // A device library made by hand: one RS-232 projector with two commands and one status.
@@ -138,16 +47,6 @@ namespace GallaLin.Tests
   <dtIR><ID>2</ID><fkDeviceModelID>2</fkDeviceModelID><IRDataFormat>HEX</IRDataFormat></dtIR>
   <dtIP><ID>2</ID><fkDeviceModelID>2</fkDeviceModelID><IPDataFormat>ASCII</IPDataFormat></dtIP>
 </LibraryDataSet>");
-
-        static object Call(object owner, string method, params object[] args)
-        {
-            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
-        }
-
-        static void Click(object owner, string handler)
-        {
-            Ui.Click((Control)owner, () => Call(owner, handler, null, EventArgs.Empty));
-        }
 
         static TreeNode Node(FormDCSLibraryEditor editor, params string[] path)
         {
@@ -183,11 +82,12 @@ namespace GallaLin.Tests
         }
 
         /// <summary>
-        /// Opens the library editor as formDCSMain.LaunchLibraryManager creates it, over the main
-        /// window's library pointed at a user library file of the test's own (so the program's
-        /// shared user library is left alone), and shows it without a modal loop.
+        /// Runs body in the library editor opened as the user opens it (File > Device Library
+        /// Manager), over the main window's library pointed at a user library file of the test's
+        /// own (so the program's shared user library is left alone). Body runs as the answer to
+        /// the modal editor; it answers the editor's own dialogs through dialogs.Answer.
         /// </summary>
-        static void WithEditor(string userLibrary, Action<FormDCSLibraryEditor, DCSLibrary, string, Modal> body, bool creationMode = false)
+        static void WithEditor(string userLibrary, Action<FormDCSLibraryEditor, DCSLibrary, string, Dialogs> body, bool creationMode = false)
         {
             string dir = Path.Combine(Path.GetTempPath(), "dcs-lib-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -198,26 +98,34 @@ namespace GallaLin.Tests
             {
                 Ui.MainWindow(main =>
                 {
-                    var modal = new Modal();
                     var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
                     library.UserLibraryFile = file;
                     library.ReadLibraryXML();
                     library.AMXCreationMode = creationMode;
-                    var editor = new FormDCSLibraryEditor(Ui.Field<CommonVars.DcsSystemTypes>(main, "m_DeviceSystemType"), ref library, FormDCSLibraryEditor.FormDCSLibraryEditorStartupFilter.All, main);
-                    editor.COMPortsAvailable = new List<string>();
-                    editor.Show();
-                    Ui.Pump(100);
-                    try { body(editor, library, file, modal); }
-                    finally
+                    bool ran = false;
+                    using (var dialogs = new Dialogs())
                     {
-                        modal.Handler = null;
-                        library.IsDirty = false;
-                        library.AMXCreationMode = false;
-                        editor.Close();
-                        editor.Dispose();
-                        modal.Dispose();
+                        dialogs.Answer = f =>
+                        {
+                            var editor = f as FormDCSLibraryEditor;
+                            if (editor == null || ran) return false;
+                            ran = true;
+                            dialogs.Answer = null;
+                            try { body(editor, library, file, dialogs); }
+                            finally
+                            {
+                                dialogs.Answer = null;
+                                library.IsDirty = false;
+                                library.AMXCreationMode = false;
+                                if (editor.Visible) editor.Close();
+                            }
+                            return true;
+                        };
+                        Ui.Click(Ui.Field<ToolStripItem>(main, "DCSLibraryManagerToolStripMenuItem"));
+                        Assert.True(ran);
+                        Assert.True(dialogs.Errors.Count == 0, string.Join("\n", dialogs.Errors));
+                        Assert.Empty(dialogs.Messages);
                     }
-                    Assert.Empty(modal.Messages);
                 });
             }
             finally { Directory.Delete(dir, true); }
@@ -228,19 +136,19 @@ namespace GallaLin.Tests
         [Fact]
         public void AddDeviceCreatesRowsAndTreeNode()
         {
-            WithEditor(null, (editor, library, file, modal) =>
+            WithEditor(null, (editor, library, file, dialogs) =>
             {
-                modal.Handler = f =>
+                dialogs.Answer = f =>
                 {
                     var add = f as FormDCSLibraryAddDevice;
                     if (add == null) return false;
                     add.comboBoxManufacturer.Text = "Acme";
                     add.comboBoxDeviceType.Text = "Projector";
                     add.textBoxDeviceModel.Text = "PX-20";
-                    Ui.Field<Button>(add, "buttonOK").PerformClick();
+                    Ui.Click(Ui.Field<Button>(add, "buttonOK"));
                     return true;
                 };
-                Click(editor, "buttonAdd_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonAdd"));
                 var model = library.dtDeviceModel.Cast<LibraryDataSet.dtDeviceModelRow>().Single(r => r.Name == "PX-20");
                 Assert.Single(library.dtRS232.Select("fkDeviceModelID = " + model.ID));
                 Assert.Single(library.dtIR.Select("fkDeviceModelID = " + model.ID));
@@ -256,7 +164,7 @@ namespace GallaLin.Tests
         [Fact]
         public void EditCommandAndStatusStrings()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
                 Select(editor, "Acme", "Projector", "PX-10");
                 var tabs = Ui.Field<TabControl>(editor, "tabControlConnection");
@@ -265,7 +173,7 @@ namespace GallaLin.Tests
                 Ui.Pump(100);
                 Type(Ui.Field<DataGridView>(editor, "dataGridViewStatus"), "Power Status Request", 3, "02 51 50 57 31 03");
                 Assert.True(save.Enabled);
-                Click(editor, "buttonSave_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonSave"));
                 Assert.Contains("<Data>02 51 50 57 31 03</Data>", File.ReadAllText(file));
 
                 tabs.SelectedIndex = 0;
@@ -274,10 +182,10 @@ namespace GallaLin.Tests
                 Assert.True(save.Enabled);
                 Assert.Equal("50 57 52 31 0D", library.dtRS232CommandData.Cast<LibraryDataSet.dtRS232CommandDataRow>().Single(r => r.Name == "Power Off").Data);
 
-                modal.Answer = DialogResult.No;
-                Click(editor, "buttonExit_Click");
-                Assert.Equal(new[] { "Device Library has changed, save changes before exiting?" }, modal.Messages);
-                modal.Messages.Clear();
+                dialogs.Button = DialogResult.No;
+                Ui.Click(Ui.Field<Button>(editor, "buttonExit"));
+                Assert.Equal(new[] { "Device Library has changed, save changes before exiting?" }, dialogs.Messages);
+                dialogs.Messages.Clear();
                 Ui.Pump();
                 Assert.True(Ui.Field<formDCSMain>(editor, "m_PtrFormDcsMain").Visible);
             });
@@ -288,11 +196,11 @@ namespace GallaLin.Tests
         [Fact]
         public void RenameFilterSortAndDelete()
         {
-            WithEditor(TwoMakers, (editor, library, file, modal) =>
+            WithEditor(TwoMakers, (editor, library, file, dialogs) =>
             {
                 var tree = Ui.Field<TreeView>(editor, "treeViewDeviceLibrary");
                 Select(editor, "Acme", "Projector", "PX-10");
-                Call(editor, "treeViewDeviceLibrary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "PX-11"));
+                Ui.Call(editor, "treeViewDeviceLibrary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "PX-11"));
                 Assert.Equal("PX-11", library.ActiveDeviceModelRow.Name);
 
                 var makers = Ui.Field<ComboBox>(editor, "comboBoxManufacturerFilter");
@@ -301,29 +209,31 @@ namespace GallaLin.Tests
                 Assert.Equal(new[] { "Beta" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 makers.SelectedItem = "[All]";
                 Ui.Pump(100);
-                Click(editor, "buttonSort_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonSort"));
                 Assert.Equal(new[] { "Acme", "Beta" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 
                 Select(editor, "Beta");
-                modal.Answer = DialogResult.Yes;
-                Click(editor, "buttonDelete_Click");
+                dialogs.Button = DialogResult.Yes;
+                Ui.Click(Ui.Field<Button>(editor, "buttonDelete"));
                 Assert.Equal(new[] { "Acme" }, library.dtManufacturer.Cast<LibraryDataSet.dtManufacturerRow>().Select(r => r.Name));
                 Assert.Empty(library.dtDeviceModel.Select("Name = 'S1'"));
                 Assert.Equal(new[] { "Acme" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.True(library.IsDirty);
-                modal.Messages.RemoveAt(0); // the delete confirmation
+                dialogs.Messages.RemoveAt(0); // the delete confirmation
             });
         }
 
-        // J67: Save writes the user library; read again it holds the same device, commands and
-        // status. Exit on a clean library closes the editor with OK.
+        // J67: Save writes the user library (its file removed after the editor read it); read
+        // again it holds the same device, commands and status. Exit on a clean library closes
+        // the editor with OK.
         [Fact]
         public void SaveWritesUserLibraryThatLoadsAgainEqual()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
+                File.Delete(file);
                 library.IsDirty = true;
-                Click(editor, "buttonSave_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonSave"));
                 Assert.False(library.IsDirty);
                 var again = new DCSLibrary(file) { LoadMasterLibrary = false };
                 Assert.Equal(1, again.ReadLibraryXML());
@@ -331,7 +241,7 @@ namespace GallaLin.Tests
                 Assert.Contains("Acme/Projector/PX-10\n9600 HEX\n", Dump(again));
                 Assert.Contains("Power Status Request=02 51 50 57 03", Dump(again));
 
-                Click(editor, "buttonExit_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonExit"));
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
             });
         }
@@ -341,19 +251,19 @@ namespace GallaLin.Tests
         [Fact]
         public void SaveSchemaWritesSchemaFile()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
                 string schema = library.LibrarySchemaFile;
-                bool existed = File.Exists(schema);
+                File.Delete(schema);
                 try
                 {
-                    Click(editor, "buttonSaveSchema_Click");
+                    Ui.Click(Ui.Field<Button>(editor, "buttonSaveSchema"));
                     var copy = new System.Data.DataSet();
                     copy.ReadXml(schema);
                     Assert.Equal(12, copy.Tables.Count);
                     Assert.True(copy.Tables["dtDeviceModel"].Columns.Contains("CreatedByAMX"));
                 }
-                finally { if (!existed) File.Delete(schema); }
+                finally { File.Delete(schema); }
             }, creationMode: true);
         }
 
@@ -380,13 +290,12 @@ namespace GallaLin.Tests
         [Fact]
         public void ImportSingleDeviceFile()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
                 string import = Path.Combine(Path.GetDirectoryName(file), "Beta-Screen-S1.xml");
                 File.WriteAllText(import, SingleScreen);
-                modal.Files.Enqueue(import);
-                Click(editor, "buttonImport_Click");
-                Assert.Equal(new string[0], modal.Messages);
+                dialogs.Files.Enqueue(import);
+                Ui.Click(Ui.Field<Button>(editor, "buttonImport"));
                 Assert.Contains("Beta/Screen/S1\n19200 ASCII\ncmd Screen Down=DOWN", Dump(library));
                 Assert.Equal("S1", Ui.Field<TreeView>(editor, "treeViewDeviceLibrary").SelectedNode.Text);
                 Assert.True(editor.DeviceImported);
@@ -398,19 +307,19 @@ namespace GallaLin.Tests
         [Fact]
         public void ImportLegacySolecisFile()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
                 string import = Path.Combine(Path.GetDirectoryName(file), "Screens.txt");
                 File.WriteAllText(import, SolecisLegacyProjector.Replace("Acme", "Gamma").Replace("PX-10", "G1"));
-                modal.Files.Enqueue(import);
-                modal.Handler = f =>
+                dialogs.Files.Enqueue(import);
+                dialogs.Answer = f =>
                 {
                     if (!(f is FormDCSImportLegacyLibrary)) return false;
-                    Click(f, "buttonCheckAll_Click");
-                    Click(f, "buttonImport_Click");
+                    Ui.Click(Ui.Field<Button>(f, "buttonCheckAll"));
+                    Ui.Click(Ui.Field<Button>(f, "buttonImport"));
                     return true;
                 };
-                Click(editor, "buttonImport_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonImport"));
                 string dump = Dump(library);
                 Assert.Contains("Gamma/Projector/G1\n9600 HEX\n", dump);
                 Assert.Contains("cmd Power On=02 50 4F 4E 03", dump.Substring(dump.IndexOf("Gamma")));
@@ -423,12 +332,12 @@ namespace GallaLin.Tests
         [Fact]
         public void ExportOneDeviceReadsBackEqual()
         {
-            WithEditor(TwoMakers, (editor, library, file, modal) =>
+            WithEditor(TwoMakers, (editor, library, file, dialogs) =>
             {
                 string export = Path.Combine(Path.GetDirectoryName(file), "export.xml");
                 Select(editor, "Beta", "Screen", "S1");
-                modal.Files.Enqueue(export);
-                Click(editor, "buttonExport_Click");
+                dialogs.Files.Enqueue(export);
+                Ui.Click(Ui.Field<Button>(editor, "buttonExport"));
                 var again = new DCSLibrary(export) { LoadMasterLibrary = false };
                 Assert.Equal(1, again.ReadLibraryXML());
                 Assert.True(again.IsSingleDeviceLibrary());
@@ -443,16 +352,16 @@ namespace GallaLin.Tests
         [Fact]
         public void MasterLibraryVersionEdited()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
-                modal.Handler = f =>
+                dialogs.Answer = f =>
                 {
                     if (!(f is FormDCSLibraryMasterVersion)) return false;
                     Ui.Field<TextBox>(f, "textBoxVersion").Text = "2.1.0";
-                    Ui.Field<Button>(f, "buttonOK").PerformClick();
+                    Ui.Click(Ui.Field<Button>(f, "buttonOK"));
                     return true;
                 };
-                Click(editor, "buttonEditCALLABEXLibraryVersion_Click");
+                Ui.Click(Ui.Field<Button>(editor, "buttonEditAMXLibraryVersion"));
                 Assert.Equal("2.1.0", ((LibraryDataSet.dtVersionRow)library.dtVersion.Rows[0]).Version);
                 Assert.Contains("2.1.0", Ui.Field<TreeView>(editor, "treeViewDeviceLibrary").Nodes[0].Text);
                 Assert.True(library.IsDirty);
@@ -484,7 +393,7 @@ namespace GallaLin.Tests
             try
             {
                 for (int i = 0; i < 50 && !File.Exists(port); i++) System.Threading.Thread.Sleep(100);
-                WithEditor(OneProjector, (editor, library, file, modal) =>
+                WithEditor(OneProjector, (editor, library, file, dialogs) =>
                 {
                     var main = Ui.Field<formDCSMain>(editor, "m_PtrFormDcsMain");
                     // A port scan has already run in this window (none is started against the other
@@ -492,19 +401,19 @@ namespace GallaLin.Tests
                     typeof(formDCSMain).GetField("m_InitPortScanned", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                     Select(editor, "Acme", "Projector", "PX-10");
                     var grid = Ui.Field<DataGridView>(editor, "dataGridViewCommands");
-                    Click(editor, "tabControlConnection_Enter");
+                    Ui.Call(editor, "tabControlConnection_Enter", null, EventArgs.Empty);
                     grid.ClearSelection();
                     Row(grid, "Power On").Selected = true;
                     Ui.Pump(100);
-                    Click(editor, "buttonSendCommandTest_Click");
+                    Ui.Click(Ui.Field<Button>(editor, "buttonSendCommandTest"));
                     var test = Ui.Field<FormSendDataThruCOMTest>(editor, "m_FormSendDataTest");
                     try
                     {
                         Assert.True(test.Visible);
                         Ui.Field<ComboBox>(test, "comboBoxCOMPort").SelectedItem = port;
-                        Click(test, "buttonSendCommand_Click");
+                        Ui.Click(Ui.Field<Button>(test, "buttonSendCommand"));
                         var received = Ui.Field<RichTextBox>(test, "richTextBoxDataReceived");
-                        for (int i = 0; i < 40 && received.Text.Length == 0; i++) Ui.Pump(100);
+                        Ui.Until(() => received.Text.Length > 0, 4);
                         Assert.Equal(new byte[] { 0x02, 0x50, 0x4F, 0x4E, 0x03 }, File.ReadAllBytes(log));
                         Assert.Equal("\u0002PON\u0003", received.Text);
                         Assert.Equal("Feedback received.", Ui.Field<Label>(test, "labelStatus").Text);
@@ -556,7 +465,7 @@ namespace GallaLin.Tests
             WithLegacyProjector((main, dir) =>
             {
                 string[] devices = null;
-                using (var modal = new Modal(f =>
+                using (var dialogs = new Dialogs(f =>
                 {
                     if (!(f is formSolveraLibraryMain)) return false;
                     TreeNode rs232 = Ui.Field<TreeView>(f, "treeViewDevices").Nodes["RS232"];
@@ -565,8 +474,8 @@ namespace GallaLin.Tests
                     return true;
                 }))
                 {
-                    Click(main, "toolStripMenuItemViewLibrary_Click");
-                    Assert.Empty(modal.Messages);
+                    Ui.Click(Ui.Field<ToolStripItem>(main, "toolStripMenuItemViewLegacyLibrary"));
+                    Assert.Empty(dialogs.Messages);
                 }
                 Assert.Contains("Acme/Projector", devices);
             });
@@ -586,18 +495,18 @@ namespace GallaLin.Tests
                     var library = (DCSLibrary)Ui.Field<IDCSLibrary>(main, "m_DCSLibrary");
                     library.UserLibraryFile = user;
                     int solecisDevices = -1;
-                    using (var modal = new Modal(f =>
+                    using (var dialogs = new Dialogs(f =>
                     {
                         if (!(f is formDCSImportLegacyLibraries)) return false;
                         solecisDevices = Ui.Field<UserControlLegacyLibraryGrid>(f, "m_SolecisLibraryGrid").DeviceCount;
-                        Click(f, "buttonSolecisCheckAll_Click");
-                        Click(f, "buttonImport_Click");
+                        Ui.Click(Ui.Field<Button>(f, "buttonSolecisCheckAll"));
+                        Ui.Click(Ui.Field<Button>(f, "buttonImport"));
                         f.Close();
                         return true;
                     }))
                     {
-                        Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
-                        Assert.Equal(new[] { "Legacy libraries successfully imported." }, modal.Messages);
+                        Ui.Click(Ui.Field<ToolStripItem>(main, "toolStripMenuItemImportLegacyLibraries"));
+                        Assert.Equal(new[] { "Legacy libraries successfully imported." }, dialogs.Messages);
                     }
                     Assert.True(solecisDevices >= 1);
                     Assert.Contains("Acme/Projector/PX-10", Dump(library));
@@ -616,7 +525,7 @@ namespace GallaLin.Tests
         [Fact]
         public void DefinitionDisabledForDeviceType()
         {
-            WithEditor(OneProjector, (editor, library, file, modal) =>
+            WithEditor(OneProjector, (editor, library, file, dialogs) =>
             {
                 var tabs = Ui.Field<TabControl>(editor, "tabControlConnection");
                 Select(editor, "Acme", "Projector", "PX-10");
@@ -642,31 +551,31 @@ namespace GallaLin.Tests
                 WithLegacyProjector((main, dir) =>
                 {
                     string shown = null, selected = null;
-                    using (var modal = new Modal(f =>
+                    using (var dialogs = new Dialogs(f =>
                     {
                         if (f is formSolecisLibraryAdd)
                         {
                             Ui.Field<RadioButton>(f, "radioButtonRS232").Checked = true;
                             Ui.Field<ComboBox>(f, "comboBoxManufacture").Text = maker;
                             Ui.Field<ComboBox>(f, "comboBoxDeviceType").Text = "Screen";
-                            Click(f, "buttonCreate_Click");
+                            Ui.Click(Ui.Field<Button>(f, "buttonCreate"));
                             return true;
                         }
                         if (!(f is formSolveraLibraryMain)) return false;
-                        Click(f, "buttonNewDevice_Click");
+                        Ui.Click(Ui.Field<Button>(f, "buttonNewDevice"));
                         var text = Ui.Field<TextBox>(f, "textbox1_LibraryFile");
                         shown = text.Text;
                         selected = Ui.Field<TreeView>(f, "treeViewDevices").SelectedNode?.FullPath;
                         text.Text = text.Text.Replace("Power On - ", "Power On - 02 50 4F 4E 03");
-                        Click(f, "buttonSave_Click");
+                        Ui.Click(Ui.Field<Button>(f, "buttonSave"));
                         f.Close();
                         return true;
                     }))
                     {
-                        Click(main, "toolStripMenuItemViewLibrary_Click");
-                        Assert.Equal(2, modal.Messages.Count);
-                        Assert.Equal("new device created", modal.Messages[0]);
-                        Assert.StartsWith("Old library file backed up to", modal.Messages[1]);
+                        Ui.Click(Ui.Field<ToolStripItem>(main, "toolStripMenuItemViewLegacyLibrary"));
+                        Assert.Equal(2, dialogs.Messages.Count);
+                        Assert.Equal("new device created", dialogs.Messages[0]);
+                        Assert.StartsWith("Old library file backed up to", dialogs.Messages[1]);
                     }
                     Assert.Equal("RS232\\" + maker + "\\Screen", selected);
                     Assert.Contains("Manufacturer - " + maker, shown);
@@ -690,12 +599,12 @@ namespace GallaLin.Tests
             WithLegacyProjector((main, dir) =>
             {
                 string[] row = null;
-                using (var modal = new Modal(f =>
+                using (var dialogs = new Dialogs(f =>
                 {
                     if (f is formDCSLegacyLibraryRename)
                     {
                         Ui.Field<TextBox>(f, "textBoxDeviceModel").Text = "PX-10R";
-                        Ui.Field<Button>(f, "buttonOK").PerformClick();
+                        Ui.Click(Ui.Field<Button>(f, "buttonOK"));
                         return true;
                     }
                     if (!(f is formDCSImportLegacyLibraries)) return false;
@@ -703,14 +612,14 @@ namespace GallaLin.Tests
                     var rows = Ui.Field<DataGridView>(grid, "dataGridViewLibrary");
                     DataGridViewRow ours = rows.Rows.Cast<DataGridViewRow>().First(r => ((string)r.Cells[6].Value).Contains(Path.GetFileName(dir)));
                     rows.CurrentCell = ours.Cells[2];
-                    Click(grid, "renameDevicesToolStripMenuItem_Click");
+                    Ui.Click(Ui.Field<ToolStripItem>(grid, "renameDevicesToolStripMenuItem"));
                     row = new[] { 2, 3, 4 }.Select(c => (string)ours.Cells[c].Value).ToArray();
                     f.Close();
                     return true;
                 }))
                 {
-                    Click(main, "toolStripMenuItemImportLegacyLibraries_Click");
-                    Assert.Empty(modal.Messages);
+                    Ui.Click(Ui.Field<ToolStripItem>(main, "toolStripMenuItemImportLegacyLibraries"));
+                    Assert.Empty(dialogs.Messages);
                 }
                 Assert.Equal(new[] { "Acme", "Projector", "PX-10R" }, row);
             });
