@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -25,61 +24,6 @@ namespace GallaLin.Tests
         // ---- helpers -------------------------------------------------------------------------
 
         /// <summary>
-        /// Answers the modal dialogs the program shows: a file dialog gets File, a message box
-        /// the button Answer (or is closed). Captions and texts are kept in Seen.
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public string File;
-            public DialogResult Answer = DialogResult.OK;
-            /// <summary>Handles any other dialog; false leaves it open, to be offered again.</summary>
-            public Func<Form, bool> Other;
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
-            readonly HashSet<Form> done = new HashSet<Form>(), noted = new HashSet<Form>();
-            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.InvokeRequired || !f.Modal || !f.Visible || done.Contains(f)) continue;
-                        done.Add(f);
-                        var owner = f.GetType().GetField("owner", Any);
-                        var text = f.GetType().GetField("msgbox_text", Any);
-                        if (noted.Add(f)) Seen.Add(f.Text + "|" + (text != null ? text.GetValue(f) : f.GetType().Name));
-                        if (owner != null && owner.GetValue(f) is FileDialog)
-                        {
-                            var fd = (FileDialog)owner.GetValue(f);
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = File;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(fd, new object[] { null, EventArgs.Empty });
-                        }
-                        else if (text != null)
-                        {
-                            var button = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == Answer.ToString());
-                            if (button != null) Ui.Click(button); else f.Close();
-                        }
-                        else if (Other != null) { if (!Other(f)) done.Remove(f); }
-                        else f.Close();
-                    }
-                };
-                timer.Start();
-            }
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (var x in AllControls(child)) yield return x;
-            }
-        }
-
-        /// <summary>
         /// Runs the main window with the Enova panel, as Program starts it with Enova the default
         /// system, until the panel has read the device; then runs body. Bounded.
         /// </summary>
@@ -90,20 +34,21 @@ namespace GallaLin.Tests
             {
                 Ui.Run(() =>
                 {
-                    using (var dialogs = seen = new Dialogs())
-                    using (var form = new formDCSMain(CommonVars.DCSSystemModuleType.Enova))
+                    using (var dialogs = seen = new Dialogs(null, seconds))
+                    using (var form = Ui.NewMainWindow(CommonVars.DCSSystemModuleType.Enova))
                     {
                         form.Show();
                         var panel = Ui.Field<UserControlEnovaPanel>(form, "m_UserControlEnovaAVX400SP_Panel");
                         Ui.Pump(1000);
                         Idle(panel);
                         body(form, panel, dialogs);
+                        Assert.Empty(dialogs.Errors);
                     }
                 }, seconds);
             }
             catch (Exception ex)
             {
-                throw new Exception("dialogs: " + (seen == null ? "" : string.Join(" / ", seen.Seen)), ex);
+                throw new Exception("dialogs: " + (seen == null ? "" : string.Join(" / ", seen.Seen.Distinct())), ex);
             }
         }
 
@@ -114,17 +59,6 @@ namespace GallaLin.Tests
             do Ui.Pump(300);
             while (DateTime.Now < end && (panel.DataExistsInComQueue() || Ui.Field<bool>(panel, "m_RequestDataFromDeviceInProgress")));
             Ui.Pump(600);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                        .Invoke(owner, args);
-        }
-
-        static void Click(object owner, string handler)
-        {
-            Ui.Click((Control)owner, () => Call(owner, handler, owner, EventArgs.Empty));
         }
 
         static T C<T>(UserControlEnovaPanel panel, string name) { return Ui.Field<T>(panel, name); }
@@ -146,7 +80,7 @@ namespace GallaLin.Tests
         static void MouseUp(UserControlEnovaPanel panel, string trackBar, int value)
         {
             C<TrackBar>(panel, trackBar).Value = value;
-            Call(panel, trackBar + "_MouseUp", panel, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Call(panel, trackBar + "_MouseUp", panel, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
 
@@ -198,19 +132,17 @@ namespace GallaLin.Tests
             });
         }
 
-        // J31: an input picture switches the device's active input.
+        // J31: an input picture switches the device's active input (one it is not on).
         [Fact]
         public void InputPictureSelectsTheActiveInput()
         {
             WithEnova((form, panel, dialogs) =>
             {
-                foreach (int input in new[] { 1, 4 })
-                {
-                    Click(panel, "pictureBoxInput" + input + "_Click");
-                    Idle(panel);
-                    Assert.Equal(input.ToString(), Dev("active_input"));
-                    Assert.Equal(input, C<int>(panel, "m_CurrentActiveInput"));
-                }
+                int input = Dev("active_input") == "4" ? 1 : 4;
+                Ui.Click(panel, "pictureBoxInput" + input + "_Click");
+                Idle(panel);
+                Assert.Equal(input.ToString(), Dev("active_input"));
+                Assert.Equal(input, C<int>(panel, "m_CurrentActiveInput"));
             });
         }
 
@@ -249,10 +181,10 @@ namespace GallaLin.Tests
         {
             WithEnova((form, panel, dialogs) =>
             {
-                dialogs.Answer = DialogResult.Yes;
-                Click(form, "toolStripMenuItemComSpeedDefault_Click");
+                dialogs.Button = DialogResult.Yes;
+                Ui.Click(form, "toolStripMenuItemComSpeedDefault_Click");
                 Assert.Equal(250, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
-                Click(form, "toolStripMenuItemComSpeedHigh_Click");
+                Ui.Click(form, "toolStripMenuItemComSpeedHigh_Click");
                 Assert.Equal(100, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
             });
         }
@@ -267,18 +199,19 @@ namespace GallaLin.Tests
             {
                 var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 12;
-                dialogs.File = file;
-                Click(form, "toolStripMIFileSaveAs_Click");
+                dialogs.Files.Enqueue(file);
+                Ui.Click(form, "toolStripMIFileSaveAs_Click");
                 Assert.True(System.IO.File.Exists(file));
 
                 volume.Value = 3;
-                Click(form, "toolStripMIFileOpen_Click");
+                dialogs.Files.Enqueue(file);
+                Ui.Click(form, "toolStripMIFileOpen_Click");
                 Assert.Equal(12, volume.Value);
                 Assert.Equal(file, panel.ProjectFilename);
 
-                dialogs.Answer = DialogResult.Yes;
-                dialogs.File = file;
-                Click(form, "toolStripMIFileNew_Click");
+                dialogs.Button = DialogResult.Yes;
+                dialogs.Files.Enqueue(file);
+                Ui.Click(form, "toolStripMIFileNew_Click");
                 Idle(panel);
                 Assert.True(0 == volume.Value, string.Join(" / ", dialogs.Seen));
                 Assert.Equal("", panel.ProjectFilename);
@@ -301,7 +234,7 @@ namespace GallaLin.Tests
                 Assert.True(C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").DataLoaded, string.Join(" / ", dialogs.Seen));
                 Assert.Equal("50 4F 4E 0D", C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").PowerOn);
 
-                Click(panel, "buttonProgramDevice_Click");
+                Ui.Click(panel, "buttonProgramDevice_Click");
                 Idle(panel, 60);
                 Assert.Equal("\"" + Make.Replace(" ", "") + "\"", Dev("manufacturer"));
                 Assert.Equal("\"" + Model + "\"", Dev("model"));
@@ -310,25 +243,23 @@ namespace GallaLin.Tests
 
                 var editor = new List<SolecisVarsStruct.StructDisplayDataLibrary>();
                 string names = null;
-                dialogs.Answer = DialogResult.Yes;
-                dialogs.Other = f =>
+                dialogs.Button = DialogResult.Yes;
+                dialogs.Answer = f =>
                 {
                     var add = f as FormDCSLibraryAddDevice;
                     if (add != null)
                         names = add.comboBoxManufacturer.Text + "|" + add.comboBoxDeviceType.Text + "|" + add.textBoxDeviceModel.Text;
-                    else if (f is FormDCSLibraryEditor)
+                    if (!(f is FormDCSLibraryEditor)) return false;
+                    if (editor.Count == 0)
+                        editor.Add(Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(f, "m_StructDisplayLibrary"));
+                    if (names != null)                      // closed once its Add Device dialog is
                     {
-                        if (editor.Count == 0)
-                            editor.Add(Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(f, "m_StructDisplayLibrary"));
-                        if (names == null) return false;    // closed once its Add Device dialog is
-                        dialogs.Answer = DialogResult.No;   // the library is left unsaved
-                        f.BeginInvoke(new Action(() => Click(f, "buttonExit_Click")));
-                        return true;
+                        dialogs.Button = DialogResult.No;   // the library is left unsaved
+                        Ui.Click(f, "buttonExit_Click");
                     }
-                    f.Close();
                     return true;
                 };
-                Click(form, "toolStripMenuItemAddDisplayDataToLibrary_Click");
+                Ui.Click(form, "toolStripMenuItemAddDisplayDataToLibrary_Click");
                 for (int i = 0; i < 60 && (names == null || Application.OpenForms.OfType<FormDCSLibraryEditor>().Any()); i++) Ui.Pump(500);
                 Assert.True(names != null, string.Join(" / ", dialogs.Seen));
                 Assert.Equal(Make + "|" + Type + "|" + Model, names);
@@ -337,27 +268,21 @@ namespace GallaLin.Tests
             }, 150);
         }
 
-        // J34, J6: the switching behaviour set on the Display tab is written to the device by
-        // Tools > Program Device.
+        // J34, J6: the switching behaviour set on the Display tab (other than the device's) is
+        // written to the device by Tools > Program Device.
         [Fact]
         public void SwitchingBehaviourIsProgrammedFromToolsMenu()
         {
             WithEnova((form, panel, dialogs) =>
             {
-                C<RadioButton>(panel, "radioButtonSwitchingModeToggle").Checked = true;
-                dialogs.Answer = DialogResult.OK;
-                C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = true;
+                bool toggle = Dev("mode") != "2", disable = Dev("wallplate_buttons_disabled") != "true";
+                C<RadioButton>(panel, toggle ? "radioButtonSwitchingModeToggle" : "radioButtonSwitchingModeTakeover").Checked = true;
+                C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = disable;
                 C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = false;
-                Click(form, "toolStripMenuItemProgramDevice_Click");
+                Ui.Click(form, "toolStripMenuItemProgramDevice_Click");
                 Idle(panel, 60);
-                Assert.Equal("true", Dev("wallplate_buttons_disabled"));
-                string modeToggle = Dev("mode");
-                C<RadioButton>(panel, "radioButtonSwitchingModeTakeover").Checked = true;
-                C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = false;
-                Click(form, "toolStripMenuItemProgramDevice_Click");
-                Idle(panel, 60);
-                Assert.Equal("false", Dev("wallplate_buttons_disabled"));
-                Assert.NotEqual(modeToggle, Dev("mode"));
+                Assert.Equal(toggle ? "2" : "1", Dev("mode"));
+                Assert.Equal(disable ? "true" : "false", Dev("wallplate_buttons_disabled"));
             }, 150);
         }
 
@@ -446,27 +371,27 @@ namespace GallaLin.Tests
             WithEnova((form, panel, dialogs) =>
             {
                 int step = 0;
-                dialogs.File = bin;
-                dialogs.Answer = DialogResult.Yes;
-                dialogs.Other = f =>
+                dialogs.Files.Enqueue(bin);
+                dialogs.Button = DialogResult.Yes;
+                dialogs.Answer = f =>
                 {
                     var update = f as formDCSFirmwareUpdate;
-                    if (update == null) { f.Close(); return true; }
+                    if (update == null) return false;
                     if (step == 0)
-                        f.BeginInvoke(new Action(() => Click(f, "buttonSelectFirmwareFile_Click")));
+                        Ui.Click(f, "buttonSelectFirmwareFile_Click");
                     else if (step == 1 && Ui.Field<List<byte>>(f, "m_ArrayOut").Count == image.Count)
-                        f.BeginInvoke(new Action(() => Click(f, "buttonDownloadFirmware_Click")));
+                        Ui.Click(f, "buttonDownloadFirmware_Click");
                     else if (step == 2 && update.FirmwareUpdatedToDevice && !Ui.Field<bool>(f, "m_UpdateInProgress"))
                     {
-                        dialogs.Answer = DialogResult.No;   // no library prompts after the re-read
-                        f.BeginInvoke(new Action(() => Click(f, "buttonClose_Click")));
+                        dialogs.Button = DialogResult.No;   // no library prompts after the re-read
+                        Ui.Click(f, "buttonClose_Click");
                     }
                     else
-                        return false;
+                        return true;                        // offered again
                     step++;
-                    return step == 3;
+                    return true;
                 };
-                Click(form, "toolStripMenuItemFirmwareUpdate_Click");
+                Ui.Click(form, "toolStripMenuItemFirmwareUpdate_Click");
                 Assert.True(step == 3, "step " + step + "; " + string.Join(" / ", dialogs.Seen));
                 Assert.Equal((updatesBefore + 1).ToString(), Dev("firmware_updates"));
                 Assert.Contains("\"length\": 256", Device());
@@ -489,15 +414,15 @@ namespace GallaLin.Tests
             {
                 var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 5;
-                dialogs.File = junk;
-                Click(form, "toolStripMIFileOpen_Click");
+                dialogs.Files.Enqueue(junk);
+                Ui.Click(form, "toolStripMIFileOpen_Click");
                 Assert.Contains(dialogs.Seen, d => d.Contains("Invalid enova AVX-400-SP configuration file"));
                 Assert.Equal(5, volume.Value);
                 Assert.True(string.IsNullOrEmpty(panel.ProjectFilename));
 
                 string before = Device();
                 C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
-                Click(panel, "buttonProgramDevice_Click");
+                Ui.Click(panel, "buttonProgramDevice_Click");
                 Idle(panel);
                 Assert.Equal(before, Device());
             });

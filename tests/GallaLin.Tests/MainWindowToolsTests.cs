@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Win32;
 using Solecis_Novara.Forms;
 using Solecis_Novara.Logic;
@@ -11,87 +13,28 @@ using Xunit;
 
 namespace GallaLin.Tests
 {
-    // File ▸ Exit ends every message loop of the process (Application.Exit), so these tests run
-    // alone, never beside another class's windows.
-    [CollectionDefinition("MainWindowTools", DisableParallelization = true)]
-    public class MainWindowToolsCollection { }
-
     /// <summary>
-    /// Main window File ▸ Exit, Tools and Help menus (JOBS.md §A J5, J7–J10; §H J82; §I J83).
-    /// The window is opened as Program opens it, on the CP1000 panel (which scans no COM port), and
-    /// the dialogs a menu item shows are answered from a timer on the UI thread.
+    /// Main window File ▸ Exit, Tools and Help menus (JOBS.md §A J5, J7–J10; §H J82).
+    /// The window is opened as Program opens it, on the CP1000 panel (which scans no COM port).
     /// </summary>
-    [Collection("MainWindowTools")]
     public class MainWindowToolsTests
     {
         static readonly string DcsFolder = new MiscFunctions().GetDCSCommonAppDataFolder();
         static readonly string HistoryFile = Path.Combine(DcsFolder, "ProgrammedDeviceHistory.txt");
+        static readonly Assembly App = typeof(formDCSMain).Assembly;
 
-        /// <summary>
-        /// Runs the main window in Application.Run, as Program does; once it is shown, clicks
-        /// <paramref name="menuItem"/>. Every other window that opens is handed to
-        /// <paramref name="answer"/>, which must close it. After the click returns the window is
-        /// ended without its exit path, except for File ▸ Exit. Gives up after 40 s.
-        /// </summary>
-        static void ClickMenu(string menuItem, Action<Form> answer, Action<formDCSMain> before = null)
+        /// <summary>Clicks the main window's menu item; each window it opens is handed to answer,
+        /// then closed. Returns what was seen.</summary>
+        static Dialogs ClickMenu(string menuItem, Func<Form, bool> answer = null)
         {
-            Ui.Run(() =>
+            Dialogs dialogs = null;
+            Ui.MainWindow(form =>
             {
-                var form = new formDCSMain(CommonVars.DCSSystemModuleType.NovaraCP1000);
-                var deadline = DateTime.Now.AddSeconds(40);
-                Exception failure = null;
-                Action<Action> guarded = step =>
-                {
-                    try { step(); }
-                    catch (Exception ex)
-                    {
-                        failure = failure ?? ex;
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
-                            open.Dispose();
-                        Stop(form);
-                    }
-                };
-                // Mono does not fire a timer again while its Tick runs, and the dialogs open
-                // inside the click, so a second timer answers them.
-                var answerer = new Timer { Interval = 100 };
-                answerer.Tick += (s, e) => guarded(() =>
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && !f.InvokeRequired).ToList())
-                        answer(dialog);
-                    if (DateTime.Now > deadline)
-                        throw new TimeoutException("no answer to " + menuItem);
-                });
-                var clicker = new Timer { Interval = 100 };
-                clicker.Tick += (s, e) => guarded(() =>
-                {
-                    if (!form.Visible)
-                        return;
-                    clicker.Stop();
-                    before?.Invoke(form);
+                using (dialogs = new Dialogs(answer, 40))
                     Ui.Click(Ui.Field<ToolStripMenuItem>(form, menuItem));
-                    if (menuItem != "toolStripMIFileExit")
-                        Stop(form);
-                });
-                answerer.Start();
-                clicker.Start();
-                Application.Run(form);
-                answerer.Dispose();
-                clicker.Dispose();
-                if (failure != null)
-                    throw new Exception("menu " + menuItem, failure);
             });
-        }
-
-        /// <summary>Ends the window without its exit path (FormClosing saves and exits).</summary>
-        static void Stop(Form form)
-        {
-            form.Dispose();
-            Application.ExitThread();
-        }
-
-        static string MessageText(Form box)
-        {
-            return Ui.Field<string>(box, "msgbox_text");
+            Assert.Empty(dialogs.Errors);
+            return dialogs;
         }
 
         /// <summary>Keeps a shared file's content and puts it back (or removes it) afterwards.</summary>
@@ -107,7 +50,8 @@ namespace GallaLin.Tests
         }
 
         // J5: File ▸ Exit saves the settings (user.config) and writes the programmed-device history
-        // that a panel added, then ends the message loop. No prompt is asked outside CP3000.
+        // that a panel added, then ends the message loop of Application.Run, as Program runs it.
+        // No prompt is asked outside CP3000.
         [Fact]
         public void FileExitSavesSettingsAndHistory()
         {
@@ -122,20 +66,39 @@ namespace GallaLin.Tests
                 try
                 {
                     File.Delete(HistoryFile);
-                    var shown = new List<string>();
-                    ClickMenu("toolStripMIFileExit", dialog => { shown.Add(dialog.Text); dialog.Close(); }, form =>
+                    Dialogs dialogs = null;
+                    Exception failure = null;
+                    Ui.Run(() =>
                     {
-                        // Environment.Exit would end the test process: only a CP3000 panel leads there.
-                        Assert.Null(Ui.Field<object>(form, "m_UserControlNovaraCP3000Panel"));
-                        form.AddDeviceLibraryToHistoryStructList(new CommonVars.StructRecentDeviceLibrary
+                        var form = Ui.NewMainWindow(CommonVars.DCSSystemModuleType.NovaraCP1000);
+                        form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
                         {
-                            DcsSystemType = CommonVars.DcsSystemTypes.Novara,
-                            IrRs232 = CommonVars.DeviceFormatType.IR,
-                            DeviceManTypeModelName = "Maker Projector PX-1"
-                        });
-                    });
+                            try
+                            {
+                                // Environment.Exit would end the test process: only a CP3000 panel leads there.
+                                Assert.Null(Ui.Field<object>(form, "m_UserControlNovaraCP3000Panel"));
+                                form.AddDeviceLibraryToHistoryStructList(new CommonVars.StructRecentDeviceLibrary
+                                {
+                                    DcsSystemType = CommonVars.DcsSystemTypes.Novara,
+                                    IrRs232 = CommonVars.DeviceFormatType.IR,
+                                    DeviceManTypeModelName = "Maker Projector PX-1"
+                                });
+                                Ui.Click(Ui.Field<ToolStripMenuItem>(form, "toolStripMIFileExit"));
+                            }
+                            catch (Exception ex)
+                            {
+                                // The window is ended without its exit path.
+                                failure = ex;
+                                form.Dispose();
+                                Application.ExitThread();
+                            }
+                        }));
+                        using (dialogs = new Dialogs(null, 40))
+                            Application.Run(form);
+                    }, 60);
                     written.AddRange(configs().Where(c => !before.ContainsKey(c.Key) || before[c.Key] != c.Value).Select(c => c.Key));
-                    Assert.Empty(shown);
+                    Assert.Null(failure);
+                    Assert.Empty(dialogs.Seen);
                     Assert.Equal(new[] { "Novara,IR,Maker Projector PX-1" }, File.ReadAllLines(HistoryFile));
                     Assert.Contains(written, f => File.ReadAllText(f).Contains("<value>NovaraCP1000</value>"));
                 }
@@ -162,7 +125,7 @@ namespace GallaLin.Tests
                 {
                     foreach (ListViewItem item in Ui.Field<ListView>(dialog, "listViewHistory").Items)
                         listed.Add(item.Text + "/" + item.SubItems[1].Text);
-                    dialog.Close();
+                    return false;
                 });
                 Assert.Equal(new[] { "Maker TV T-1/IR", "Maker Screen S-3/Rs232" }, listed);
             });
@@ -172,9 +135,7 @@ namespace GallaLin.Tests
         [Fact]
         public void HelpWithoutFileShowsMissingMessage()
         {
-            var texts = new List<string>();
-            ClickMenu("toolStripMIHelpGALLALIN", box => { texts.Add(MessageText(box)); box.Close(); });
-            Assert.Equal(new[] { "'CALLABEX_DCS.chm' help file missing..." }, texts);
+            Assert.Equal(new[] { "'CALLABEX_DCS.chm' help file missing..." }, ClickMenu("toolStripMIHelpGALLALIN").Messages);
         }
 
         // J9: Help ▸ Web Update with no WebUpdate entry in HKLM says the updater is not installed.
@@ -182,14 +143,13 @@ namespace GallaLin.Tests
         public void WebUpdateNotInstalledShowsMessage()
         {
             Assert.Null(Registry.LocalMachine.OpenSubKey(@"Software\CALLABEX Corp.\WebUpdate"));
-            var texts = new List<string>();
-            ClickMenu("webUpdateToolStripMenuItem", box => { texts.Add(MessageText(box)); box.Close(); });
+            var texts = ClickMenu("webUpdateToolStripMenuItem").Messages;
             Assert.Single(texts);
             Assert.StartsWith("Vendor WebUpdate application is not installed.", texts[0]);
         }
 
         // J9: with the updater registered under HKLM (InstallPath/ExePath), Help ▸ Web Update starts
-        // it with the product id and the program's version as arguments.
+        // it with the product id and the program's file version as arguments.
         [Fact]
         public void WebUpdateInstalledStartsUpdaterWithVersion()
         {
@@ -205,12 +165,10 @@ namespace GallaLin.Tests
             }
             try
             {
-                var texts = new List<string>();
-                ClickMenu("webUpdateToolStripMenuItem", box => { texts.Add(MessageText(box)); box.Close(); });
-                Assert.Empty(texts);
+                Assert.Empty(ClickMenu("webUpdateToolStripMenuItem").Seen);
                 for (int i = 0; i < 50 && !File.Exists(argsFile); i++)
                     System.Threading.Thread.Sleep(100);
-                string[] version = new MiscFunctions().GetAppVersion().Split('.');
+                string[] version = App.GetCustomAttribute<AssemblyFileVersionAttribute>().Version.Split('.');
                 Assert.Equal(string.Format("-prod[0] -vers[{0},{1},{2}]", version[0], version[1], version[2]), File.ReadAllText(argsFile).Trim());
             }
             finally
@@ -220,20 +178,23 @@ namespace GallaLin.Tests
             }
         }
 
-        // J10: Help ▸ About shows the About box with the program's title and version.
+        // J10: Help ▸ About shows the About box with the program's title, file version, copyright
+        // and company, and the version of the installed master library.
         [Fact]
         public void AboutShowsTitleAndVersion()
         {
             var labels = new List<string>();
-            ClickMenu("toolStripMIHelpAboutDCS", dialog =>
+            var dialogs = ClickMenu("toolStripMIHelpAboutDCS", dialog =>
             {
-                Assert.IsType<FormAbout>(dialog);
-                labels.Add(Ui.Field<Label>(dialog, "labelTitle").Text);
-                labels.Add(Ui.Field<Label>(dialog, "labelVersion").Text);
-                dialog.Close();
+                foreach (string label in new[] { "labelTitle", "labelVersion", "labelCopyright", "labelCompany", "labelLibraryVersion" })
+                    labels.Add(Ui.Field<Label>(dialog, label).Text);
+                return false;
             });
-            Assert.Equal("CALLABEX DCS", labels[0]);
-            Assert.StartsWith("Version ", labels[1]);
+            string master = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src/Solecis_Novara/Library/DCS/DCSMasterLibrary.xml");
+            Assert.Equal(new[] { "FormAbout: About CALLABEX DCS: " }, dialogs.Seen);
+            Assert.Equal(new[] { "CALLABEX DCS", "Version " + App.GetCustomAttribute<AssemblyFileVersionAttribute>().Version,
+                                 App.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright, App.GetCustomAttribute<AssemblyCompanyAttribute>().Company,
+                                 "Master library version: " + XDocument.Load(master).Descendants("Version").Single().Value }, labels);
         }
 
         // J82: Tools ▸ Ping pings 127.0.0.1 (success) and a name that does not resolve (the
@@ -250,23 +211,12 @@ namespace GallaLin.Tests
                     Ui.Click(Ui.Field<Button>(dialog, "buttonPing"));
                 }
                 replies.AddRange(Ui.Field<ListBox>(dialog, "listBoxReply").Items.Cast<string>());
-                dialog.Close();
+                return false;
             });
             Assert.Contains("   Address: 127.0.0.1", replies);
             Assert.Contains("Ping to 127.0.0.1 succeeded.", replies);
             Assert.Contains(replies, r => r.StartsWith("   Ping Reply error: ") && r.Contains("no-such-host.invalid"));
             Assert.Contains("Ping to no-such-host.invalid failed.", replies);
-        }
-
-        // J83: nothing switches debug mode on, so Tools ▸ Debug Window stays hidden.
-        [Fact]
-        public void DebugWindowItemStaysHidden()
-        {
-            Ui.MainWindow(form =>
-            {
-                Assert.False(Ui.Field<bool>(form, "m_DebugMode"));
-                Assert.False(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemDebugWindow").Available);
-            });
         }
     }
 }

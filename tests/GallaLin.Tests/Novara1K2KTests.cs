@@ -22,42 +22,21 @@ namespace GallaLin.Tests
     {
         // ---- helpers -------------------------------------------------------------------------
 
-        /// <summary>Runs the main window with the default CP1000 panel on an STA thread, bounded.</summary>
-        static void WithPanel(Action<formDCSMain, UserControlNovara1K2KPanel> body, int seconds = 60)
+        /// <summary>Runs the main window with the default CP1000 panel on an STA thread, bounded;
+        /// the dialogs the body opens are answered by dialogs.</summary>
+        static void WithPanel(Action<formDCSMain, UserControlNovara1K2KPanel, Dialogs> body, int seconds = 60)
         {
-            Ui.MainWindow(form => body(form, Ui.Field<UserControlNovara1K2KPanel>(form, "m_UserControlNovara1K2KPanel")), seconds: seconds);
-        }
-
-        /// <summary>Calls a private method or handler the way its control would.</summary>
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                        .Invoke(owner, args);
+            Ui.MainWindow(form =>
+            {
+                using (var dialogs = new Dialogs(null, seconds))
+                {
+                    body(form, Ui.Field<UserControlNovara1K2KPanel>(form, "m_UserControlNovara1K2KPanel"), dialogs);
+                    Assert.Empty(dialogs.Errors);
+                }
+            }, seconds: seconds);
         }
 
         static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
-
-        /// <summary>
-        /// Answers the modal dialogs that the next actions open: each one is handed to answer
-        /// (null: closed) and its caption recorded. Dispose the timer when done.
-        /// </summary>
-        static System.Windows.Forms.Timer Answer(List<string> captions, Action<Form> answer = null)
-        {
-            var seen = new HashSet<Form>();
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
-                    seen.Add(f);
-                    captions.Add(f.Text);
-                    if (answer != null) answer(f); else f.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
 
         static ListBox Script(UserControlNovara1K2KPanel p) { return F<ListBox>(p, "listBoxScript"); }
 
@@ -88,7 +67,7 @@ namespace GallaLin.Tests
         [Fact]
         public void SystemMenuShowsChosenKeypadModel()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
                 Ui.Pump(100);
@@ -107,7 +86,7 @@ namespace GallaLin.Tests
         [Fact]
         public void ButtonEventScriptIsBuilt()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 2);
@@ -127,32 +106,31 @@ namespace GallaLin.Tests
         [Fact]
         public void EditMenuCopiesCutsPastesEvents()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 1);
                 AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 0, "comboBoxRelayAction", 1);
                 Script(panel).SetSelected(0, true);
                 Script(panel).SetSelected(1, true);
-                Ui.Click(form, () => Call(form, "toolStripMenuItemCopy_Click", form, EventArgs.Empty));
+                Ui.Click(form, "toolStripMenuItemCopy_Click");
 
                 PushPadButton(panel, 2);
-                Ui.Click(form, () => Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty));
+                Ui.Click(form, "toolStripMIEditPaste_Click");
                 Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "02 01", "07 01 01" }, Events(panel).Single(ev => ev.ButtonName == "2").CommandHexData);
 
                 var shown = new List<string>();
-                var captions = new List<string>();
-                using (Answer(captions, dlg =>
+                dialogs.Answer = dlg =>
                 {
                     shown.AddRange(F<ListBox>(dlg, "listBoxClipboard").Items.Cast<string>());
-                    dlg.Close();
-                }))
-                    Ui.Click(form, () => Call(form, "toolStripMIEditClipboard_Click", form, EventArgs.Empty));
+                    return false;
+                };
+                Ui.Click(form, "toolStripMIEditClipboard_Click");
                 Assert.Equal(new[] { "Bank: Bank 2", "Relay: Relay 1 Close" }, shown);
 
                 Script(panel).SetSelected(0, true);
-                Ui.Click(form, () => Call(form, "toolStripMIEditCut_Click", form, EventArgs.Empty));
+                Ui.Click(form, "toolStripMIEditCut_Click");
                 Assert.Equal(new[] { "Relay: Relay 1 Close" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "Bank: Bank 2" }, panel.CopyScriptBuffer);
             });
@@ -172,24 +150,6 @@ namespace GallaLin.Tests
             return b.ToArray();
         }
 
-        /// <summary>Answers the open file dialog with a file name, as the user types it.</summary>
-        static void ChooseFile(Form dialog, string path)
-        {
-            Control[] all = Descendants(dialog).ToArray();
-            ComboBox name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            name.Text = path;
-            Ui.Click(all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open"));
-        }
-
-        static IEnumerable<Control> Descendants(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control d in Descendants(child)) yield return d;
-            }
-        }
-
         // J14: the panel's Load button opens a hand-made two-record .prr library; its records
         // land in the project's RS-232 legacy list.
         [Fact]
@@ -203,15 +163,13 @@ namespace GallaLin.Tests
             File.WriteAllBytes(file, data.ToArray());
             try
             {
-                WithPanel((form, panel) =>
+                WithPanel((form, panel, dialogs) =>
                 {
-                    var captions = new List<string>();
                     // The RS-232 tab with no device yet offers the library first: the empty
                     // library says so in a message.
-                    using (Answer(captions))
-                        F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
-                    using (Answer(captions, dlg => ChooseFile(dlg, file)))
-                        Ui.Click(F<Button>(panel, "buttonLoadNovara"));
+                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                    dialogs.Files.Enqueue(file);
+                    Ui.Click(F<Button>(panel, "buttonLoadNovara"));
 
                     var list = F<IFormNovaraMainFormLogic>(panel, "m_NovaraMainLogic").ProjectObjectCp1_2K.RS232List_Legacy;
                     Assert.Equal(new[] { "Power On", "Power Off" }, list.Select(r => r.xFunction));
@@ -243,19 +201,19 @@ namespace GallaLin.Tests
             File.WriteAllText(file, UserLibraryXml);
             try
             {
-                WithPanel((form, panel) =>
+                WithPanel((form, panel, dialogs) =>
                 {
                     var library = (DCSLibrary)F<IDCSLibrary>(form, "m_DCSLibrary");
                     Assert.Equal(1, library.MergeLibraryXML(file));
 
                     PushPadButton(panel, 1);
-                    var captions = new List<string>();
-                    using (Answer(captions, dlg =>
+                    dialogs.Answer = dlg =>
                     {
                         F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
                         Ui.Click(F<Button>(dlg, "buttonReturnLibrarySelection"));
-                    }))
-                        F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                        return true;
+                    };
+                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
                     Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
                     Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
 
@@ -275,7 +233,7 @@ namespace GallaLin.Tests
         /// <summary>Tools ▸ Rescan, then the panel's start-up timer finds the keypad's port.</summary>
         static void FindKeypad(formDCSMain form, UserControlNovara1K2KPanel panel)
         {
-            Ui.Click(form, () => Call(form, "toolStripMenuItemReScanAttachedDevices_Click", form, EventArgs.Empty));
+            Ui.Click(form, "toolStripMenuItemReScanAttachedDevices_Click");
             for (int i = 0; i < 50 && F<string>(panel, "m_SerialPortName").Length == 0; i++)
                 Ui.Pump(100);
             Assert.Equal("/dev/ttyUSB93", F<string>(panel, "m_SerialPortName"));
@@ -296,7 +254,7 @@ namespace GallaLin.Tests
         [Fact]
         public void KeypadIsProgrammedOverSerialPort()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 PushPadButton(panel, 3);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 3);
@@ -305,10 +263,8 @@ namespace GallaLin.Tests
                 FindKeypad(form, panel);
 
                 File.Delete(KeypadStore + ".json");
-                var captions = new List<string>();
-                using (Answer(captions))
-                    Ui.Click(form, () => Call(form, "toolStripMenuItemProgramDevice_Click", form, EventArgs.Empty));
-                Assert.Equal(new[] { "Program Device" }, captions);
+                Ui.Click(form, "toolStripMenuItemProgramDevice_Click");
+                Assert.Equal(new[] { "Novara Control Panel programmed with 2 events." }, dialogs.Messages);
 
                 string stored = ReadStored();
                 Assert.Contains("\"button\": 3", stored);
@@ -324,14 +280,14 @@ namespace GallaLin.Tests
         static void Scroll(UserControlNovara1K2KPanel p, string bar, int value)
         {
             F<HScrollBar>(p, bar).Value = value;
-            Call(p, bar + "_Scroll", p, new ScrollEventArgs(ScrollEventType.ThumbPosition, value));
+            Ui.Call(p, bar + "_Scroll", p, new ScrollEventArgs(ScrollEventType.ThumbPosition, value));
         }
 
         // J11: a SP2000 piggyback panel joins the CP2000 pad it fits; a CP1000 model hides it.
         [Fact]
         public void PiggybackPanelFollowsTheControlPanel()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
                 Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16"));
@@ -349,7 +305,7 @@ namespace GallaLin.Tests
         [Fact]
         public void ScriptLinesKeepTheirButtonActionAndPlace()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
@@ -374,10 +330,8 @@ namespace GallaLin.Tests
 
                 Scroll(panel, "hScrollBarDelayMinutes", 0);
                 Scroll(panel, "hScrollBarDelaySeconds", 0);
-                var captions = new List<string>();
-                using (Answer(captions))
-                    Ui.Click(F<Button>(panel, "buttonAddEvent"));
-                Assert.Equal(new[] { "Delay" }, captions);
+                Ui.Click(F<Button>(panel, "buttonAddEvent"));
+                Assert.Equal(new[] { "Set Delay Time" }, dialogs.Messages);
                 Assert.Empty(Script(panel).Items);
                 Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
             });
@@ -388,7 +342,7 @@ namespace GallaLin.Tests
         [Fact]
         public void PasteRespectsEventLimitAndClearedClipboard()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageLockout");
@@ -400,22 +354,19 @@ namespace GallaLin.Tests
                 PushPadButton(panel, 2);
                 typeof(UserControlNovara1K2KPanel).GetField("m_TotalEventCt", BindingFlags.Instance | BindingFlags.NonPublic)
                     .SetValue(panel, NovaraVarsStruct.cMaxEvents - 1);
-                var captions = new List<string>();
-                using (Answer(captions))
-                    Ui.Click(F<Button>(panel, "buttonPasteEvent"));
-                Assert.Equal(new[] { "Events" }, captions);
+                Ui.Click(F<Button>(panel, "buttonPasteEvent"));
+                Assert.Equal(new[] { "The control panel holds at most 1320 events." }, dialogs.Messages);
                 Assert.Empty(Script(panel).Items);
                 Assert.Equal(NovaraVarsStruct.cMaxEvents - 1, F<int>(panel, "m_TotalEventCt"));
 
-                using (Answer(captions, dlg => { Ui.Click(F<Button>(dlg, "buttonClear")); dlg.Close(); }))
-                    Ui.Click(F<Button>(panel, "buttonClipboard"));
+                dialogs.Answer = dlg => { Ui.Click(F<Button>(dlg, "buttonClear")); return false; };
+                Ui.Click(F<Button>(panel, "buttonClipboard"));
                 Assert.Empty(panel.CopyScriptBuffer);
                 Assert.False(F<Button>(panel, "buttonClipboard").Enabled);
 
-                captions.Clear();
-                using (Answer(captions))
-                    Ui.Click(form, () => Call(form, "toolStripMIEditPaste_Click", form, EventArgs.Empty));
-                Assert.Equal(new[] { "DCS Paste" }, captions);
+                dialogs.Answer = null;
+                Ui.Click(form, "toolStripMIEditPaste_Click");
+                Assert.Equal("There is no data in the clipboard memory buffer.", dialogs.Messages.Last());
             });
         }
 
@@ -461,19 +412,15 @@ namespace GallaLin.Tests
         [Fact]
         public void ProgrammingNeedsPortAndEventsAndSendsTimeOuts()
         {
-            WithPanel((form, panel) =>
+            WithPanel((form, panel, dialogs) =>
             {
-                var captions = new List<string>();
-                using (Answer(captions))
-                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
-                Assert.Equal(new[] { "Novara" }, captions);
+                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Assert.Equal(new[] { "Novara Control Panel not found, please verify device is connected & rescan..." }, dialogs.Messages);
                 Assert.Equal(string.Empty, panel.CurrentCOMPortOpen);
 
                 FindKeypad(form, panel);
-                captions.Clear();
-                using (Answer(captions))
-                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
-                Assert.Equal(new[] { "Program Device" }, captions);
+                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Assert.Equal("There are no events to program.", dialogs.Messages.Last());
                 Assert.Equal("/dev/ttyUSB93", panel.CurrentCOMPortOpen);
 
                 PushPadButton(panel, 1);
@@ -487,9 +434,7 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageLockout");
 
                 File.Delete(KeypadStore + ".json");
-                captions.Clear();
-                using (Answer(captions))
-                    Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
                 string stored = ReadStored();
                 Assert.Contains("\"action\": \"AncillaryTimeOut_TimePeriod2\"", stored);
                 Assert.DoesNotContain("\"action\": \"Press\"", stored);

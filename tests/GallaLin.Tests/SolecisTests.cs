@@ -22,15 +22,13 @@ namespace GallaLin.Tests
 
         static UserControlSolecisPanel Panel(formDCSMain f) { return Ui.Field<UserControlSolecisPanel>(f, "m_UserControlSolecisPanel"); }
         static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
-        static void Click(object o, string handler) { SolecisWindow.Click(o, handler); }
-        static bool Until(Func<bool> done, int seconds = 15) { return SolecisWindow.Until(done, seconds); }
 
         /// <summary>Shows the 0201/0301 panel (System ▸ AVS-SL-PR-0201-0301) and waits for its data.</summary>
         static UserControlSolecisPanel On0201(formDCSMain f)
         {
-            SolecisWindow.Click(f, "toolStripMenuItemSwitcherSolecisAVS201_301_Click");
+            Ui.Click(f, "toolStripMenuItemSwitcherSolecisAVS201_301_Click");
             var p = Panel(f);
-            Assert.True(Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90"
+            Assert.True(Ui.Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90"
                                 && F<string>(p, "m_DisabledButtonsFlag").Length == 16, 30), "0201 panel not filled from the switcher");
             return p;
         }
@@ -45,7 +43,7 @@ namespace GallaLin.Tests
                 var p = On0201(f);
                 Assert.True(p.Visible);
                 Assert.Equal("/dev/ttyUSB90", p.CurrentCOMPortOpen);
-                Assert.True(Until(() => F<Label>(p, "labelFirmwareVersion").Text.Contains("1.05")), F<Label>(p, "labelFirmwareVersion").Text);
+                Assert.True(Ui.Until(() => F<Label>(p, "labelFirmwareVersion").Text.Contains("1.05")), F<Label>(p, "labelFirmwareVersion").Text);
                 Assert.Equal(128 - Convert.ToInt32(Status()[13], 16), F<TrackBar>(p, "TrackBarPc1_2010301").Value);
             });
         }
@@ -58,11 +56,11 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0201(f);
-                Click(p, "button201301_Video2_Click");
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 10")), SolecisWindow.State("0201"));
-                Assert.True(Until(() => F<Button>(p, "button5_Video2_201301").BackColor == System.Drawing.Color.Yellow));
-                Click(p, "button201301_PC1_Click");
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 7")));
+                Ui.Click(p, "button201301_Video2_Click");
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 10")), SolecisWindow.State("0201"));
+                Assert.True(Ui.Until(() => F<Button>(p, "button5_Video2_201301").BackColor == System.Drawing.Color.Yellow));
+                Ui.Click(p, "button201301_PC1_Click");
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 7")));
             });
         }
 
@@ -74,9 +72,9 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 F<TrackBar>(p, "TrackBarVideo2_2010301").Value = 60;
-                SolecisWindow.Call(p, "TrackBar4_v2_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Ui.Call(p, "TrackBar4_v2_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 // status bytes from 0x38: 8 firmware, mode, 4 LEDs, PC1 PC2 V1 V2 -> V2 is the 17th
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"status\": \"" ) &&
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"status\": \"" ) &&
                     Status()[16] == "44"), SolecisWindow.State("0201"));
             });
         }
@@ -96,9 +94,9 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 F<RadioButton>(p, "radioButtonVideo2SVideo").Checked = true;
-                Assert.True(Until(() => Status()[26] == "02"), SolecisWindow.State("0201"));
+                Assert.True(Ui.Until(() => Status()[26] == "02"), SolecisWindow.State("0201"));
                 F<RadioButton>(p, "radioButtonVideo2Composite").Checked = true;
-                Assert.True(Until(() => Status()[26] == "00"), SolecisWindow.State("0201"));
+                Assert.True(Ui.Until(() => Status()[26] == "00"), SolecisWindow.State("0201"));
             });
         }
 
@@ -110,17 +108,17 @@ namespace GallaLin.Tests
             var dialogs = w.Do(f =>
             {
                 var p = On0201(f);
-                Click(p, "buttonDisplayConfigureLockOutButtons_201301_Click");
-                Click(p, "button201301_Video2_Click");
+                Ui.Click(p, "buttonDisplayConfigureLockOutButtons_201301_Click");
+                Ui.Click(p, "button201301_Video2_Click");
                 Assert.Equal(System.Drawing.Color.Red, F<Button>(p, "button5_Video2_201301").BackColor);
-                Click(p, "buttonSetLockoutButtons_201301_Click");
+                Ui.Click(p, "buttonSetLockoutButtons_201301_Click");
                 F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = true;
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 01 04 00\"")), SolecisWindow.State("0201"));
-                Click(p, "buttonEnableAllButtons_201301_Click");
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 01 04 00\"")), SolecisWindow.State("0201"));
+                Ui.Click(p, "buttonEnableAllButtons_201301_Click");
                 F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = false;
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 00 00 00\"")), SolecisWindow.State("0201"));
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 00 00 00\"")), SolecisWindow.State("0201"));
             });
-            Assert.Contains(dialogs, d => d.StartsWith("Select Buttons to Disable"));
+            Assert.Contains(dialogs, d => d.Contains(": Select Buttons to Disable"));
         }
 
         // J23: the password typed into the input box is written, space-padded to 8, at 0x20.
@@ -130,8 +128,8 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0201(f);
-                Click(p, "buttonSetPasswordSwitcher301_Click");
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"password\": \"abc     \"")), SolecisWindow.State("0201"));
+                Ui.Click(p, "buttonSetPasswordSwitcher301_Click");
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"password\": \"abc     \"")), SolecisWindow.State("0201"));
             }, d =>
             {
                 if (d.Name != "formInputBoxDialog") return false;
@@ -191,22 +189,22 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 ChooseProjector201301(f, p);
-                Click(p, "buttonProgramDeviceSwitcher301_Click");
+                Ui.Click(p, "buttonProgramDeviceSwitcher301_Click");
                 string state = SolecisWindow.State("0201");
                 Assert.Contains("50 57 52 20 4F 4E 0D", state);
                 Assert.Contains("49 4E 50 20 31 0D", state);
                 var history = F<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
                 Assert.Contains(history.Cast<CommonVars.StructRecentDeviceLibrary>(), h => h.DeviceManTypeModelName == "Maker Projector PJ-100");
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
-            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+            Assert.Contains(dialogs, d => d.Contains(": Program Device"));
         }
 
         /// <summary>Shows the 0401/0601 panel (System ▸ AVS-SL-PR-0401-0601) and waits until it has read the switcher.</summary>
         static UserControlSolecisPanel On0401(formDCSMain f)
         {
-            SolecisWindow.Click(f, "toolStripMenuItemSwitchSolecisAVS401_601_Click");
+            Ui.Click(f, "toolStripMenuItemSwitchSolecisAVS401_601_Click");
             var p = Panel(f);
-            Assert.True(Until(() => F<bool>(p, "m_DeviceLoaded_401601") && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB91", 30), "0401 panel not loaded");
+            Assert.True(Ui.Until(() => F<bool>(p, "m_DeviceLoaded_401601") && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB91", 30), "0401 panel not loaded");
             return p;
         }
 
@@ -219,12 +217,12 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0401(f);
-                Click(p, "button401601Video2_Click");
-                Assert.True(Until(() => State401().Contains("\"video\": 6,") && State401().Contains("\"audio\": 6,")), State401());
-                Click(p, "buttonDevice401601BlankOnOff_Click");
-                Assert.True(Until(() => State401().Contains("\"video\": 0,")), State401());
-                Click(p, "buttonDevice401601BlankOnOff_Click");
-                Assert.True(Until(() => State401().Contains("\"video\": 6,")), State401());
+                Ui.Click(p, "button401601Video2_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"video\": 6,") && State401().Contains("\"audio\": 6,")), State401());
+                Ui.Click(p, "buttonDevice401601BlankOnOff_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"video\": 0,")), State401());
+                Ui.Click(p, "buttonDevice401601BlankOnOff_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"video\": 6,")), State401());
             });
         }
 
@@ -236,8 +234,8 @@ namespace GallaLin.Tests
             {
                 var p = On0401(f);
                 F<TrackBar>(p, "trackBar401Volume").Value = 30;
-                SolecisWindow.Call(p, "trackBar401Volume_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Assert.True(Until(() => State401().Contains("\"volume\": 60,")), State401());
+                Ui.Call(p, "trackBar401Volume_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(Ui.Until(() => State401().Contains("\"volume\": 60,")), State401());
             });
         }
 
@@ -250,16 +248,16 @@ namespace GallaLin.Tests
             var dialogs = w.Do(f =>
             {
                 var p = On0401(f);
-                Click(p, "buttonDisableDeviceFrontPanel_401601_Click");
-                Assert.True(Until(() => State401().Contains("\"front_panel_enabled\": false")), State401());
-                Click(p, "buttonEnableDeviceFrontPanel_401601_Click");
-                Assert.True(Until(() => State401().Contains("\"front_panel_enabled\": true")), State401());
-                Click(p, "buttonChangeDeviceAddress_401601_Click");
-                Assert.True(Until(() => State401().Contains("\"address\": 5,")), State401());
+                Ui.Click(p, "buttonDisableDeviceFrontPanel_401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"front_panel_enabled\": false")), State401());
+                Ui.Click(p, "buttonEnableDeviceFrontPanel_401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"front_panel_enabled\": true")), State401());
+                Ui.Click(p, "buttonChangeDeviceAddress_401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"address\": 5,")), State401());
                 Assert.Equal("E8 05", F<string>(p, "m_HexSendData"));
                 address = "0";
-                Click(p, "buttonChangeDeviceAddress_401601_Click");
-                Assert.True(Until(() => State401().Contains("\"address\": 0,")), State401());
+                Ui.Click(p, "buttonChangeDeviceAddress_401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"address\": 0,")), State401());
             }, d =>
             {
                 if (d.Name != "formInputBoxDialog") return false;
@@ -267,7 +265,7 @@ namespace GallaLin.Tests
                 Ui.Click((Button)d.Controls.Find("buttonOK", true)[0]);
                 return true;
             });
-            Assert.Contains(dialogs, d => d.StartsWith("Device Front Panel"));
+            Assert.Contains(dialogs, d => d.Contains(": Device Front Panel"));
         }
 
         /// <summary>0401 Display tab: display enabled, library projector chosen.</summary>
@@ -293,10 +291,10 @@ namespace GallaLin.Tests
                 Assert.Equal("50 57 52 20 4F 4E 0D", F<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis").PowerOn.Trim());
                 F<NumericUpDown>(p, "NumericUpDownDisplayPowerOnTimer401601").Value = 10;
                 F<NumericUpDown>(p, "NumericUpDownDisplayPowerOffTimer401601").Value = 20;
-                Click(p, "buttonSetDisplayTimer401601_Click");
-                Assert.True(Until(() => State401().Contains("\"timers\": [\n  10,\n  20\n ]")), State401());
-                Click(p, "buttonDisableDisplayTimer401601_Click");
-                Assert.True(Until(() => State401().Contains("\"timers\": [\n  0,\n  0\n ]")), State401());
+                Ui.Click(p, "buttonSetDisplayTimer401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"timers\": [\n  10,\n  20\n ]")), State401());
+                Ui.Click(p, "buttonDisableDisplayTimer401601_Click");
+                Assert.True(Ui.Until(() => State401().Contains("\"timers\": [\n  0,\n  0\n ]")), State401());
             });
         }
 
@@ -309,34 +307,20 @@ namespace GallaLin.Tests
             {
                 var p = On0401(f);
                 ChooseProjector401601(f, p);
-                Click(p, "button24_ProgramDevice_Click");
-                Assert.True(Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 33 0D"), 30), State401());
+                Ui.Click(p, "button24_ProgramDevice_Click");
+                Assert.True(Ui.Until(() => State401().Contains("50 57 52 20 4F 4E 0D") && State401().Contains("49 4E 50 20 33 0D"), 30), State401());
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
-            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
-            Assert.DoesNotContain(dialogs, d => d.StartsWith("Program Device Error"));
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c)
-        {
-            foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; }
+            Assert.Contains(dialogs, d => d.Contains(": Program Device"));
+            Assert.DoesNotContain(dialogs, d => d.Contains(": Program Device Error"));
         }
 
         /// <summary>Presses the button of a dialog (message box Yes/No, file dialog Save/Open).</summary>
         static bool Press(Form d, string text)
         {
-            var b = All(d).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
+            var b = Ui.All(d).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
             if (b == null) return false;
             Ui.Click(b);
             return true;
-        }
-
-        /// <summary>Types a file name into a file dialog and presses its button.</summary>
-        static bool ChooseFile(Form d, string path, string button)
-        {
-            var name = All(d).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            if (name == null) return false;
-            name.Text = path;
-            return Press(d, button);
         }
 
         // J2: File ▸ New on the 0201 (not saving the old project) clears the panel's display
@@ -349,11 +333,11 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 ChooseProjector201301(f, p);
-                Click(p, "buttonProgramDeviceSwitcher301_Click");
+                Ui.Click(p, "buttonProgramDeviceSwitcher301_Click");
                 Assert.DoesNotContain("\"display_record\": \"00 00 00 20", SolecisWindow.State("0201"));
-                Click(f, "toolStripMIFileNew_Click");
+                Ui.Click(f, "toolStripMIFileNew_Click");
                 Assert.False(F<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked);
-                Assert.True(Until(() => SolecisWindow.State("0201").Contains("\"display_record\": \"00 00 00 20 20 20 20 20 20 20 20 20 20 20 20 20\"")), SolecisWindow.State("0201"));
+                Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"display_record\": \"00 00 00 20 20 20 20 20 20 20 20 20 20 20 20 20\"")), SolecisWindow.State("0201"));
             }, d => d.Text == "Save Project Data" ? Press(d, "No") : d.Text == "New Project Data" ? Press(d, "Yes") : Press(d, "Continue"), 120);
         }
 
@@ -368,8 +352,8 @@ namespace GallaLin.Tests
                 w.Do(f =>
                 {
                     On0201(f);
-                    Click(f, "toolStripMIFileSaveAs_Click");
-                }, d => d.Text == "Save Device Configuration" ? Press(d, "Yes") : ChooseFile(d, file, "Save"), 60);
+                    Ui.Click(f, "toolStripMIFileSaveAs_Click");
+                }, d => d.Text == "Save Device Configuration" ? Press(d, "Yes") : Ui.AnswerFileDialog(d, file), 60);
                 string text = File.ReadAllText(file, System.Text.Encoding.GetEncoding(28591));
                 int nl = text.IndexOf('\n');
                 string[] lines = { text.Substring(0, nl), text.Substring(nl + 1) };
@@ -399,14 +383,14 @@ namespace GallaLin.Tests
                 var dialogs = w.Do(f =>
                 {
                     On0201(f);
-                    Click(f, "toolStripMIFileOpen_Click");
+                    Ui.Click(f, "toolStripMIFileOpen_Click");
                     string state = SolecisWindow.State("0201");
                     Assert.Contains("\"password\": \"OPENED!!\"", state);
                     Assert.Contains("\"100\": \"53 4C 4F 54 44 41 54 41", state);
                     Assert.Contains("\"1C0\": \"4C 41 53 54 53 4C 4F 54", state);
                     Assert.Equal(file, Ui.Field<string>(f, "m_ProjectDeviceConfigFilename"));
-                }, d => d.Text == "Sync Device" ? Press(d, "Yes") : ChooseFile(d, file, "Open"), 60);
-                Assert.Contains(dialogs, d => d.StartsWith("Sync Device"));
+                }, d => d.Text == "Sync Device" ? Press(d, "Yes") : Ui.AnswerFileDialog(d, file), 60);
+                Assert.Contains(dialogs, d => d.Contains(": Sync Device"));
             }
             finally { File.Delete(file); }
         }
@@ -419,10 +403,10 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 ChooseProjector201301(f, p);
-                Click(f, "toolStripMenuItemProgramDevice_Click");
+                Ui.Click(f, "toolStripMenuItemProgramDevice_Click");
                 Assert.Contains("50 57 52 20 4F 46 46 0D", SolecisWindow.State("0201"));
             }, d => Press(d, "Continue"), 120);
-            Assert.Contains(dialogs, d => d.StartsWith("Program Device"));
+            Assert.Contains(dialogs, d => d.Contains(": Program Device"));
         }
 
         // J80: Tools ▸ Show Attached Device(s) shows what the scan found on each port: the 0201 on
@@ -432,7 +416,7 @@ namespace GallaLin.Tests
         {
             w.Do(f =>
             {
-                Click(f, "toolStripMenuItemShowAttachedDevices_Click");
+                Ui.Click(f, "toolStripMenuItemShowAttachedDevices_Click");
                 var find = Ui.Field<formSolecisFindDevices>(f, "m_formFindDevices");
                 try
                 {
@@ -461,16 +445,15 @@ namespace GallaLin.Tests
                 File.Move(port, away);
                 try
                 {
-                    var wndProc = typeof(formDCSMain).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    wndProc.Invoke(f, new object[] { Message.Create(f.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero) });
+                    Ui.Call(f, "WndProc", Message.Create(f.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero));
                     Assert.False(serial.IsOpen);
                     Assert.False(F<Timer>(p, "timerDoQueueAndGetFeedback201301").Enabled);
                 }
                 finally { File.Move(away, port); }
-                Click(f, "toolStripMenuItemReScanAttachedDevices_Click");
-                Assert.True(Until(() => p.SolecisPopulated && p.CurrentCOMPortOpen == port && serial.IsOpen, 30));
+                Ui.Click(f, "toolStripMenuItemReScanAttachedDevices_Click");
+                Assert.True(Ui.Until(() => p.SolecisPopulated && p.CurrentCOMPortOpen == port && serial.IsOpen, 30));
             }, null, 120);
-            Assert.Contains(dialogs, d => d.StartsWith("Device Verification"));
+            Assert.Contains(dialogs, d => d.Contains(": Device Verification"));
         }
 
         // J79: File ▸ Firmware Update on the 0201: a hand-made .pff file is chosen and sent
@@ -490,20 +473,16 @@ namespace GallaLin.Tests
                 var dialogs = w.Do(f =>
                 {
                     On0201(f);
-                    Click(f, "toolStripMenuItemFirmwareUpdate_Click");
+                    Ui.Click(f, "toolStripMenuItemFirmwareUpdate_Click");
                     Assert.True(done, "firmware dialog did not finish");
                 }, d =>
                 {
-                    if (d.Name != "formDCSFirmwareUpdate") return ChooseFile(d, file, "Open");
-                    // Run the dialog's buttons from its own message loop, outside this timer tick.
-                    d.BeginInvoke((Action)(() =>
-                    {
-                        Click(d, "buttonSelectFirmwareFile_Click");
-                        Click(d, "buttonDownloadFirmware_Click");
-                        done = SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,");
-                        Until(() => !F<bool>(d, "m_UpdateInProgress"), 20);
-                        Click(d, "buttonClose_Click");
-                    }));
+                    if (d.Name != "formDCSFirmwareUpdate") return Ui.AnswerFileDialog(d, file);
+                    Ui.Click(d, "buttonSelectFirmwareFile_Click");
+                    Ui.Click(d, "buttonDownloadFirmware_Click");
+                    done = SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,");
+                    Ui.Until(() => !F<bool>(d, "m_UpdateInProgress"), 20);
+                    Ui.Click(d, "buttonClose_Click");
                     return true;
                 }, 90);
                 Assert.True(SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,"), SolecisWindow.State("0201"));

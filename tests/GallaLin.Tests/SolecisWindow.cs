@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Solecis_Novara.Forms;
@@ -32,7 +31,7 @@ namespace GallaLin.Tests
             {
                 try
                 {
-                    Form = new formDCSMain(CommonVars.DCSSystemModuleType.Solecis);
+                    Form = Ui.NewMainWindow(CommonVars.DCSSystemModuleType.Solecis);
                     Form.Show();
                 }
                 catch (Exception ex) { failure = ex; }
@@ -55,70 +54,32 @@ namespace GallaLin.Tests
             if (failure != null) throw new Exception("main window failed", failure);
         }
 
-        /// <summary>Runs body on the window's thread, bounded; modal dialogs it opens are handed to
-        /// answer (by caption; unanswered ones are closed) and their captions returned.</summary>
+        /// <summary>Runs body on the window's thread, bounded; modal dialogs it opens are answered
+        /// by Dialogs with answer. Returns what Dialogs saw.</summary>
         public List<string> Do(Action<formDCSMain> body, Func<Form, bool> answer = null, int seconds = 60)
         {
-            var captions = new List<string>();
+            Dialogs dialogs = null;
             Exception failure = null;
             var done = new ManualResetEvent(false);
             queue.Add(() =>
             {
-                var seen = new HashSet<Form>();
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.InvokeRequired || !f.Modal || !f.Visible || seen.Contains(f)) continue;
-                        seen.Add(f);
-                        captions.Add(f.Text + ": " + string.Join(" ", Texts(f)));
-                        if (answer == null || !answer(f)) f.Close();
-                    }
-                };
-                timer.Start();
+                dialogs = new Dialogs(answer, seconds);
                 // The panel lifts its click block once it has heard from the switcher; the next
                 // job starts then, as the user's next click would.
-                try { body(Form); Xunit.Assert.True(Until(() => Ui.ClickArrives(Form), 30), "clicks still blocked 30 s after the job"); }
+                try
+                {
+                    body(Form);
+                    Xunit.Assert.True(Ui.Until(() => Ui.ClickArrives(Form), 30), "clicks still blocked 30 s after the job");
+                    Xunit.Assert.Empty(dialogs.Errors);
+                }
                 catch (Exception ex) { failure = ex; }
-                finally { timer.Dispose(); done.Set(); }
+                finally { dialogs.Dispose(); done.Set(); }
             });
             if (!done.WaitOne(TimeSpan.FromSeconds(seconds)))
-                throw new TimeoutException("UI work still running after " + seconds + " s; dialogs: " + string.Join(" | ", captions));
-            if (failure != null) throw new Exception("UI work failed; dialogs: " + string.Join(" | ", captions), failure);
-            return captions;
+                throw new TimeoutException("UI work still running after " + seconds + " s; dialogs: " + (dialogs == null ? "" : string.Join(" | ", dialogs.Seen.Distinct())));
+            if (failure != null) throw new Exception("UI work failed; dialogs: " + string.Join(" | ", dialogs.Seen.Distinct()), failure);
+            return dialogs.Seen;
         }
-
-        static IEnumerable<string> Texts(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                if (k is Label && k.Text.Length > 0) yield return k.Text;
-                foreach (string t in Texts(k)) yield return t;
-            }
-        }
-
-        /// <summary>Pumps messages until done() holds or the time is up.</summary>
-        public static bool Until(Func<bool> done, int seconds = 15)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                if (DateTime.Now > end) return false;
-                Ui.Pump(100);
-            }
-            return true;
-        }
-
-        /// <summary>Calls a private method or handler the way its control would.</summary>
-        public static object Call(object owner, string name, params object[] args)
-        {
-            var m = owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                         .First(x => x.Name == name && x.GetParameters().Length == args.Length);
-            return m.Invoke(owner, args);
-        }
-
-        public static void Click(object owner, string handler) { Ui.Click((Control)owner, () => Call(owner, handler, owner, EventArgs.Empty)); }
 
         /// <summary>What a switcher stand-in keeps (its --state file), as text.</summary>
         public static string State(string model)

@@ -66,13 +66,19 @@ namespace GallaLin.Tests
         {
             Run(() =>
             {
-                using (var form = new formDCSMain(system))
+                using (var form = NewMainWindow(system))
                 {
                     form.Show();
                     Pump();
                     job(form);
                 }
             }, seconds);
+        }
+
+        /// <summary>The main window as Program.Main creates it, on the given system.</summary>
+        public static formDCSMain NewMainWindow(CommonVars.DCSSystemModuleType system)
+        {
+            return new formDCSMain(system);
         }
 
         /// <summary>
@@ -117,6 +123,12 @@ namespace GallaLin.Tests
             if (click != null) click();
             else if (item is ToolStripItem) ((ToolStripItem)item).PerformClick();
             else ((IButtonControl)item).PerformClick();
+        }
+
+        /// <summary>Clicks the control as Click does, running its named handler (sender the control).</summary>
+        public static void Click(Control control, string handler)
+        {
+            Click(control, () => Call(control, handler, control, EventArgs.Empty));
         }
 
         /// <summary>Whether a WM_LBUTTONDOWN for the control passes the application's message filters.</summary>
