@@ -61,13 +61,10 @@ namespace GallaLin.Tests
             Ui.Pump(600);
         }
 
-        static T C<T>(UserControlEnovaPanel panel, string name) { return Ui.Field<T>(panel, name); }
-
         /// <summary>The stand-in's state file (stubs/standins, --store).</summary>
         static string Device()
         {
-            string dir = Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins";
-            return System.IO.File.ReadAllText(Path.Combine(dir, "avx400.json"));
+            return System.IO.File.ReadAllText(Ui.StandIn("avx400.json"));
         }
 
         /// <summary>The value of a key in the state file, white space removed.</summary>
@@ -79,7 +76,7 @@ namespace GallaLin.Tests
 
         static void MouseUp(UserControlEnovaPanel panel, string trackBar, int value)
         {
-            C<TrackBar>(panel, trackBar).Value = value;
+            Ui.Field<TrackBar>(panel, trackBar).Value = value;
             Ui.Call(panel, trackBar + "_MouseUp", panel, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
@@ -106,10 +103,10 @@ namespace GallaLin.Tests
         /// <summary>Selects the display in the panel's Display tab, as the user does.</summary>
         static void SelectDisplay(UserControlEnovaPanel panel)
         {
-            C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
-            C<ComboBox>(panel, "comboBoxMake").SelectedItem = Make;
-            C<ComboBox>(panel, "comboBoxType").SelectedItem = Type;
-            C<ListBox>(panel, "listBoxModel").SelectedItem = Model;
+            Ui.Field<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
+            Ui.Field<ComboBox>(panel, "comboBoxMake").SelectedItem = Make;
+            Ui.Field<ComboBox>(panel, "comboBoxType").SelectedItem = Type;
+            Ui.Field<ListBox>(panel, "listBoxModel").SelectedItem = Model;
             Ui.Pump();
         }
 
@@ -124,10 +121,10 @@ namespace GallaLin.Tests
                 Assert.Equal("/dev/ttyUSB92", panel.SerialPortName);
                 Assert.True(panel.IsDeviceAVX400SpConnected);
                 Assert.Equal("1.50", panel.FirmwareVersion);
-                Assert.Equal(int.Parse(Dev("active_input")), C<int>(panel, "m_CurrentActiveInput"));
-                Assert.Equal(Dev("amp_volume_db"), (C<TrackBar>(panel, "trackBarAudioAmpOutVolume").Value / 2.0).ToString("0.0"));
+                Assert.Equal(int.Parse(Dev("active_input")), Ui.Field<int>(panel, "m_CurrentActiveInput"));
+                Assert.Equal(Dev("amp_volume_db"), (Ui.Field<TrackBar>(panel, "trackBarAudioAmpOutVolume").Value / 2.0).ToString("0.0"));
                 // The read leaves no click block behind: the user's next click arrives.
-                Ui.Click(C<Button>(panel, "buttonActiveInput" + Dev("active_input")));
+                Ui.Click(Ui.Field<Button>(panel, "buttonActiveInput" + Dev("active_input")));
                 Idle(panel);
             });
         }
@@ -142,7 +139,7 @@ namespace GallaLin.Tests
                 Ui.Click(panel, "pictureBoxInput" + input + "_Click");
                 Idle(panel);
                 Assert.Equal(input.ToString(), Dev("active_input"));
-                Assert.Equal(input, C<int>(panel, "m_CurrentActiveInput"));
+                Assert.Equal(input, Ui.Field<int>(panel, "m_CurrentActiveInput"));
             });
         }
 
@@ -152,7 +149,7 @@ namespace GallaLin.Tests
         {
             WithEnova((form, panel, dialogs) =>
             {
-                int input = C<int>(panel, "m_CurrentActiveInput");
+                int input = Ui.Field<int>(panel, "m_CurrentActiveInput");
                 MouseUp(panel, "trackBarInputVideoGainRed", 101);
                 MouseUp(panel, "TrackBarInputControlAudioAttenuation", -7);
                 Idle(panel);
@@ -183,9 +180,9 @@ namespace GallaLin.Tests
             {
                 dialogs.Button = DialogResult.Yes;
                 Ui.Click(form, "toolStripMenuItemComSpeedDefault_Click");
-                Assert.Equal(250, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
+                Assert.Equal(250, Ui.Field<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
                 Ui.Click(form, "toolStripMenuItemComSpeedHigh_Click");
-                Assert.Equal(100, C<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
+                Assert.Equal(100, Ui.Field<System.Windows.Forms.Timer>(panel, "timerDoQueueAndGetFeedback").Interval);
             });
         }
 
@@ -197,7 +194,7 @@ namespace GallaLin.Tests
             string file = Path.Combine(Path.GetTempPath(), "enova-" + Guid.NewGuid().ToString("N") + ".edf");
             WithEnova((form, panel, dialogs) =>
             {
-                var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
+                var volume = Ui.Field<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 12;
                 dialogs.Files.Enqueue(file);
                 Ui.Click(form, "toolStripMIFileSaveAs_Click");
@@ -231,8 +228,8 @@ namespace GallaLin.Tests
                 AddDisplay((DCSLibrary)Ui.Field<IDCSLibrary>(form, "m_DCSLibrary"));
                 panel.RefreshDCSLibrary();
                 SelectDisplay(panel);
-                Assert.True(C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").DataLoaded, string.Join(" / ", dialogs.Seen));
-                Assert.Equal("50 4F 4E 0D", C<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").PowerOn);
+                Assert.True(Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").DataLoaded, string.Join(" / ", dialogs.Seen));
+                Assert.Equal("50 4F 4E 0D", Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(panel, "m_StructLibraryEnova").PowerOn);
 
                 Ui.Click(panel, "buttonProgramDevice_Click");
                 Idle(panel, 60);
@@ -276,9 +273,9 @@ namespace GallaLin.Tests
             WithEnova((form, panel, dialogs) =>
             {
                 bool toggle = Dev("mode") != "2", disable = Dev("wallplate_buttons_disabled") != "true";
-                C<RadioButton>(panel, toggle ? "radioButtonSwitchingModeToggle" : "radioButtonSwitchingModeTakeover").Checked = true;
-                C<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = disable;
-                C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = false;
+                Ui.Field<RadioButton>(panel, toggle ? "radioButtonSwitchingModeToggle" : "radioButtonSwitchingModeTakeover").Checked = true;
+                Ui.Field<CheckBox>(panel, "checkBoxDisableWallplateButtons").Checked = disable;
+                Ui.Field<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = false;
                 Ui.Click(form, "toolStripMenuItemProgramDevice_Click");
                 Idle(panel, 60);
                 Assert.Equal(toggle ? "2" : "1", Dev("mode"));
@@ -412,7 +409,7 @@ namespace GallaLin.Tests
             System.IO.File.WriteAllText(junk, "not a project");
             WithEnova((form, panel, dialogs) =>
             {
-                var volume = C<TrackBar>(panel, "trackBarAudioAmpOutVolume");
+                var volume = Ui.Field<TrackBar>(panel, "trackBarAudioAmpOutVolume");
                 volume.Value = 5;
                 dialogs.Files.Enqueue(junk);
                 Ui.Click(form, "toolStripMIFileOpen_Click");
@@ -421,7 +418,7 @@ namespace GallaLin.Tests
                 Assert.True(string.IsNullOrEmpty(panel.ProjectFilename));
 
                 string before = Device();
-                C<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
+                Ui.Field<CheckBox>(panel, "checkBoxDisplayEnabled").Checked = true;
                 Ui.Click(panel, "buttonProgramDevice_Click");
                 Idle(panel);
                 Assert.Equal(before, Device());

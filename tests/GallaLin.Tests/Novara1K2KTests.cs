@@ -36,27 +36,25 @@ namespace GallaLin.Tests
             }, seconds: seconds);
         }
 
-        static T F<T>(object owner, string name) { return Ui.Field<T>(owner, name); }
-
-        static ListBox Script(UserControlNovara1K2KPanel p) { return F<ListBox>(p, "listBoxScript"); }
+        static ListBox Script(UserControlNovara1K2KPanel p) { return Ui.Field<ListBox>(p, "listBoxScript"); }
 
         static List<NovaraVarsStruct.StructEvent> Events(UserControlNovara1K2KPanel p)
         {
-            return F<IFormNovaraMainFormLogic>(p, "m_NovaraMainLogic").ProjectObjectCp1_2K.EventList;
+            return Ui.Field<IFormNovaraMainFormLogic>(p, "m_NovaraMainLogic").ProjectObjectCp1_2K.EventList;
         }
 
         /// <summary>Select a tab of the Function tabs, then set its combo boxes and press Add.</summary>
         static void AddLine(UserControlNovara1K2KPanel p, string tab, params object[] comboIndexes)
         {
-            F<TabControl>(p, "tabControlFunctions").SelectedTab = F<TabPage>(p, tab);
+            Ui.Field<TabControl>(p, "tabControlFunctions").SelectedTab = Ui.Field<TabPage>(p, tab);
             for (int i = 0; i < comboIndexes.Length; i += 2)
-                F<ComboBox>(p, (string)comboIndexes[i]).SelectedIndex = (int)comboIndexes[i + 1];
-            Ui.Click(F<Button>(p, "buttonAddEvent"));
+                Ui.Field<ComboBox>(p, (string)comboIndexes[i]).SelectedIndex = (int)comboIndexes[i + 1];
+            Ui.Click(Ui.Field<Button>(p, "buttonAddEvent"));
         }
 
         static void PushPadButton(UserControlNovara1K2KPanel p, int number)
         {
-            Ui.Click(F<Button>(p, "buttonControlPanel" + number));
+            Ui.Click(Ui.Field<Button>(p, "buttonControlPanel" + number));
         }
 
         // ---- one test per job ----------------------------------------------------------------
@@ -69,15 +67,15 @@ namespace GallaLin.Tests
         {
             WithPanel((form, panel, dialogs) =>
             {
-                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
+                Ui.Click(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
                 Ui.Pump(100);
 
                 Assert.True(panel.Visible);
                 Assert.Equal(CommonVars.DcsSystemDevices.CP2004, panel.systemDevices);
-                Assert.Equal("CP2004", F<GroupBox>(panel, "groupBoxControlPanel").Text);
-                Assert.True(F<Button>(panel, "buttonControlPanel4").Visible);
-                Assert.False(F<Button>(panel, "buttonControlPanel5").Visible);
-                Assert.True(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").Checked);
+                Assert.Equal("CP2004", Ui.Field<GroupBox>(panel, "groupBoxControlPanel").Text);
+                Assert.True(Ui.Field<Button>(panel, "buttonControlPanel4").Visible);
+                Assert.False(Ui.Field<Button>(panel, "buttonControlPanel5").Visible);
+                Assert.True(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemCP2004").Checked);
             });
         }
 
@@ -123,7 +121,7 @@ namespace GallaLin.Tests
                 var shown = new List<string>();
                 dialogs.Answer = dlg =>
                 {
-                    shown.AddRange(F<ListBox>(dlg, "listBoxClipboard").Items.Cast<string>());
+                    shown.AddRange(Ui.Field<ListBox>(dlg, "listBoxClipboard").Items.Cast<string>());
                     return false;
                 };
                 Ui.Click(form, "toolStripMIEditClipboard_Click");
@@ -167,11 +165,11 @@ namespace GallaLin.Tests
                 {
                     // The RS-232 tab with no device yet offers the library first: the empty
                     // library says so in a message.
-                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
+                    Ui.Field<TabControl>(panel, "tabControlFunctions").SelectedTab = Ui.Field<TabPage>(panel, "tabPageRS232");
                     dialogs.Files.Enqueue(file);
-                    Ui.Click(F<Button>(panel, "buttonLoadNovara"));
+                    Ui.Click(Ui.Field<Button>(panel, "buttonLoadNovara"));
 
-                    var list = F<IFormNovaraMainFormLogic>(panel, "m_NovaraMainLogic").ProjectObjectCp1_2K.RS232List_Legacy;
+                    var list = Ui.Field<IFormNovaraMainFormLogic>(panel, "m_NovaraMainLogic").ProjectObjectCp1_2K.RS232List_Legacy;
                     Assert.Equal(new[] { "Power On", "Power Off" }, list.Select(r => r.xFunction));
                     Assert.Equal("Projector Maker", list[1].xMake);
                     Assert.Equal(new[] { "50", "57", "4F", "46", "" }, list[1].xOn.Take(5));
@@ -203,21 +201,21 @@ namespace GallaLin.Tests
             {
                 WithPanel((form, panel, dialogs) =>
                 {
-                    var library = (DCSLibrary)F<IDCSLibrary>(form, "m_DCSLibrary");
+                    var library = (DCSLibrary)Ui.Field<IDCSLibrary>(form, "m_DCSLibrary");
                     Assert.Equal(1, library.MergeLibraryXML(file));
 
                     PushPadButton(panel, 1);
                     dialogs.Answer = dlg =>
                     {
-                        F<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
-                        Ui.Click(F<Button>(dlg, "buttonReturnLibrarySelection"));
+                        Ui.Field<ComboBox>(dlg, "ComboBoxMake").SelectedIndex = 0;
+                        Ui.Click(Ui.Field<Button>(dlg, "buttonReturnLibrarySelection"));
                         return true;
                     };
-                    F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageRS232");
-                    Assert.Equal("PJ-100", F<ComboBox>(panel, "comboBoxRS232Device").Text);
-                    Assert.Equal("Power On", F<ComboBox>(panel, "comboBoxRSFunction").Text);
+                    Ui.Field<TabControl>(panel, "tabControlFunctions").SelectedTab = Ui.Field<TabPage>(panel, "tabPageRS232");
+                    Assert.Equal("PJ-100", Ui.Field<ComboBox>(panel, "comboBoxRS232Device").Text);
+                    Assert.Equal("Power On", Ui.Field<ComboBox>(panel, "comboBoxRSFunction").Text);
 
-                    Ui.Click(F<Button>(panel, "buttonAddEvent"));
+                    Ui.Click(Ui.Field<Button>(panel, "buttonAddEvent"));
                     Assert.Equal(new[] { "RS-232: PJ-100 - Power On (None)" }, Script(panel).Items.Cast<string>());
                     Assert.Equal(new[] { "08 00 01 00 00 04 50 57 52 0D" }, Events(panel).Single().CommandHexData);
                 });
@@ -227,16 +225,16 @@ namespace GallaLin.Tests
 
         static string KeypadStore
         {
-            get { return Path.Combine(Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins", "keypad.bin"); }
+            get { return Ui.StandIn("keypad.bin"); }
         }
 
         /// <summary>Tools ▸ Rescan, then the panel's start-up timer finds the keypad's port.</summary>
         static void FindKeypad(formDCSMain form, UserControlNovara1K2KPanel panel)
         {
             Ui.Click(form, "toolStripMenuItemReScanAttachedDevices_Click");
-            for (int i = 0; i < 50 && F<string>(panel, "m_SerialPortName").Length == 0; i++)
+            for (int i = 0; i < 50 && Ui.Field<string>(panel, "m_SerialPortName").Length == 0; i++)
                 Ui.Pump(100);
-            Assert.Equal("/dev/ttyUSB93", F<string>(panel, "m_SerialPortName"));
+            Assert.Equal("/dev/ttyUSB93", Ui.Field<string>(panel, "m_SerialPortName"));
         }
 
         /// <summary>What the keypad stand-in decoded from the next programming.</summary>
@@ -258,7 +256,7 @@ namespace GallaLin.Tests
             {
                 PushPadButton(panel, 3);
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 3);
-                Ui.Click(F<Button>(panel, "buttonAncillaryStartUp"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonAncillaryStartUp"));
                 AddLine(panel, "tabPageRelay", "comboBoxRelay_Relay", 3, "comboBoxRelayAction", 0);
                 FindKeypad(form, panel);
 
@@ -279,7 +277,7 @@ namespace GallaLin.Tests
 
         static void Scroll(UserControlNovara1K2KPanel p, string bar, int value)
         {
-            F<HScrollBar>(p, bar).Value = value;
+            Ui.Field<HScrollBar>(p, bar).Value = value;
             Ui.Call(p, bar + "_Scroll", p, new ScrollEventArgs(ScrollEventType.ThumbPosition, value));
         }
 
@@ -289,14 +287,14 @@ namespace GallaLin.Tests
         {
             WithPanel((form, panel, dialogs) =>
             {
-                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
-                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16"));
-                Assert.True(F<GroupBox>(panel, "groupBoxSP2004").Visible);
-                Assert.Equal("CP2004", F<GroupBox>(panel, "groupBoxControlPanel").Text);
+                Ui.Click(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemCP2004"));
+                Ui.Click(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemSP2004_9_16"));
+                Assert.True(Ui.Field<GroupBox>(panel, "groupBoxSP2004").Visible);
+                Assert.Equal("CP2004", Ui.Field<GroupBox>(panel, "groupBoxControlPanel").Text);
 
-                Ui.Click(F<ToolStripMenuItem>(form, "toolStripMenuItemCP1016"));
-                Assert.False(F<GroupBox>(panel, "groupBoxSP2004").Visible);
-                Assert.True(F<Button>(panel, "buttonControlPanel16").Visible);
+                Ui.Click(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItemCP1016"));
+                Assert.False(Ui.Field<GroupBox>(panel, "groupBoxSP2004").Visible);
+                Assert.True(Ui.Field<Button>(panel, "buttonControlPanel16").Visible);
             });
         }
 
@@ -311,29 +309,29 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
                 AddLine(panel, "tabPageLockout");
                 Script(panel).SelectedIndex = 1;
-                F<TabControl>(panel, "tabControlFunctions").SelectedTab = F<TabPage>(panel, "tabPageDelay");
+                Ui.Field<TabControl>(panel, "tabControlFunctions").SelectedTab = Ui.Field<TabPage>(panel, "tabPageDelay");
                 Scroll(panel, "hScrollBarDelayMinutes", 1);
                 Scroll(panel, "hScrollBarDelaySeconds", 5);
-                Ui.Click(F<Button>(panel, "buttonInsertEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonInsertEvent"));
                 Assert.Equal(new[] { "Bank: Bank 1", "Delay: 1 minute  5seconds ", "Lockout" }, Script(panel).Items.Cast<string>());
                 Assert.Equal(new[] { "02 00", "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
 
                 Script(panel).SelectedIndex = 0;
-                Ui.Click(F<Button>(panel, "buttonDeleteEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonDeleteEvent"));
                 Assert.Equal(new[] { "03 00 01 05", "06" }, Events(panel)[0].CommandHexData);
-                Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
+                Assert.Equal(2, Ui.Field<int>(panel, "m_TotalEventCt"));
 
-                F<RadioButton>(panel, "radioButtonActionRelease").Checked = true;
+                Ui.Field<RadioButton>(panel, "radioButtonActionRelease").Checked = true;
                 Assert.Empty(Script(panel).Items);
                 PushPadButton(panel, 2);
                 Assert.Empty(Script(panel).Items);
 
                 Scroll(panel, "hScrollBarDelayMinutes", 0);
                 Scroll(panel, "hScrollBarDelaySeconds", 0);
-                Ui.Click(F<Button>(panel, "buttonAddEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonAddEvent"));
                 Assert.Equal(new[] { "Set Delay Time" }, dialogs.Messages);
                 Assert.Empty(Script(panel).Items);
-                Assert.Equal(2, F<int>(panel, "m_TotalEventCt"));
+                Assert.Equal(2, Ui.Field<int>(panel, "m_TotalEventCt"));
             });
         }
 
@@ -349,20 +347,20 @@ namespace GallaLin.Tests
                 AddLine(panel, "tabPageBank", "comboBoxBankAssign", 0);
                 Script(panel).SetSelected(0, true);
                 Script(panel).SetSelected(1, true);
-                Ui.Click(F<Button>(panel, "buttonCopyEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonCopyEvent"));
 
                 PushPadButton(panel, 2);
                 typeof(UserControlNovara1K2KPanel).GetField("m_TotalEventCt", BindingFlags.Instance | BindingFlags.NonPublic)
                     .SetValue(panel, NovaraVarsStruct.cMaxEvents - 1);
-                Ui.Click(F<Button>(panel, "buttonPasteEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonPasteEvent"));
                 Assert.Equal(new[] { "The control panel holds at most 1320 events." }, dialogs.Messages);
                 Assert.Empty(Script(panel).Items);
-                Assert.Equal(NovaraVarsStruct.cMaxEvents - 1, F<int>(panel, "m_TotalEventCt"));
+                Assert.Equal(NovaraVarsStruct.cMaxEvents - 1, Ui.Field<int>(panel, "m_TotalEventCt"));
 
-                dialogs.Answer = dlg => { Ui.Click(F<Button>(dlg, "buttonClear")); return false; };
-                Ui.Click(F<Button>(panel, "buttonClipboard"));
+                dialogs.Answer = dlg => { Ui.Click(Ui.Field<Button>(dlg, "buttonClear")); return false; };
+                Ui.Click(Ui.Field<Button>(panel, "buttonClipboard"));
                 Assert.Empty(panel.CopyScriptBuffer);
-                Assert.False(F<Button>(panel, "buttonClipboard").Enabled);
+                Assert.False(Ui.Field<Button>(panel, "buttonClipboard").Enabled);
 
                 dialogs.Answer = null;
                 Ui.Click(form, "toolStripMIEditPaste_Click");
@@ -414,27 +412,27 @@ namespace GallaLin.Tests
         {
             WithPanel((form, panel, dialogs) =>
             {
-                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonProgramDevice"));
                 Assert.Equal(new[] { "Novara Control Panel not found, please verify device is connected & rescan..." }, dialogs.Messages);
                 Assert.Equal(string.Empty, panel.CurrentCOMPortOpen);
 
                 FindKeypad(form, panel);
-                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonProgramDevice"));
                 Assert.Equal("There are no events to program.", dialogs.Messages.Last());
                 Assert.Equal("/dev/ttyUSB93", panel.CurrentCOMPortOpen);
 
                 PushPadButton(panel, 1);
                 AddLine(panel, "tabPageLockout");
                 Script(panel).SelectedIndex = 0;
-                Ui.Click(F<Button>(panel, "buttonDeleteEvent"));
-                Ui.Click(F<Button>(panel, "buttonAncillaryTimeOut"));
-                F<ComboBox>(panel, "comboBoxTimeOutPeriods").SelectedIndex = 1;
+                Ui.Click(Ui.Field<Button>(panel, "buttonDeleteEvent"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonAncillaryTimeOut"));
+                Ui.Field<ComboBox>(panel, "comboBoxTimeOutPeriods").SelectedIndex = 1;
                 Scroll(panel, "hScrollBarTimeOutHours", 1);
                 Scroll(panel, "hScrollBarTimeOutMinutes", 30);
                 AddLine(panel, "tabPageLockout");
 
                 File.Delete(KeypadStore + ".json");
-                Ui.Click(F<Button>(panel, "buttonProgramDevice"));
+                Ui.Click(Ui.Field<Button>(panel, "buttonProgramDevice"));
                 string stored = ReadStored();
                 Assert.Contains("\"action\": \"AncillaryTimeOut_TimePeriod2\"", stored);
                 Assert.DoesNotContain("\"action\": \"Press\"", stored);

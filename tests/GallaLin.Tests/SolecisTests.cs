@@ -21,15 +21,14 @@ namespace GallaLin.Tests
         public SolecisTests(SolecisWindow w) { this.w = w; }
 
         static UserControlSolecisPanel Panel(formDCSMain f) { return Ui.Field<UserControlSolecisPanel>(f, "m_UserControlSolecisPanel"); }
-        static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
 
         /// <summary>Shows the 0201/0301 panel (System ▸ AVS-SL-PR-0201-0301) and waits for its data.</summary>
         static UserControlSolecisPanel On0201(formDCSMain f)
         {
             Ui.Click(f, "toolStripMenuItemSwitcherSolecisAVS201_301_Click");
             var p = Panel(f);
-            Assert.True(Ui.Until(() => p.SolecisPopulated && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90"
-                                && F<string>(p, "m_DisabledButtonsFlag").Length == 16, 30), "0201 panel not filled from the switcher");
+            Assert.True(Ui.Until(() => p.SolecisPopulated && !Ui.Field<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB90"
+                                && Ui.Field<string>(p, "m_DisabledButtonsFlag").Length == 16, 30), "0201 panel not filled from the switcher");
             return p;
         }
 
@@ -43,8 +42,8 @@ namespace GallaLin.Tests
                 var p = On0201(f);
                 Assert.True(p.Visible);
                 Assert.Equal("/dev/ttyUSB90", p.CurrentCOMPortOpen);
-                Assert.True(Ui.Until(() => F<Label>(p, "labelFirmwareVersion").Text.Contains("1.05")), F<Label>(p, "labelFirmwareVersion").Text);
-                Assert.Equal(128 - Convert.ToInt32(Status()[13], 16), F<TrackBar>(p, "TrackBarPc1_2010301").Value);
+                Assert.True(Ui.Until(() => Ui.Field<Label>(p, "labelFirmwareVersion").Text.Contains("1.05")), Ui.Field<Label>(p, "labelFirmwareVersion").Text);
+                Assert.Equal(128 - Convert.ToInt32(Status()[13], 16), Ui.Field<TrackBar>(p, "TrackBarPc1_2010301").Value);
             });
         }
 
@@ -58,7 +57,7 @@ namespace GallaLin.Tests
                 var p = On0201(f);
                 Ui.Click(p, "button201301_Video2_Click");
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 10")), SolecisWindow.State("0201"));
-                Assert.True(Ui.Until(() => F<Button>(p, "button5_Video2_201301").BackColor == System.Drawing.Color.Yellow));
+                Assert.True(Ui.Until(() => Ui.Field<Button>(p, "button5_Video2_201301").BackColor == System.Drawing.Color.Yellow));
                 Ui.Click(p, "button201301_PC1_Click");
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"active_input\": 7")));
             });
@@ -71,7 +70,7 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0201(f);
-                F<TrackBar>(p, "TrackBarVideo2_2010301").Value = 60;
+                Ui.Field<TrackBar>(p, "TrackBarVideo2_2010301").Value = 60;
                 Ui.Call(p, "TrackBar4_v2_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 // status bytes from 0x38: 8 firmware, mode, 4 LEDs, PC1 PC2 V1 V2 -> V2 is the 17th
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"status\": \"" ) &&
@@ -93,9 +92,9 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0201(f);
-                F<RadioButton>(p, "radioButtonVideo2SVideo").Checked = true;
+                Ui.Field<RadioButton>(p, "radioButtonVideo2SVideo").Checked = true;
                 Assert.True(Ui.Until(() => Status()[26] == "02"), SolecisWindow.State("0201"));
-                F<RadioButton>(p, "radioButtonVideo2Composite").Checked = true;
+                Ui.Field<RadioButton>(p, "radioButtonVideo2Composite").Checked = true;
                 Assert.True(Ui.Until(() => Status()[26] == "00"), SolecisWindow.State("0201"));
             });
         }
@@ -110,12 +109,12 @@ namespace GallaLin.Tests
                 var p = On0201(f);
                 Ui.Click(p, "buttonDisplayConfigureLockOutButtons_201301_Click");
                 Ui.Click(p, "button201301_Video2_Click");
-                Assert.Equal(System.Drawing.Color.Red, F<Button>(p, "button5_Video2_201301").BackColor);
+                Assert.Equal(System.Drawing.Color.Red, Ui.Field<Button>(p, "button5_Video2_201301").BackColor);
                 Ui.Click(p, "buttonSetLockoutButtons_201301_Click");
-                F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = true;
+                Ui.Field<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = true;
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 01 04 00\"")), SolecisWindow.State("0201"));
                 Ui.Click(p, "buttonEnableAllButtons_201301_Click");
-                F<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = false;
+                Ui.Field<CheckBox>(p, "checkBoxResetInterfaceOnPowerUp").Checked = false;
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"address_reset_lock\": \"00 00 00 00\"")), SolecisWindow.State("0201"));
             });
             Assert.Contains(dialogs, d => d.Contains(": Select Buttons to Disable"));
@@ -142,7 +141,7 @@ namespace GallaLin.Tests
         /// <summary>A projector with RS-232 commands, added as the library editor adds one.</summary>
         static void AddProjector(formDCSMain f)
         {
-            var library = (DCSLibrary)F<IDCSLibrary>(f, "m_DCSLibrary");
+            var library = (DCSLibrary)Ui.Field<IDCSLibrary>(f, "m_DCSLibrary");
             if (library.GetSolecisRS232Manufacturers().ContainsKey("Maker")) return;
             int model = library.AddDevice("Maker", "Projector", "PJ-100", false, true);
             library.SetActiveDeviceModelRowByID(model);
@@ -158,10 +157,10 @@ namespace GallaLin.Tests
         {
             AddProjector(f);
             p.RefreshDCSLibrary();
-            F<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked = true;
-            F<ComboBox>(p, "ComboBoxDisplayMake201301").SelectedItem = "Maker";
-            Assert.Equal("Projector", F<ComboBox>(p, "ComboBoxDisplayType201301").Text);
-            F<ListBox>(p, "ListBoxDisplayModel201301").SelectedItem = "PJ-100";
+            Ui.Field<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked = true;
+            Ui.Field<ComboBox>(p, "ComboBoxDisplayMake201301").SelectedItem = "Maker";
+            Assert.Equal("Projector", Ui.Field<ComboBox>(p, "ComboBoxDisplayType201301").Text);
+            Ui.Field<ListBox>(p, "ListBoxDisplayModel201301").SelectedItem = "PJ-100";
         }
 
         // J21: a display of the library chosen on the Display tab puts its RS-232 command set in
@@ -173,8 +172,8 @@ namespace GallaLin.Tests
             {
                 var p = On0201(f);
                 ChooseProjector201301(f, p);
-                var data = F<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis");
-                Assert.True(F<bool>(p, "m_DisplayDataLoaded"));
+                var data = Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis");
+                Assert.True(Ui.Field<bool>(p, "m_DisplayDataLoaded"));
                 Assert.Equal("50 57 52 20 4F 4E 0D", data.PowerOn.Trim());
                 Assert.Equal("49 4E 50 20 31 0D", data.PC_InputPC1.Trim());
             });
@@ -193,7 +192,7 @@ namespace GallaLin.Tests
                 string state = SolecisWindow.State("0201");
                 Assert.Contains("50 57 52 20 4F 4E 0D", state);
                 Assert.Contains("49 4E 50 20 31 0D", state);
-                var history = F<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
+                var history = Ui.Field<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
                 Assert.Contains(history.Cast<CommonVars.StructRecentDeviceLibrary>(), h => h.DeviceManTypeModelName == "Maker Projector PJ-100");
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
             Assert.Contains(dialogs, d => d.Contains(": Program Device"));
@@ -204,7 +203,7 @@ namespace GallaLin.Tests
         {
             Ui.Click(f, "toolStripMenuItemSwitchSolecisAVS401_601_Click");
             var p = Panel(f);
-            Assert.True(Ui.Until(() => F<bool>(p, "m_DeviceLoaded_401601") && !F<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB91", 30), "0401 panel not loaded");
+            Assert.True(Ui.Until(() => Ui.Field<bool>(p, "m_DeviceLoaded_401601") && !Ui.Field<Timer>(p, "timerStartupSolecis").Enabled && p.CurrentCOMPortOpen == "/dev/ttyUSB91", 30), "0401 panel not loaded");
             return p;
         }
 
@@ -233,7 +232,7 @@ namespace GallaLin.Tests
             w.Do(f =>
             {
                 var p = On0401(f);
-                F<TrackBar>(p, "trackBar401Volume").Value = 30;
+                Ui.Field<TrackBar>(p, "trackBar401Volume").Value = 30;
                 Ui.Call(p, "trackBar401Volume_MouseUp", p, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.True(Ui.Until(() => State401().Contains("\"volume\": 60,")), State401());
             });
@@ -254,7 +253,7 @@ namespace GallaLin.Tests
                 Assert.True(Ui.Until(() => State401().Contains("\"front_panel_enabled\": true")), State401());
                 Ui.Click(p, "buttonChangeDeviceAddress_401601_Click");
                 Assert.True(Ui.Until(() => State401().Contains("\"address\": 5,")), State401());
-                Assert.Equal("E8 05", F<string>(p, "m_HexSendData"));
+                Assert.Equal("E8 05", Ui.Field<string>(p, "m_HexSendData"));
                 address = "0";
                 Ui.Click(p, "buttonChangeDeviceAddress_401601_Click");
                 Assert.True(Ui.Until(() => State401().Contains("\"address\": 0,")), State401());
@@ -273,10 +272,10 @@ namespace GallaLin.Tests
         {
             AddProjector(f);
             p.RefreshDCSLibrary();
-            F<CheckBox>(p, "checkBoxEnabledDisplay401601").Checked = true;
-            F<ComboBox>(p, "comboBoxDisplayMake401601").SelectedItem = "Maker";
-            Assert.Equal("Projector", F<ComboBox>(p, "comboBoxDisplayType401601").Text);
-            F<ListBox>(p, "listBoxDisplayModel401601").SelectedItem = "PJ-100";
+            Ui.Field<CheckBox>(p, "checkBoxEnabledDisplay401601").Checked = true;
+            Ui.Field<ComboBox>(p, "comboBoxDisplayMake401601").SelectedItem = "Maker";
+            Assert.Equal("Projector", Ui.Field<ComboBox>(p, "comboBoxDisplayType401601").Text);
+            Ui.Field<ListBox>(p, "listBoxDisplayModel401601").SelectedItem = "PJ-100";
         }
 
         // J28: the display chosen from the library is held for programming; the display timers
@@ -288,9 +287,9 @@ namespace GallaLin.Tests
             {
                 var p = On0401(f);
                 ChooseProjector401601(f, p);
-                Assert.Equal("50 57 52 20 4F 4E 0D", F<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis").PowerOn.Trim());
-                F<NumericUpDown>(p, "NumericUpDownDisplayPowerOnTimer401601").Value = 10;
-                F<NumericUpDown>(p, "NumericUpDownDisplayPowerOffTimer401601").Value = 20;
+                Assert.Equal("50 57 52 20 4F 4E 0D", Ui.Field<SolecisVarsStruct.StructDisplayDataLibrary>(p, "m_StructDisplayLibrarySolecis").PowerOn.Trim());
+                Ui.Field<NumericUpDown>(p, "NumericUpDownDisplayPowerOnTimer401601").Value = 10;
+                Ui.Field<NumericUpDown>(p, "NumericUpDownDisplayPowerOffTimer401601").Value = 20;
                 Ui.Click(p, "buttonSetDisplayTimer401601_Click");
                 Assert.True(Ui.Until(() => State401().Contains("\"timers\": [\n  10,\n  20\n ]")), State401());
                 Ui.Click(p, "buttonDisableDisplayTimer401601_Click");
@@ -336,7 +335,7 @@ namespace GallaLin.Tests
                 Ui.Click(p, "buttonProgramDeviceSwitcher301_Click");
                 Assert.DoesNotContain("\"display_record\": \"00 00 00 20", SolecisWindow.State("0201"));
                 Ui.Click(f, "toolStripMIFileNew_Click");
-                Assert.False(F<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked);
+                Assert.False(Ui.Field<CheckBox>(p, "checkBoxEnabledDisplay201301").Checked);
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"display_record\": \"00 00 00 20 20 20 20 20 20 20 20 20 20 20 20 20\"")), SolecisWindow.State("0201"));
             }, d => d.Text == "Save Project Data" ? Press(d, "No") : d.Text == "New Project Data" ? Press(d, "Yes") : Press(d, "Continue"), 120);
         }
@@ -421,7 +420,7 @@ namespace GallaLin.Tests
                 try
                 {
                     Assert.True(find.Visible);
-                    var ports = F<TreeView>(find, "treeViewDetectedDevices").Nodes[0].Nodes;
+                    var ports = Ui.Field<TreeView>(find, "treeViewDetectedDevices").Nodes[0].Nodes;
                     Assert.Equal("Solecis AVS-SL-PR-0201-0301", ports["/dev/ttyUSB90"].Nodes[0].Text);
                     Assert.Equal("Solecis AVS-SL-PR-0401-0601", ports["/dev/ttyUSB91"].Nodes[0].Text);
                     var logic = Ui.Field<IFormSolMainLogic>(f, "m_SolecisMainFormLogic");
@@ -447,7 +446,7 @@ namespace GallaLin.Tests
                 {
                     Ui.Call(f, "WndProc", Message.Create(f.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero));
                     Assert.False(serial.IsOpen);
-                    Assert.False(F<Timer>(p, "timerDoQueueAndGetFeedback201301").Enabled);
+                    Assert.False(Ui.Field<Timer>(p, "timerDoQueueAndGetFeedback201301").Enabled);
                 }
                 finally { File.Move(away, port); }
                 Ui.Click(f, "toolStripMenuItemReScanAttachedDevices_Click");
@@ -481,13 +480,13 @@ namespace GallaLin.Tests
                     Ui.Click(d, "buttonSelectFirmwareFile_Click");
                     Ui.Click(d, "buttonDownloadFirmware_Click");
                     done = SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,");
-                    Ui.Until(() => !F<bool>(d, "m_UpdateInProgress"), 20);
+                    Ui.Until(() => !Ui.Field<bool>(d, "m_UpdateInProgress"), 20);
                     Ui.Click(d, "buttonClose_Click");
                     return true;
                 }, 90);
                 Assert.True(SolecisWindow.State("0201").Contains("\"firmware_bytes\": 32,"), SolecisWindow.State("0201"));
-                Assert.Contains("rx 9F 15 50", File.ReadAllText(Path.Combine(SolecisWindow.StandIns, "solecis0201.log")));
-                Assert.Contains("rx 9F 15 02 02 10 10 B0 B1", File.ReadAllText(Path.Combine(SolecisWindow.StandIns, "solecis0201.log")));
+                Assert.Contains("rx 9F 15 50", File.ReadAllText(Ui.StandIn("solecis0201.log")));
+                Assert.Contains("rx 9F 15 02 02 10 10 B0 B1", File.ReadAllText(Ui.StandIn("solecis0201.log")));
             }
             finally { File.Delete(file); }
         }

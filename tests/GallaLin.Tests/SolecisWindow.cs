@@ -21,7 +21,6 @@ namespace GallaLin.Tests
         readonly Thread thread;
         readonly System.Collections.Concurrent.BlockingCollection<Action> queue = new System.Collections.Concurrent.BlockingCollection<Action>();
         volatile bool stop;
-        public static readonly string StandIns = Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins";
 
         public SolecisWindow()
         {
@@ -86,7 +85,7 @@ namespace GallaLin.Tests
         {
             for (int i = 0; ; i++)
             {
-                try { return File.ReadAllText(Path.Combine(StandIns, "solecis" + model + ".json")); }
+                try { return File.ReadAllText(Ui.StandIn("solecis" + model + ".json")); }
                 catch (IOException) { if (i > 5) throw; Thread.Sleep(50); }
             }
         }

@@ -189,6 +189,12 @@ namespace GallaLin.Tests
                         .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
         }
 
+        /// <summary>A file of the device stand-ins' state folder (stubs/standins: $STANDINS_DIR).</summary>
+        public static string StandIn(string file)
+        {
+            return System.IO.Path.Combine(Environment.GetEnvironmentVariable("STANDINS_DIR") ?? "/tmp/dcs-standins", file);
+        }
+
         /// <summary>Pumps messages until done() holds or the time is up.</summary>
         public static bool Until(Func<bool> done, int seconds = 15)
         {
@@ -248,7 +254,9 @@ namespace GallaLin.Tests
                         {
                             if (Answer != null && Answer(form)) return;
                             if (message.Length > 0) form.DialogResult = Button;
-                            if (!(Files.Count > 0 && Ui.AnswerFileDialog(form, Files.Peek()) && Files.Dequeue() != null))
+                            if (Files.Count > 0 && Ui.AnswerFileDialog(form, Files.Peek()))
+                                Files.Dequeue();
+                            else
                                 form.Close();
                         }
                         catch (Exception ex) { Errors.Add(ex.ToString()); }
