@@ -9,6 +9,7 @@
  */
 #include <arpa/inet.h>
 #include <ifaddrs.h>
+#include <net/if_arp.h>
 #include <netinet/in.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -16,7 +17,6 @@
 
 #define NO_ERROR 0
 #define ERROR_BAD_NET_NAME 67
-#define ATF_COM 0x02 /* a complete entry of /proc/net/arp */
 
 static int parse_mac(const char *text, unsigned char mac[6])
 {
