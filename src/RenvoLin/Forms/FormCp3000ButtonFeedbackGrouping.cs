@@ -151,6 +151,7 @@ namespace Solecis_Novara.Forms
             if (m_AllowSave)
             {
                 TempSaveToClonedGrouping();
+                SaveGroupAssignedNamesButtonList(true);
                 DisplayButtonGroupInfo();
             }
         }
@@ -185,7 +186,7 @@ namespace Solecis_Novara.Forms
                 // index in m_GroupingListArray. For example, if "button3" sits at list index 0,
                 // start 2 reads key 3, gets 0 and writes "3" into every group row that button
                 // belongs to.
-                for (int start = 0; start < m_SortedButtonList.Count-1; start++)
+                for (int start = 0; start < m_SortedButtonList.Count; start++)
                 {
                     tempList = m_GroupingListArray[m_SortedButtonList[start + 1]];
                     if (tempList != null & tempList.Count > 0)
