@@ -171,6 +171,9 @@ namespace Solecis_Novara.Forms
                         }
                     }
 
+                    if ((pulseCount & 1) != 0)
+                        pos++;
+
                     // The length counts from the length field to the end of the code, stored
                     // big-endian. With lengthPos 6 and pos 40, it stores 0x00 0x22.
                     buff[lengthPos] = (byte)((pos - lengthPos) >> 8);
