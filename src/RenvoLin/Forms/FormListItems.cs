@@ -148,7 +148,11 @@ namespace Solecis_Novara.Forms
             {
                 strReason = string.Empty;
                 // A missing or null reason prints as "Name: " with nothing after it.
-                if (i < m_ListReasonFailed.Count && m_ListReasonFailed[i] != null)
+                if (m_GlobalReason.Length > 0)
+                {
+                    strReason = m_GlobalReason;
+                }
+                else if (i < m_ListReasonFailed.Count && m_ListReasonFailed[i] != null)
                 {
                     strReason = m_ListReasonFailed[i].ToString();
                 }
