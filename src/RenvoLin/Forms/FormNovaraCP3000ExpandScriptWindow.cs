@@ -264,11 +264,12 @@ namespace Solecis_Novara.Forms
 				this.EnableApplicableButtons();
 			}
 			// Clearing the flag keeps the assignment below from sending the level back to the main
-			// control. Only the next SelectedIndexChanged is skipped, and the handler sets the
-			// flag back.
+			// control. Only a change raised by that assignment is skipped, and the flag is set
+			// back right after it.
 			this.m_ChangeLevelInMain = false;
 			this.SyncLevelSelectorEnableWithMain();
 			this.comboBoxScriptDisplayLevel.SelectedIndex = this.m_ucCp3000.comboBoxScriptDisplayLevel.SelectedIndex;
+			this.m_ChangeLevelInMain = true;
 		}
 		private void comboBoxScriptDisplayLevel_SelectedIndexChanged(object sender, EventArgs e)
 		{
