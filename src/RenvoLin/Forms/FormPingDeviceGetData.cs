@@ -546,6 +546,10 @@ namespace Solecis_Novara.Forms
                     }
 
                     SetFunctionButtons(true);
+                    if (m_ReadOnlyFieldsAutoRetrieve && !m_RetrieveDataSuccess)
+                    {
+                        buttonSaveLayoutDevice.Enabled = false;
+                    }
                     this.Invalidate();
                     this.BringToFront();
                     this.Refresh();
