@@ -345,7 +345,7 @@ namespace Solecis_Novara.Forms
                             if (m_Schedule.Mode == ScheduleMode.Once)
                             {
                                 // Check if schedule has passed
-                                if (IsFutureDateAndTime(m_Schedule, currentScheduleHours) && schedule.Mode == ScheduleMode.Repeat && schedule.Day == 0 && schedule.Days != null)
+                                if (IsFutureDateAndTime(m_Schedule, currentScheduleHours) && schedule.Mode == ScheduleMode.Repeat && (schedule.Month == m_Schedule.Date.Month || schedule.Month == 0) && schedule.Day == 0 && schedule.Days != null)
                                 {
                                     // A future Once date clashes with a weekday repeat whose list
                                     // holds its day name. The comparison ignores case.
@@ -385,7 +385,8 @@ namespace Solecis_Novara.Forms
                             }
 
                             // Check other schedules with specific days of week
-                            else if (schedule.Day == 0 && m_Schedule.Day == 0 && schedule.Days != null && m_Schedule.Days != null)
+                            else if (schedule.Day == 0 && m_Schedule.Day == 0 && schedule.Days != null && m_Schedule.Days != null
+                                && (schedule.Month == m_Schedule.Month || schedule.Month == 0 || m_Schedule.Month == 0))
                             {
                                 // Two weekday repeats clash when they share any day. The days are
                                 // compared as exact strings.
