@@ -45,7 +45,7 @@ class Keypad:
         self.store = os.path.join(store, name) if store else None
         host = name.lower().replace(" ", "-")
         self.f = {  # the fields of the data reply, by the program's names
-            "SoftwareVersion": "1.3.5", "MdnsHostname": host + ".local", "KeypadName": name,
+            "SoftwareVersion": "2.1.0", "MdnsHostname": host + ".local", "KeypadName": name,
             "DnsDomainSuffix": "", "Model": "CP-3008", "Owner": "", "Location": "",
             "RmsProxyPeerGroup": "", "IpAddress": "127.0.0.1", "Netmask": "255.0.0.0",
             "Gateway": "127.0.0.1", "Dns1": "", "Dns2": "", "Dns3": "",

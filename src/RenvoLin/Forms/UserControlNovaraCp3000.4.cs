@@ -471,7 +471,7 @@ namespace Solecis_Novara.Forms
                         }
                         else
                         {
-                            ConnectSendDataToDevice();
+                            success = ConnectSendDataToDevice();
                         }
                     }
                     finally
@@ -568,9 +568,9 @@ namespace Solecis_Novara.Forms
 			if(firmwareLabel.Length >= 3)
 			{
 			    // This is parsed before the development markers are checked. Every label of three
-			    // or more characters therefore needs a digit at index 2, or Int16.Parse throws.
+			    // or more characters therefore needs a digit at index 0, or Int16.Parse throws.
 			    // There is no catch in this method, so the exception reaches the caller.
-			    int numVersion = Int16.Parse(firmwareLabel.Substring(2, 1));
+			    int numVersion = Int16.Parse(firmwareLabel.Substring(0, 1));
 				// Development labels containing "909.", "999." or "0.0.0" are taken as supporting
 				// Fsf files.
 				if(firmwareLabel.IndexOf("909.") >= 0 || firmwareLabel.IndexOf("999.") >= 0 || firmwareLabel.IndexOf("0.0.0") >= 0)
