@@ -307,6 +307,7 @@ namespace Solecis_Novara.Forms
                             if (activeButtIdx >= 0)
                             {
                                 NovaraCp3000VarsStruct.StructButton structButton = m_ButtonList[activeButtIdx];
+                                buttNum = short.Parse(structButton.Name.Replace("button", ""));
                                 // if non continuous buttons, we set this color.
                                 if ((buttNum >= 18) && (buttNum <= 23))
                                     m_ButtonSelectedColor = System.Drawing.Color.Blue;
