@@ -467,7 +467,6 @@ namespace Solecis_Novara.Forms
             bool retVal = false;
             // The dialog defaults to No, so pressing Enter keeps the application open. The method
             // returns true only when the user explicitly picks Yes.
-            this.m_NeedFirmwareUpdateTwice = true;
             if (this.m_NeedFirmwareUpdateTwice)
             {
                 retVal = (MessageBox.Show("Some devices have not completed its 2-step firmware update\r\nprocess, you need to firmware update those devices again.\r\nAre you sure you want to close DCS ?",
