@@ -637,7 +637,7 @@ namespace Solecis_Novara.Forms
                 // The && chain short-circuits, so the type dictionary is read only after both
                 // remembered names are non-empty. That dictionary stays null until MakeSelected
                 // fills it.
-                if ((this.m_DisplayRs232Manufacturer.Length > 0) && (this.m_DisplayRs232Type.Length > 0) && (m_RS232DeviceTypes.ContainsKey(this.m_DisplayRs232Type) == true))
+                if ((this.m_DisplayRs232Manufacturer.Length > 0) && (this.m_DisplayRs232Type.Length > 0) && (m_RS232DeviceTypes != null) && (m_RS232DeviceTypes.ContainsKey(this.m_DisplayRs232Type) == true))
                     {
                     deviceTypeIndex = m_RS232DeviceTypes[this.m_DisplayRs232Type];
                     m_RS232DeviceModels = m_DcsLibrary.GetRS232DeviceModels(deviceTypeIndex);
@@ -651,7 +651,7 @@ namespace Solecis_Novara.Forms
                         }
                     }
 
-                if ((this.m_DisplayIRManufacturer.Length > 0) && (m_DisplayIRType.Length > 0) && (m_IRDeviceTypes.ContainsKey(this.m_DisplayIRType) == true))
+                if ((this.m_DisplayIRManufacturer.Length > 0) && (m_DisplayIRType.Length > 0) && (m_IRDeviceTypes != null) && (m_IRDeviceTypes.ContainsKey(this.m_DisplayIRType) == true))
                     {
                     deviceModelIndex = m_IRDeviceTypes[this.m_DisplayIRType];
                     m_IRDeviceModels = m_DcsLibrary.GetIRDeviceModels(deviceModelIndex);
@@ -662,6 +662,8 @@ namespace Solecis_Novara.Forms
                         irModels.Add(kvp.Key);
                         }
                     }
+
+                returnval = true;
                 }
             catch (Exception e)
                 {
