@@ -580,8 +580,8 @@ namespace Solecis_Novara.Forms
         {
             try
             {
-                // An empty label is refused. A null label means the text was not changed, so the
-                // node keeps its old text.
+                // An empty label is refused. Like a null label (the text was not changed), it
+                // leaves the node its old text, and the rest runs as for an unchanged name.
                 if (e.Label == string.Empty)
                     e.CancelEdit = true;
                 string keypadName = e.Node.Text;
@@ -592,7 +592,7 @@ namespace Solecis_Novara.Forms
                 // is deleted.
                 if (e.Node == treeViewProjectDevice.Nodes[0])
                 {
-                    if (e.Label != null)
+                    if (!string.IsNullOrEmpty(e.Label))
                         e.Node.Text = e.Label;
 
                     m_ProjectDeviceConfigFilename = e.Node.Text;
@@ -604,7 +604,7 @@ namespace Solecis_Novara.Forms
                 }
                 else if ((e.Node.Tag is ZeroconfService.NetService) || (e.Node.Tag.ToString() == tagDevice))
                 {
-                    if (e.Label != null)   
+                    if (!string.IsNullOrEmpty(e.Label))   
                         e.Node.Text = e.Label;
 
                     if (e.Node.Tag is ZeroconfService.NetService)
