@@ -49,20 +49,20 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private void TrackbarVolumeMouseUp(TrackBar aTrackBar)
         {
-            // The first volume slider pauses polling on mouse-down. Polling restarts here so that
-            // a poll reply does not move the slider mid-drag.
+            // Every slider pauses polling on mouse-down. Polling restarts here so that a poll
+            // reply does not move the slider mid-drag.
             SendStr("C9 " + m_NumConvert.ConvertDecToHex(byte.Parse(Label6_SettingsAddress.Text)) + " 0C " +
                     m_NumConvert.ConvertDecToHex((byte) (90 - aTrackBar.Value)));
             timerInterrogate.Enabled = true;
         }
 
         /// <summary>
-        /// Sends 10 minus the slider position under command 0C, then restarts polling.
+        /// Sends 30 minus the slider position under command 0C, then restarts polling.
         /// </summary>
         private void TrackbarAttenuationMouseUp(TrackBar aTrackBar)
         {
             SendStr("C9 " + m_NumConvert.ConvertDecToHex(byte.Parse(Label6_SettingsAddress.Text)) + " 0C " +
-                    m_NumConvert.ConvertDecToHex((byte) (10 - aTrackBar.Value)));
+                    m_NumConvert.ConvertDecToHex((byte) (30 - aTrackBar.Value)));
             timerInterrogate.Enabled = true;
         }
 
@@ -398,7 +398,7 @@ namespace Solecis_Novara.Forms
 
         private void TrackBar2_Out2_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar2_Out2_MouseUp(object sender, MouseEventArgs e)
@@ -418,7 +418,7 @@ namespace Solecis_Novara.Forms
 
         private void TrackBar3_Out3_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar3_Out3_MouseUp(object sender, MouseEventArgs e)
@@ -448,7 +448,7 @@ namespace Solecis_Novara.Forms
 
         private void TrackBar4_Out4_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar4_Out4_MouseUp(object sender, MouseEventArgs e)
@@ -458,7 +458,7 @@ namespace Solecis_Novara.Forms
 
         private void TrackBar5_AttenuationIn1_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar5_AttenuationIn1_MouseUp(object sender, MouseEventArgs e)
@@ -473,17 +473,17 @@ namespace Solecis_Novara.Forms
 
         private void TrackBar6_AttenuationIn2_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar7_AttenuationIn3_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar8_AttenuationIn4_MouseDown(object sender, MouseEventArgs e)
         {
-            EnableAttenuationTrackbars(false);
+            timerInterrogate.Enabled = false;
         }
 
         private void TrackBar6_AttenuationIn2_MouseUp(object sender, MouseEventArgs e)
@@ -1413,6 +1413,7 @@ namespace Solecis_Novara.Forms
             this.Button12_VolDown.UseVisualStyleBackColor = false;
             this.Button12_VolDown.MouseMove += new MouseEventHandler(this.Button12_VolDown_MouseMove);
             this.Button12_VolDown.MouseDown += new MouseEventHandler(this.Button12_VolDown_MouseDown);
+            this.Button12_VolDown.MouseUp += new MouseEventHandler(this.Button12_VolDown_MouseMove);
             // 
             // Button11_VolUp
             // 
@@ -1425,6 +1426,7 @@ namespace Solecis_Novara.Forms
             this.Button11_VolUp.UseVisualStyleBackColor = false;
             this.Button11_VolUp.MouseMove += new MouseEventHandler(this.Button11_VolUp_MouseMove);
             this.Button11_VolUp.MouseDown += new MouseEventHandler(this.Button11_VolUp_MouseDown);
+            this.Button11_VolUp.MouseUp += new MouseEventHandler(this.Button11_VolUp_MouseMove);
             // 
             // GroupBox5
             // 
