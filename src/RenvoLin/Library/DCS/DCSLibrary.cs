@@ -742,8 +742,10 @@ namespace Solecis_Novara.Library.DCS
                             if (m_UserLibraryFile != m_MasterLibraryFile)
                             {
                                 // The merged count is added to the master count. For example, 120
-                                // master models plus 15 user models gives 135.
-                                returnStatus += MergeLibraryXML(m_UserLibraryFile);
+                                // master models plus 15 user models gives 135. A missing user file
+                                // adds nothing, and a failed read of it returns -6.
+                                int mergedCount = MergeLibraryXML(m_UserLibraryFile);
+                                returnStatus = (mergedCount == -6) ? -6 : returnStatus + Math.Max(0, mergedCount);
                             }
                         }
                     }
