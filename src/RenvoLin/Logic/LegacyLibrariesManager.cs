@@ -50,14 +50,17 @@ namespace Solecis_Novara.Logic
 
         /// <summary>
         /// An empty dictionary is ignored and the current contents stay. Otherwise the old
-        /// dictionary is emptied and then replaced by the caller's own object, so any earlier
+        /// dictionary, unless it is the same object, is emptied and then replaced by the caller's own object, so any earlier
         /// reference from GetLegacyLibraries sees it empty.
         /// </summary>
         public void SetLegacyLibraries(Dictionary<string, OpenLegacyLibraryFile> legacyLibraries)
         {
             if (legacyLibraries.Count > 0)
             {
-                m_LegacyLibraries.Clear();
+                if (!ReferenceEquals(m_LegacyLibraries, legacyLibraries))
+                {
+                    m_LegacyLibraries.Clear();
+                }
                 m_LegacyLibraries = legacyLibraries;
             }
         }
