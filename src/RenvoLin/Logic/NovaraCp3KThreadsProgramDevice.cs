@@ -202,9 +202,9 @@ namespace Solecis_Novara.Logic
             if (nackReceived)
             {
                 this.m_FailedDesc = this.m_FailedDesc + "Received FW NACK - DCS Aborting";
-                this.m_StopAll = true;
                 retVal = true;
                 this.FailedSend();
+                this.m_StopAll = true;
             }
 
             return retVal;
@@ -500,6 +500,7 @@ namespace Solecis_Novara.Logic
                     do
                     {
                         bytesRead = m_TcpClientNetSocket.Client.Receive(m_BufferRead);
+                        if (bytesRead == 0) throw new IOException("Connection closed by device");
                     } while (bytesRead == 0);
 
                     if (NoAckFromDeviceAbort()) return;
@@ -536,6 +537,7 @@ namespace Solecis_Novara.Logic
                                 do
                                 {
                                     bytesRead = m_TcpClientNetSocket.Client.Receive(m_BufferRead);
+                                    if (bytesRead == 0) throw new IOException("Connection closed by device");
 
                                     m_SendDataProgressMsg = "FeedBack Received";
                                 } while (bytesRead == 0);
