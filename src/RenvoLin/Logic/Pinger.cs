@@ -187,8 +187,11 @@ namespace Solecis_Novara.Logic
                 m_ReplyIPAddress = reply.Address.ToString();
                 m_ReplyData.Add("Address: " + reply.Address.ToString());
                 m_ReplyData.Add("RoundTrip time: " + reply.RoundtripTime.ToString());
-                m_ReplyData.Add("Time to live: " + reply.Options.Ttl.ToString());
-                m_ReplyData.Add("Don't fragment: " + reply.Options.DontFragment.ToString());
+                if (reply.Options != null)
+                {
+                    m_ReplyData.Add("Time to live: " + reply.Options.Ttl.ToString());
+                    m_ReplyData.Add("Don't fragment: " + reply.Options.DontFragment.ToString());
+                }
                 m_ReplyData.Add("Buffer size: " + reply.Buffer.Length.ToString());
 
                 m_PingSuccess = true;
