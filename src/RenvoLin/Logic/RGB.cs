@@ -39,6 +39,10 @@ namespace Solecis_Novara.Logic
 
             // Adjust the brightness
             v = v + intensity;
+            if (v < (float)0)
+            {
+                v = (float)0;
+            }
 
             HSVtoRGB(h, s, v, ref r2, ref g2, ref b2);
 
@@ -266,6 +270,10 @@ namespace Solecis_Novara.Logic
             {
                 // achromatic (grey)
                 r = g = b = v;
+                if (r > (float)255)
+                {
+                    r = g = b = (float)255;
+                }
             }
         }
     }
