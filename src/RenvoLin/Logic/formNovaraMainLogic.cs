@@ -174,6 +174,7 @@ namespace Solecis_Novara.Logic
                 if (m_LegacyLibrariesFilePath.Count > 0)
                 {
                     retOk = true;
+                    m_LegacyLibrariesExists = true;
                 }
 
             }
