@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Solecis_Novara.Interface;
 
@@ -176,14 +177,14 @@ namespace Solecis_Novara.Logic
 
                 m_ComboBoxRS232.Items.Clear();
 
-                for (i = 0; i < m_MainFormLogic.IRManNamesList.Count; i++) 
+                for (i = 0; i < m_MainFormLogic.RS232ManNamesList.Count; i++) 
                 {
-                    m_ComboBoxRS232.Items.Add(m_MainFormLogic.IRManNamesList[i]);
+                    m_ComboBoxRS232.Items.Add(m_MainFormLogic.RS232ManNamesList[i]);
                 }
                 m_ComboBoxIR.Items.Clear();
-                for (l = 0; l < m_MainFormLogic.RS232ManNamesList.Count; l++) 
+                for (l = 0; l < m_MainFormLogic.IRManNamesList.Count; l++) 
                 {
-                    m_ComboBoxIR.Items.Add(m_MainFormLogic.RS232ManNamesList[l]);
+                    m_ComboBoxIR.Items.Add(m_MainFormLogic.IRManNamesList[l]);
                 }
                 
                 return true;
@@ -310,7 +311,7 @@ namespace Solecis_Novara.Logic
                 for(k=nCount + 1; k<=m_MainFormLogic.VarsStruct.ScriptList.Count - 1; k++)
                 {
                     vars = m_MainFormLogic.VarsStruct.ScriptList[k];
-                    if (m_MainFormLogic.VarsStruct.ScriptList[k].EventNumber > eventNumber) 
+                    if (vars.ScriptNumber == currentScriptNumber && m_MainFormLogic.VarsStruct.ScriptList[k].EventNumber > eventNumber) 
                     {
                         vars.EventNumber--;
                         // Rebuilds the "EVENT n :" prefix and keeps the text after the first colon
@@ -400,15 +401,15 @@ namespace Solecis_Novara.Logic
                 aByteArray[1] = m_NumConversion.ConvertHexToIntOneByte("10");
                 aByteArray[2] = m_NumConversion.ConvertHexToIntOneByte("1");
 
-                // The substring offsets need two-digit fields at 0-1, 3-4, 8-9 (last two year
-                // digits), 11-12, 14-15 and 17-18 of this string. Another layout makes int.Parse
-                // throw, which lands in the catch, and nothing is sent.
-                strT = DateTime.Now.ToString();
+                // The fixed layout dd/MM/yyyy HH:mm:ss gives two-digit fields at 0-1 (day), 3-4
+                // (month), 8-9 (last two year digits), 11-12, 14-15 and 17-18, whatever the
+                // culture.
+                strT = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 aByteArray[3] = (byte)((int.Parse(strT.Substring(17, 1)) * 16) + int.Parse(strT.Substring(18, 1)));
                 aByteArray[4] = (byte)((int.Parse(strT.Substring(14, 1)) * 16) + int.Parse(strT.Substring(15, 1)));
                 aByteArray[5] = (byte)((int.Parse(strT.Substring(11, 1)) * 16) + int.Parse(strT.Substring(12, 1)));
                 // Day of week as .NET numbers it, Sunday = 0.
-                aByteArray[6] = (byte)(int)DateTime.Parse(strT).DayOfWeek;
+                aByteArray[6] = (byte)(int)DateTime.ParseExact(strT, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture).DayOfWeek;
                 aByteArray[7] = (byte)((int.Parse(strT.Substring(0, 1)) * 16) + int.Parse(strT.Substring(1, 1)));
                 aByteArray[8] = (byte)((int.Parse(strT.Substring(3, 1)) * 16) + int.Parse(strT.Substring(4, 1)));
                 aByteArray[9] = (byte)((int.Parse(strT.Substring(8, 1)) * 16) + int.Parse(strT.Substring(9, 1)));
