@@ -495,6 +495,7 @@ namespace Solecis_Novara.Serializer
                 string error = "Error saving tree nodes in Treeview serializer.";
                 MessageBox.Show(error, "Error Treeview Serialization", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.m_DcsIOAcess.LogExceptionError(error + "\r\n" + tvsnError.ToString());
+                throw;
             }
         }
 
