@@ -785,10 +785,10 @@ namespace Solecis_Novara.Forms
                             }
                             break;
                         default:
-                            // ToString("X") does not pad. A character code below 0x10 yields a
-                            // single digit, and a code above 0xFF yields more than two.
+                            // ToString("X2") pads a code below 0x10 to two digits. A code above
+                            // 0xFF still yields more than two.
                             returnInt = Convert.ToInt32(referencedData[0]);
-                            returnValue += String.Format("{0}", returnInt.ToString("X")) + " "; ;
+                            returnValue += String.Format("{0}", returnInt.ToString("X2")) + " ";
                             referencedData = referencedData.Substring(1);
                             break;
                     }
