@@ -17,7 +17,7 @@ namespace Solecis_Novara.Forms
         /// <summary>
         /// Copies the controls for the current event type into m_EventItem and builds the readable
         /// summary in Command. m_CancelClose is cleared first and set again only when input is
-        /// missing, so the caller can keep the dialog open.
+        /// missing or cannot be read, so the caller can keep the dialog open.
         /// </summary>
         private void SaveDataToEventItem()
         {
@@ -344,6 +344,7 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
+                m_CancelClose = true;
                 exceptionMsg = "Error saving data to script event.";
                 MessageBox.Show(exceptionMsg, "Saving Script Event", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 m_NovaraMainLogic.IOAccess.LogExceptionError(exceptionMsg + "\r\n" + ex.ToString());
