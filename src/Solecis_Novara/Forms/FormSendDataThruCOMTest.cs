@@ -232,6 +232,7 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
+                StopWaitFeedback(false);
                 MessageBox.Show("Error opening port and sending command: " + ex.ToString());
             }
         }
