@@ -699,12 +699,16 @@ namespace Solecis_Novara.Forms
 
             // Pumps the message loop so serial and timer handlers can run and set
             // m_FirmwareReceivedFromDevice. Nothing after this line runs until that flag becomes
-            // true.
+            // true, the port is closed, or the port's read timeout passes after the queue empties.
+            DateTime dtFirmwareWaitStart = DateTime.Now;
             do
             {
                 Application.DoEvents();
+                if (m_ComQueue.Count > 0)
+                    dtFirmwareWaitStart = DateTime.Now;
 
-            } while (m_FirmwareReceivedFromDevice == false);
+            } while (m_FirmwareReceivedFromDevice == false && m_SolecisMainLogic.IOAccess.SerialPortMain.IsOpen
+                && (m_SolecisMainLogic.IOAccess.SerialPortMain.ReadTimeout < 0 || (DateTime.Now - dtFirmwareWaitStart).TotalMilliseconds < m_SolecisMainLogic.IOAccess.SerialPortMain.ReadTimeout));
 
             // POL? and BMT? are only sent to a device whose firmware was read and does not need an
             // upgrade.
@@ -748,6 +752,7 @@ namespace Solecis_Novara.Forms
                 catch (Exception err)
                 {
                     ShowOpenCOMportError(err.ToString());
+                    return;
                 }
 
                 timerDoQueueAndGetFeedback.Enabled = false;
