@@ -238,6 +238,19 @@ namespace Solecis_Novara.Forms
                             // payload characters, which are then turned back into a hex string.
                             bytesReceived = m_ByteDataReadFromDevice[0];
 
+                            // A stored-command reply may come over several ticks. From the third
+                            // reply on, each is a whole 32-byte command slot (length byte, payload,
+                            // rest of the slot, or all 255 when empty), so parsing waits until all
+                            // 32 bytes are in and takes the length from the accumulated text.
+                            if (m_DisplayCommandsRetrievedCount >= 2 && m_DisplayCommandsRetrievedCount < m_RequestedCommandCtr)
+                            {
+                                if (m_FeedbackDataFromDevice.Length < 32)
+                                {
+                                    return;
+                                }
+                                bytesReceived = m_FeedbackDataFromDevice[0];
+                            }
+
                             // The running count decides which setting a response belongs to, so
                             // responses must arrive in request order, one per cleared feedback.
                             m_DisplayCommandsRetrievedCount++;        // a count of total command status request responses
@@ -641,6 +654,7 @@ namespace Solecis_Novara.Forms
                             else
                             {
                                 if (m_FeedbackDataFromDevice.Length >= 20
+                                    && m_FeedbackDataFromDevice.Split('\r').Length >= 5
                                     && (m_FeedbackDataFromDevice.Contains("=PC")
                                         || m_FeedbackDataFromDevice.Contains("=COMPONENT")
                                         || m_FeedbackDataFromDevice.Contains("=COMPOSITE")
