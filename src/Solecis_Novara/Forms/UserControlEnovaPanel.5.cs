@@ -755,8 +755,12 @@ namespace Solecis_Novara.Forms
 
         void listBoxModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Reads the selected item without checking SelectedIndex, so this relies on being
-            // raised only while a model is selected.
+            // Nothing is read while no model is selected, e.g. when the list is cleared.
+            if (listBoxModel.SelectedItem == null)
+            {
+                return;
+            }
+
             m_DisplayModel = listBoxModel.SelectedItem.ToString();
             m_DisplayModelIdx = listBoxModel.SelectedIndex;
 
