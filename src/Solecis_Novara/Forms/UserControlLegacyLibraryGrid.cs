@@ -322,10 +322,12 @@ namespace Solecis_Novara.Forms
                     }
                     else
                     {
-                        // Entries without saved history are added unguarded. A key that is already
-                        // present throws, which lands in the catch below with the manager still
-                        // holding the set loaded above.
-                        linkedLibraries.Add(libraryFile.GetLibraryKey(), libraryFile);
+                        // Entries without saved history are added only when their key is not
+                        // already present. The first one kept wins and later ones are dropped.
+                        if (false == linkedLibraries.ContainsKey(libraryFile.GetLibraryKey()))
+                        {
+                            linkedLibraries.Add(libraryFile.GetLibraryKey(), libraryFile);
+                        }
                     }
                 }
                 // The manager is rebuilt from the new dictionary so each entry is filed under the
