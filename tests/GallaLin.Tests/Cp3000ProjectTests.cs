@@ -146,7 +146,8 @@ namespace GallaLin.Tests
         }
 
         // J49, J42: a relay event added to button 1 and edited in the event editor is saved
-        // through File ▸ Save ▸ Device Script, cleared by File ▸ New and opened again.
+        // through File ▸ Save ▸ Device Script with its volume settings, cleared by File ▸ New and
+        // opened again.
         [Fact]
         public void ScriptEditedAndSavedComesBackFromItsFile()
         {
@@ -176,6 +177,13 @@ namespace GallaLin.Tests
                 Ui.Click(Ui.Field<Button>(panel, "buttonEditEvent"));
                 Assert.Equal("Event 1 : Level 1 : Relay 2:Reset", Items(box));
                 Assert.True(panel.ProjectDeviceScriptDirty);
+                // A volume default above the new project's maximum (100) comes back too.
+                foreach (var volume in new[] { "Max:200", "Default:150" })
+                {
+                    string name = "textBoxVolControl" + volume.Split(':')[0] + "Value";
+                    Ui.Field<TextBox>(panel, name).Text = volume.Split(':')[1];
+                    Ui.Call(panel, name + "_Leave", panel, EventArgs.Empty);
+                }
 
                 Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMISaveCp3000ProjectSetupData"));
                 Assert.True(File.Exists(file));
@@ -184,6 +192,7 @@ namespace GallaLin.Tests
                 Assert.Empty(Script(panel).ScriptEventList);
                 Ui.Click(Ui.Field<ToolStripItem>(form, "toolStripMIOpenProjectSetupData"));
                 Assert.Equal("Event 1 : Level 1 : Relay 2:Reset", Items(box));
+                Assert.Equal(150, Ui.Field<HScrollBar>(panel, "hScrollBarVolControlDefault").Value);
 
                 // Saved again, the scripts are the same; only display defaults that the open
                 // fills in (group names, empty lists for absent ones) are added.

@@ -655,7 +655,7 @@ namespace Solecis_Novara.Forms
 					}
 					else
 					{
-						NovaraCp3000VarsStruct.StructEvent structEvent = this.m_ScriptForEvents.EventList[this.listBoxScript.SelectedIndex];
+						NovaraCp3000VarsStruct.StructEvent structEvent = this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex]];
 						num = this.listBoxScript.SelectedIndex;
 						flag2 = (this.m_FormEditScriptEvent == null);
 						if (flag2)
@@ -670,7 +670,7 @@ namespace Solecis_Novara.Forms
 						{
 							// Only an OK result writes the edited event back; the row is selected
 							// again after the list is rebuilt.
-							this.m_ScriptForEvents.EventList[this.listBoxScript.SelectedIndex] = this.m_FormEditScriptEvent.EventItem;
+							this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[num]] = this.m_FormEditScriptEvent.EventItem;
 							this.SetProjectScriptDirty();
 							this.PopulateEventScriptBox();
 							this.listBoxScript.SelectedIndex = num;
@@ -916,9 +916,9 @@ namespace Solecis_Novara.Forms
 						this.textBoxIpPort.Text = this.m_StructCp3000ProjectScriptData.IP_IpPort;
 						this.hScrollBarVolControlMax.Value = this.m_VolumeControlMax;
 						this.textBoxVolControlMaxValue.Text = this.m_VolumeControlMax.ToString();
+						this.hScrollBarVolControlDefault.Maximum = this.m_VolumeControlMax;
 						this.hScrollBarVolControlDefault.Value = this.m_VolumeControlDefault;
 						this.textBoxVolControlDefaultValue.Text = this.m_VolumeControlDefault.ToString();
-						this.hScrollBarVolControlDefault.Maximum = this.m_VolumeControlMax;
 						this.labelVolDefaultMax.Text = this.m_VolumeControlMax.ToString();
 						this.PopulateEventScriptBox();
 						// Counts every event in every script and adds the total back to the count
