@@ -183,6 +183,7 @@ namespace Solecis_Novara.Forms
                     var str3 = Path.GetExtension(this.m_FirmwareFile).ToLower();
                     if ((str3 == ".fsf") || this.m_FirmwareFile.ToLower().Contains(".fsf.out"))
                     {
+                        file.Close();
                         try
                         {
                             Application.DoEvents();
@@ -250,6 +251,7 @@ namespace Solecis_Novara.Forms
                     {
                         if (str3 != ".out")
                         {
+                            file.Close();
                             MessageBox.Show("Invalid firmware file...", "Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
                         }
@@ -260,6 +262,7 @@ namespace Solecis_Novara.Forms
                         // the load is refused when the file is larger.
                         if (this.m_FirmwarePayLoadSize > privateMemorySize64)
                         {
+                            file.Close();
                             MessageBox.Show("Your computer does not have enough memory for DCS to load the\r\nfirmware data file into memory, please close down some other applications\r\nif applicable, and try again.", "Out of Memory", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
                         }
@@ -750,7 +753,8 @@ namespace Solecis_Novara.Forms
                 if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None) && !this.m_DoAnyButtonNumberMatch) && (!this.m_VirtualButtonActive && !flag))
                 {
                     index = buttonName.IndexOf("_");
-                    buttonName.Substring(0, index);
+                    if (index >= 0)
+                        buttonName.Substring(0, index);
                 }
                 int num3 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList.Count - 1;
                 for (int i = 0; i <= num3; i++)
