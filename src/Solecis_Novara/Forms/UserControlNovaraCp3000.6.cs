@@ -398,7 +398,7 @@ namespace Solecis_Novara.Forms
                     // The default name is the text after "Status ". For "Power Status On", IndexOf
                     // gives 6, and adding 7 skips "Status " to leave "On".
                     int idx = parseStatusName.IndexOf("Status");
-                    if (parseStatusName.Length > idx)
+                    if ((idx >= 0) && (parseStatusName.Length >= idx + 7))
                     {
                       parseStatusName = parseStatusName.Substring(idx + 7); // Add 7. To skip Status keyword.
                     }
