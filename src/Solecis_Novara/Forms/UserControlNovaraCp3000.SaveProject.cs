@@ -227,6 +227,7 @@ namespace Solecis_Novara.Forms
                 MemoryStream tmpNewMemDeserialzed = new MemoryStream();
                 m_Serializer.SerializeCp3000ScriptToStream(this.m_ObjectToSerialize, ref tmpNewMemDeserialzed);
                 MessageBox.Show("deserialized script stream size: " + tmpNewMemDeserialzed.Length.ToString());
+                bSaveSetupToMemStream = true;
             }
             catch (Exception exception)
             {
