@@ -667,12 +667,13 @@ namespace Solecis_Novara.Forms
             bool flag = false;
             try
             {
-                // The switcher query timer is paused while the library is read. It is only
-                // restarted on paths that reach the end of the try block.
+                // The switcher query timer is paused while the library is read. It is
+                // restarted on every path out of the try block that does not throw.
                 this.SetTimerQuerySwitcher201301(false);
                 if ((this.ComboBoxDisplayMake201301.Text == cNoDisplay) || (this.ComboBoxDisplayType201301.Text == cNoDisplay))
                 {
                     MessageBox.Show("Invalid entry, please select device and try again.");
+                    this.SetTimerQuerySwitcher201301(true);
                     return false;
                 }
                 if ((this.ComboBoxDisplayMake201301.Text != cNoDisplay) && (this.ListBoxDisplayModel201301.SelectedIndex != -1))
