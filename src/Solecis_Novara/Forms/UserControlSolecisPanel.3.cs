@@ -1027,10 +1027,10 @@ namespace Solecis_Novara.Forms
                             {
                                 m_StructRS232 = m_SolecisMainLogic.VarsStruct.RS232List[i];
 
-                                // The entry is matched on the IDs held before this reply. They are
-                                // replaced by the translated IDs only after a match is found.
-                                if ((m_StructRS232.ManID == m_DisplayManIDFromDevice_201301) &&
-                                    (m_StructRS232.DevID == m_DisplayTypeIDFromDevice_201301))
+                                // The entry is matched on the translated IDs. They are stored as
+                                // the device IDs only after a match is found.
+                                if ((m_StructRS232.ManID == m_MiscFunctions.Asc(newCode.Substring(0, 1))) &&
+                                    (m_StructRS232.DevID == m_MiscFunctions.Asc(newCode.Substring(1, 1))))
                                 {
                                     m_DisplayManIDFromDevice_201301 = m_MiscFunctions.Asc(newCode.Substring(0, 1));
                                     m_DisplayTypeIDFromDevice_201301 = m_MiscFunctions.Asc(newCode.Substring(1, 1));
@@ -1062,6 +1062,7 @@ namespace Solecis_Novara.Forms
                                             }
 
                                         }
+                                    }
                                         // The record sent back is fixed at 16 bytes (the 10 hex in
                                         // the write header): three code characters, then the model
                                         // text cut or space-padded to 13 characters. A 3-character
@@ -1085,7 +1086,6 @@ namespace Solecis_Novara.Forms
                                         //  Timer will LocateDisplayModelType, once we have received this display match back
                                         //  from the device
                                         //
-                                    }
                                 }
                             }
                             HideProgressDialog();
