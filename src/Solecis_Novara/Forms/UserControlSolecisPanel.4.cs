@@ -150,7 +150,7 @@ namespace Solecis_Novara.Forms
                 {
 
                     labelFirmwareVersion.Text = "Firmware Version " + m_RecStr_FeedbackDataFromSwitcher.Substring(0, 8).Trim();
-                    m_FirmwareVersion = double.Parse(m_RecStr_FeedbackDataFromSwitcher.Substring(0, 8).Trim());
+                    m_FirmwareVersion = double.Parse(m_RecStr_FeedbackDataFromSwitcher.Substring(0, 8).Trim(), System.Globalization.CultureInfo.InvariantCulture);
                     // The update offer needs all three conditions: the user has not declined, a
                     // newer build is known, and the running version is above 1.03. Units at 1.03
                     // or below are never prompted.
