@@ -21,7 +21,8 @@ namespace Solecis_Novara.Forms
         private bool SetupAndVerifyDisplayData201301()
         {
             // Returns true only after the settings block and the last command slot both read back
-            // as written. Returns false after four mismatches or any exception.
+            // as written. Returns false after four failed (mismatched or timed-out) reads of the
+            // settings block or of the last slot, or after any exception.
             bool ReturnBool = false;
             try
             {
@@ -264,12 +265,13 @@ namespace Solecis_Novara.Forms
                 ComQueueAdd201301(Str2);
 
                 int ErrorCnt = 1;
+                int CmdErrorCnt = 1;
 
                 DateTime T = new DateTime();
 
                 // Reads back the 23-byte settings block and compares it with what was written,
                 // allowing up to four mismatches (ErrorCnt 1 to 4) before giving up. A timed-out
-                // read does not raise ErrorCnt; the read is simply sent again.
+                // read also raises ErrorCnt, and the read is sent again.
                 while (ErrorCnt < 5)
                 {
                     bool TimedOut = false;
@@ -287,6 +289,7 @@ namespace Solecis_Novara.Forms
                         if (DateTime.Now - T > TimeSpan.FromSeconds(5))
                         {
                             TimedOut = true;
+                            ErrorCnt++;
                             break;
                         }
                     }
@@ -350,6 +353,10 @@ namespace Solecis_Novara.Forms
                                 }
                                 if (TimedOut)
                                 {
+                                    // A timed-out slot read counts like a mismatch; at the limit the
+                                    // outer loop ends and the failure is reported after it.
+                                    CmdErrorCnt++;
+                                    if (CmdErrorCnt >= 5) ErrorCnt = 5;
                                     break;
                                 }
 
@@ -360,8 +367,8 @@ namespace Solecis_Novara.Forms
                                 Str123 = Str123.Substring(0, m_StructDisplayLibrarySolecis.VideoComposite.Length);
                                 if (Str123 != m_StructDisplayLibrarySolecis.VideoComposite)
                                 {
-                                    ErrorCnt++;
-                                    if (ErrorCnt < 5)
+                                    CmdErrorCnt++;
+                                    if (CmdErrorCnt < 5)
                                     {
                                         continue;
                                     }
@@ -382,9 +389,10 @@ namespace Solecis_Novara.Forms
 
 
 
+                MessageBox.Show("Error downloading data, please check cabling and try again.", "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DoExitPoint();
 
-                return true;
+                return false;
             }
             catch (Exception Ex)
             {
