@@ -64,6 +64,7 @@ namespace Solecis_Novara.Forms
                 if (comboBoxDisplayMake401601.Text == cNoDisplay || comboBoxDisplayType401601.Text == cNoDisplay)
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid entry, please select device and try again.");
+                    m_DisplayDataLoaded = false;
                     return false;
                 }
 
