@@ -120,20 +120,25 @@ namespace GallaLin.Tests
             Assert.Contains(dialogs, d => d.Contains(": Select Buttons to Disable"));
         }
 
-        // J23: the password typed into the input box is written, space-padded to 8, at 0x20.
+        // J23: the password typed into the input box is written, space-padded to 8, at 0x20;
+        // cancelling the input box leaves it as it is.
         [Fact]
         public void PasswordIsWrittenToDevice()
         {
+            bool cancel = false;
             w.Do(f =>
             {
                 var p = On0201(f);
                 Ui.Click(p, "buttonSetPasswordSwitcher301_Click");
                 Assert.True(Ui.Until(() => SolecisWindow.State("0201").Contains("\"password\": \"abc     \"")), SolecisWindow.State("0201"));
+                cancel = true;
+                Ui.Click(p, "buttonSetPasswordSwitcher301_Click");
+                Assert.False(Ui.Until(() => SolecisWindow.State("0201").Contains("\"password\": \"PASSWORD\""), 5), SolecisWindow.State("0201"));
             }, d =>
             {
                 if (d.Name != "formInputBoxDialog") return false;
                 d.Controls.Find("textBoxInput", true)[0].Text = "abc";
-                Ui.Click((Button)d.Controls.Find("buttonOK", true)[0]);
+                Ui.Click((Button)d.Controls.Find(cancel ? "buttonCancel" : "buttonOK", true)[0]);
                 return true;
             });
         }

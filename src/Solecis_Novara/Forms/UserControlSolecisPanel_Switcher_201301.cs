@@ -106,7 +106,7 @@ namespace Solecis_Novara.Forms
             {
                 using (formInputBoxDialog formInputBox = new formInputBoxDialog("Enter new password or leave blank to remove password. Max 8 Chars.", "Password", ""))
                 {
-                    formInputBox.ShowDialog();
+                    if (formInputBox.ShowDialog() != DialogResult.OK) return false;
                     string response = formInputBox.InputResponse;
 
                     if (response.Length > 8)
