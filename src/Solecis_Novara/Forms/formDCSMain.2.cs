@@ -575,11 +575,12 @@ namespace Solecis_Novara.Forms
             }
             else
             {
-                // At the limit an item can only be unchecked. This branch leaves m_PiggybackCt
-                // unchanged.
+                // At the limit an item can only be unchecked. Unchecking lowers m_PiggybackCt by
+                // one.
                 if (menuItem.Checked)
                 {
                     menuItem.Checked = false;
+                    m_PiggybackCt--;
                     retVal = true;
                 }
                 else
