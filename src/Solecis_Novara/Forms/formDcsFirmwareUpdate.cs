@@ -725,13 +725,14 @@ namespace Solecis_Novara.Forms
                     StopWaitForFeedback();
 
                     // Each handshake step expects one specific reply byte, 0x31 to 0x35 in order.
-                    // Any other byte aborts the update, except the reply to the checksum.
+                    // Any other byte aborts the update.
                     if (m_SerialPort.ReadByte() == 0x31)
                     {  labelUpdateStatus.Text = "Initializing device memory..."; }
                     else
                     {
                         DoExitPoint();
                         LogError("Error Initialiazing device...", "Init Device");
+                        CancelUpdateProgress();
                         return false;
                     }
 
@@ -760,6 +761,7 @@ namespace Solecis_Novara.Forms
                     {
                         DoExitPoint();
                         LogError("Error transferring data...", "Prepping Device");
+                        CancelUpdateProgress();
                         return false;
                     }
 
@@ -787,6 +789,7 @@ namespace Solecis_Novara.Forms
                     {
                         DoExitPoint();
                         LogError("Error transferring data...", "Updating Data");
+                        CancelUpdateProgress();
                         return false;
                     }
                 }
@@ -863,6 +866,7 @@ namespace Solecis_Novara.Forms
                         {
                             DoExitPoint();
                             LogError("Error updating data", "Update Device");
+                            CancelUpdateProgress();
                             return false;
                         }
                     }
@@ -890,6 +894,7 @@ namespace Solecis_Novara.Forms
                     {
                         DoExitPoint();
                         LogError("Error verifying data", "Verify Update");
+                        CancelUpdateProgress();
                         return false;
                     }
 
@@ -911,12 +916,17 @@ namespace Solecis_Novara.Forms
                     }
                     StopWaitForFeedback();
 
-                    // A wrong reply to the checksum is reported, but execution still goes on to
-                    // the reboot wait and the method returns true.
+                    // A wrong reply to the checksum is reported and ends the update the same way
+                    // as the other handshake steps.
                     if (m_SerialPort.ReadByte() == 0x35)
                     { labelUpdateStatus.Text = "Rebooting and initializing device..."; }
                     else
-                    { LogError("Error verifying checksum", "Verify Update"); }
+                    {
+                        DoExitPoint();
+                        LogError("Error verifying checksum", "Verify Update");
+                        CancelUpdateProgress();
+                        return false;
+                    }
                 }
                 catch (Exception err)
                 {
@@ -1068,7 +1078,7 @@ namespace Solecis_Novara.Forms
 
                         waitCounter = 0;
                         resend = false;
-                        while (m_SerialPort.BytesToRead == 0)
+                        while (m_SerialPort.BytesToRead < 5)
                         {
                             Thread.Sleep(10);
                             Application.DoEvents();
@@ -1095,8 +1105,8 @@ namespace Solecis_Novara.Forms
                             readData = new byte[bytesToRead];
                             m_SerialPort.Read(readData, 0, bytesToRead);
 
-                            // The device echoes the address in reply bytes 3 and 4. A reply
-                            // shorter than five bytes throws and ends in the outer catch.
+                            // The device echoes the address in reply bytes 3 and 4. The wait
+                            // above holds until at least five bytes are buffered.
                             if (readData[3] != addressHi || readData[4] != addressLo)
                             {   resend = true;  }
                             else
@@ -1130,6 +1140,8 @@ namespace Solecis_Novara.Forms
                     MessageBox.Show("Update failed, please check device connection, " +
                                     "restart DCS software and try again.", "Firmware Update Incomplete",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    CancelUpdateProgress();
+                    return false;
                 }
                 else
                 {
@@ -1156,7 +1168,7 @@ namespace Solecis_Novara.Forms
                 }
                 
                 // About 3 seconds (300 × 10 ms) of message pumping before the reboot wait starts.
-                // This runs after a failed transfer too.
+                // This runs only after a completed transfer.
                 for (int x = 1; x <= 300; x++)
                 {
                     Thread.Sleep(10);
