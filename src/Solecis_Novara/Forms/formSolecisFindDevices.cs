@@ -224,13 +224,14 @@ namespace Solecis_Novara.Forms
                             // times out on an empty buffer.
                             if (rcBytes > 0)
                                 this.m_MainFormLogic.IOAccess.SerialPortMain.ReadExisting();
+                            rcBytes = 0;
                         }
 
                         secondsCheck++;
                     } while (secondsCheck < 10);
 
-                    // A round counts toward the limit of three only if its last poll saw no bytes.
-                    // Rounds that receive a reply failing the test are not counted.
+                    // Every round that ends without a reply meeting the test counts toward the
+                    // limit of three, since unmatched bytes are discarded and rcBytes reset.
                     if (rcBytes == 0)
                     {
                         queueCount++;
