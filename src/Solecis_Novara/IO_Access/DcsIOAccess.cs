@@ -564,6 +564,7 @@ namespace Solecis_Novara.IO_Access
                         listOfFile.Add(fileContent);
                     }
                 }
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -584,7 +585,7 @@ namespace Solecis_Novara.IO_Access
                 // in the shared data folders.
                 string dirPath = m_AppStartupPath + "\\Firmware\\" + model + "\\";
 
-                if (File.Exists(dirPath + "*.pff"))
+                if (FileExists(dirPath, "*.pff") != string.Empty)
                 {
                     string cRevision = "";
                     string nRevision = "";
@@ -644,15 +645,15 @@ namespace Solecis_Novara.IO_Access
                 {
                     while ((theLine = sr.ReadLine()) != null)
                     {
-                        if (theLine.Substring(0, theLine.IndexOf('\t') - 1) == manIDVal.ToString())
+                        if (theLine.Substring(0, theLine.IndexOf('\t')) == manIDVal.ToString())
                         {
-                            theLine = theLine.Substring(0, theLine.IndexOf('\t') + 1);
-                            newCode = ((char)int.Parse(theLine.Substring(0, theLine.IndexOf('\t') - 1), System.Globalization.NumberStyles.Integer)).ToString();
+                            theLine = theLine.Substring(theLine.IndexOf('\t') + 1);
+                            newCode = ((char)int.Parse(theLine.Substring(0, theLine.IndexOf('\t')), System.Globalization.NumberStyles.Integer)).ToString();
 
-                            theLine = theLine.Substring(0, theLine.IndexOf('\t') + 1);
-                            newCode += ((char)int.Parse(theLine.Substring(0, theLine.IndexOf('\t') - 1), System.Globalization.NumberStyles.Integer)).ToString();
+                            theLine = theLine.Substring(theLine.IndexOf('\t') + 1);
+                            newCode += ((char)int.Parse(theLine.Substring(0, theLine.IndexOf('\t')), System.Globalization.NumberStyles.Integer)).ToString();
 
-                            theLine = theLine.Substring(0, theLine.IndexOf('\t') + 1);
+                            theLine = theLine.Substring(theLine.IndexOf('\t') + 1);
                             newCode += (char)int.Parse(theLine);
                         }
                     }
@@ -895,6 +896,7 @@ namespace Solecis_Novara.IO_Access
                 }
 
                 aNewMID = manID.ToString();
+                returnStr = true;
             }
             catch (Exception ex)
             {
@@ -909,7 +911,6 @@ namespace Solecis_Novara.IO_Access
             }
             finally
             {
-                returnStr = true;
                 sw.Close();
                 sw.Dispose();
             }
