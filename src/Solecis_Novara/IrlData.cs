@@ -540,7 +540,7 @@ namespace Solecis_Novara
                             paramBuffer[2 * num] = (byte)((codes[0]) & 0xFF);
                         }	// set unused nibble if even event
 
-                        for (i = 0; i < (num + (v & 128)); ++i)		// pack values into code array (but leave off last lone 0)
+                        for (i = 0; i < (num + (v & 1)); ++i)		// pack values into code array (but leave off last lone 0)
                         {
                             t = ((paramBuffer[(2 * i) + 1]) << 8) + paramBuffer[2 * i];     // isolate code
                             for (nxt_num = 0; nxt_num < code_ok; nxt_num++)
