@@ -200,6 +200,7 @@ namespace Solecis_Novara.Logic
                     if (runDcsRes && !m_GlobalFailedProcess)
                     {
                         Properties.Settings.Default.Save();
+                        completed = true;
                         Console.WriteLine();
                         Console.WriteLine("Callabex DCS console application programming process complete.");
                     }
@@ -1558,7 +1559,7 @@ namespace Solecis_Novara.Logic
                 // Gives the warm-booted device time to reinitialise. The caller then waits 2 more
                 // seconds before closing the socket.
                 WaitIdle(5);
-                completed = true;
+                completed = gotResponse;
             }
             catch (Exception e)
             {
