@@ -61,6 +61,7 @@ namespace Solecis_Novara.Logic
             {
                 string strMessage = "Error in DcsSerializer_SerializeEnovaObject";
                 m_DcsIOAcess.LogExceptionError(strMessage + "\r\n" + ex.ToString());
+                throw;
             }
         }
         // De-Serializes the DcsObjectToSerialize
@@ -187,9 +188,9 @@ namespace Solecis_Novara.Logic
             catch (Exception ex)
             {
                 string strMessage = "Error in DcsSerializer_SerializeNovaraCp3000ProjectScriptToXml.";
+                serializationSuccessful = false;
                 if (ex.Message.Contains("not enough space"))
                 {
-                    serializationSuccessful = false;
                     try
                     {
                         //Delete the file
@@ -258,6 +259,7 @@ namespace Solecis_Novara.Logic
             {
                 string strMessage = "Error in DcsSerializer_EncryptSerializeNovaraCp3000ProjectScriptSetupObject";
                 m_DcsIOAcess.LogExceptionError(strMessage + "\r\n" + ex.ToString());
+                throw;
             }
         }
         // De-Serializes and De-crypts the DcsObjectToSerialize
