@@ -24,7 +24,7 @@ namespace Solecis_Novara.Logic
         private NetworkStream m_TcpNetworkStream;
 
         /// <summary>
-        /// One Receive call fills this buffer, so only the first 512 bytes of a reply are read.
+        /// Receive calls fill this buffer, so only the first 512 bytes of a reply are read.
         /// </summary>
         private byte[] m_BufferBytesRead = new byte[512];          // buffer for incomming read data
 
@@ -135,20 +135,30 @@ namespace Solecis_Novara.Logic
  
                     string strDataReceived = string.Empty;
 
-                    // loop until data received from socket.
+                    // loop until 22 lines (and whatever has already arrived after them) are received,
+                    // the buffer is full or the socket is closed.
+                    m_ReceivedLen = 0;
+                    int iReadLen;
                     do
                     {
-                        m_ReceivedLen = m_TcpClientNetSocket.Client.Receive(m_BufferBytesRead);
+                        iReadLen = m_TcpClientNetSocket.Client.Receive(m_BufferBytesRead, m_ReceivedLen, m_BufferBytesRead.Length - m_ReceivedLen, SocketFlags.None);
+                        m_ReceivedLen += iReadLen;
 
-                    } while (m_ReceivedLen == 0 && m_AbortTimeOut==false);
+                    } while (iReadLen > 0 && m_ReceivedLen < m_BufferBytesRead.Length && m_AbortTimeOut == false
+                        && (CountLineFeeds(m_ReceivedLen) < 21 || m_TcpClientNetSocket.Available > 0));
+
+                    if (m_ReceivedLen == 0)
+                    {
+                        return false;
+                    }
 
 
                     // parse the received bytes into groups of 21 objects and
                     // load them into device properties.
-                    if (m_BufferBytesRead.Length > 0)
+                    if (m_ReceivedLen > 0)
                     {
                         // convert read to string array separated by ascii value 0x0a (line feed).
-                        string strTb = m_NumConvert.ConvertByteArrayToString(m_BufferBytesRead, 0, m_BufferBytesRead.Length);
+                        string strTb = m_NumConvert.ConvertByteArrayToString(m_BufferBytesRead, 0, m_ReceivedLen);
                         // Splitting on LF alone leaves any preceding CR in each field; only NUL
                         // characters are removed below.
                         m_BufferDataStr = strTb.Split('\n');
@@ -255,6 +265,17 @@ namespace Solecis_Novara.Logic
 		        m_DeviceProps.EnableRms =  GetBooleanValue(m_BufferDataStr[20]);
 		        m_DeviceProps.EnableDcs =  GetBooleanValue(m_BufferDataStr[21]);
 	        }
+        }
+
+        private int CountLineFeeds(int len)
+        {
+            int count = 0;
+            for (int i = 0; i < len; i++)
+            {
+                if (m_BufferBytesRead[i] == 0x0a)
+                    count++;
+            }
+            return count;
         }
 
         /// <summary>
