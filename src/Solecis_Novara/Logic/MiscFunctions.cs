@@ -1248,6 +1248,7 @@ namespace Solecis_Novara.Logic
         public bool IsHttpPortValid(string httpPort)
         {
             bool isValid = (httpPort != "49153" && httpPort != "21" && httpPort != "1320") ? true : false;
+            int portNum;
             if (!isValid)
             {
                 MessageBox.Show(httpPort + " is reserved, please use different port number.", "Port Reserved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1257,7 +1258,7 @@ namespace Solecis_Novara.Logic
                 MessageBox.Show("HTTP Port must be numeric and cannot contain space or special characters and it cannot be 0.", "Invalid HTTP Port", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isValid = false;
             }
-            else if (IsNumeric(httpPort) && Convert.ToInt32(httpPort) > 65535)
+            else if (IsNumeric(httpPort) && (!int.TryParse(httpPort, out portNum) || portNum > 65535))
             {
                 MessageBox.Show("HTTP Port cannot exceed 65535.", "HTTP Port Limit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isValid = false;
@@ -1488,7 +1489,7 @@ namespace Solecis_Novara.Logic
 
                     // An operator only sets function and is consumed on its own with chPos 0.
                     // function keeps that value until the next operator.
-                    if (strFormula.Length > 0)
+                    if (strFormula.Length > 0 && !addByte)
                     {
                         if (strFormula.Substring(0, 1) == "+")
                         {
