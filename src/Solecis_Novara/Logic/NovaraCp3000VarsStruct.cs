@@ -7,6 +7,7 @@ namespace Solecis_Novara.Logic {
   /// <summary>
   /// GetObjectData writes a single value, so only the project script setup is saved and restored.
   /// </summary>
+  [Serializable]
   public class NovaraCp3000VarsStruct : ISerializable {
     private StructCp3000ProjectDeviceScripts m_ProjectScriptSetup;
     /// <summary>
