@@ -548,14 +548,14 @@ namespace Solecis_Novara.Logic
                     {
                         while ((coulonFile = sr.ReadLine()) != null)
                         {
-                            coulonFile.Trim();
+                            coulonFile = coulonFile.TrimStart();
                             if (coulonFile != string.Empty)
                             {
                                 if (endFlg == true)
                                 {
                                     // An "IR" line switches every following command line in the
                                     // file to IR commands. Nothing switches back to RS232.
-                                    if (coulonFile.ToUpper().Equals("IR"))
+                                    if (coulonFile.ToUpper().TrimEnd().Equals("IR"))
                                     {
                                         bIR_Flag = false;
                                         continue;
