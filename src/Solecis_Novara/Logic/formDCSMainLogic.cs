@@ -236,12 +236,15 @@ namespace Solecis_Novara.Logic
 						// line throws, and the catch below ends the load, keeping the entries
 						// already added.
 						string[] resultStr = lstHistory[i].Split(',');
+						sNode = new CommonVars.StructRecentDeviceLibrary();
 						// The stored fields are enum member names, so renaming those members stops
 						// older history files from matching here.
 						if (resultStr[0].ToString() == CommonVars.DcsSystemTypes.Enova.ToString())
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Enova;
 						else if (resultStr[0].ToString() == CommonVars.DcsSystemTypes.Solecis.ToString())
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Solecis;
+						else if (Enum.IsDefined(typeof(CommonVars.DcsSystemTypes), resultStr[0]))
+							sNode.DcsSystemType = (CommonVars.DcsSystemTypes)Enum.Parse(typeof(CommonVars.DcsSystemTypes), resultStr[0]);
 						else if (resultStr[0].ToString() == CommonVars.DcsSystemTypes.Novara.ToString())
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Novara;
 
