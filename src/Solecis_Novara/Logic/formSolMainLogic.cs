@@ -449,6 +449,11 @@ namespace Solecis_Novara.Logic
             
 			Boolean retVal = false;
 
+            if (this.formProgress.IsDisposed)
+            {
+                this.formProgress = new formSolecisMessage();
+                this.formProgress.BackColor = SystemColors.GradientInactiveCaption;
+            }
             this.formProgress.labelMain.Text = "Downloading new firmware, please wait...";
             this.formProgress.progressBar.Minimum = 0;
             this.formProgress.Show();
@@ -626,6 +631,9 @@ namespace Solecis_Novara.Logic
                             dByteOne = (Int16)(dByteOne + 1);
                         }
                     }
+                    byteOne = this.m_NumberConversion.ConvertDecToHex(Byte.Parse(dByteOne.ToString(), System.Globalization.NumberStyles.Integer));
+                    byteTwo = this.m_NumberConversion.ConvertDecToHex(Byte.Parse(dByteTwo.ToString(), System.Globalization.NumberStyles.Integer));
+                    byteThree = this.m_NumberConversion.ConvertDecToHex(Byte.Parse(dByteTre.ToString(), System.Globalization.NumberStyles.Integer));
                 }
 
                 retVal = true;
@@ -709,6 +717,7 @@ namespace Solecis_Novara.Logic
                     
 					String dataString = String.Empty;
 					this.IOAccess.FileName = fileName;
+					fileData = this.IOAccess.ReadFileToEnd_ListStr();
 					
 					if (fileData.Count > 0)
 					{
