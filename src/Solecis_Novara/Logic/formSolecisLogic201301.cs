@@ -101,9 +101,9 @@ namespace Solecis_Novara.Logic
             {
                 #region Variable declarations
 
-                // The file name is rebuilt from the double's ToString, so it must match the number
-                // formatting of the current culture.
-                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString() + ".pff";
+                // The file name is rebuilt from the double with two decimals, as in V2.10.pff, in
+                // the number formatting of the current culture.
+                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString("0.00") + ".pff";
                 System.IO.FileInfo firmwareFile = new System.IO.FileInfo(m_FirmwarePath);
                 if(!firmwareFile.Exists)
                 {
@@ -118,7 +118,7 @@ namespace Solecis_Novara.Logic
                 fileList = m_MainFormLogic.IOAccess.ReadFileToEnd_ListStr();
                 // The first line must equal "V" plus the version, and the second line must start
                 // with "L" followed by the line count.
-                if ("V" + newestFirmware.ToString() != fileList[0] || fileList[1].Substring(0, 1) != "L")
+                if ("V" + newestFirmware.ToString("0.00") != fileList[0] || fileList[1].Substring(0, 1) != "L")
                 {
                     System.Windows.Forms.MessageBox.Show("The firmware file is corrupt, you may need to re-install the software.", "Firmware File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     ignoreUpdate = true;
@@ -150,7 +150,7 @@ namespace Solecis_Novara.Logic
 
                 #endregion
 
-                for (int i = 1; i <= lineCt; i++)
+                for (int i = 2; i <= lineCt; i++)
                 {
                     messageFrm.progressBar.Value = i;
                     messageFrm.BringToFront();
@@ -177,9 +177,9 @@ namespace Solecis_Novara.Logic
                     writeByte[0] = m_NumConvert.ConvertHexToIntOneByte("H9F");
                     writeByte[1] = m_NumConvert.ConvertHexToIntOneByte("H15");
                     writeByte[2] = m_NumConvert.ConvertHexToIntOneByte("H2");
-                    writeByte[3] = m_NumConvert.ConvertHexToIntOneByte(addressMSB.ToString());
-                    writeByte[4] = m_NumConvert.ConvertHexToIntOneByte(address.ToString());
-                    writeByte[5] = m_NumConvert.ConvertHexToIntOneByte(lineCtByte.ToString());
+                    writeByte[3] = (byte)addressMSB;
+                    writeByte[4] = (byte)address;
+                    writeByte[5] = (byte)lineCtByte;
 
                     // add the data...
                     for (int j = 6; j <= lineCtByte + 5; j++)
@@ -211,14 +211,14 @@ namespace Solecis_Novara.Logic
                         // wait for a response, 1 second no response = error.
                         iSent = 0;
                         bool loop = true;
-                        // Polls every 10 ms. After 100 polls, about one second, the reply is
-                        // checked.
-                        while (m_MainFormLogic.IOAccess.SerialPortMain.BytesToRead == 0)
+                        // Polls every 10 ms. The reply is checked once it has arrived, or after
+                        // 100 polls, about one second.
+                        while (loop)
                         {
                             System.Threading.Thread.Sleep(10);
                             iSent = iSent + 1;
 
-                            if (iSent == 100)
+                            if (iSent >= 100 || m_MainFormLogic.IOAccess.SerialPortMain.BytesToRead >= 5)
                             {
                                 while(loop) // four attempts to get a reply.
                                 {
@@ -232,7 +232,7 @@ namespace Solecis_Novara.Logic
                                         m_MainFormLogic.IOAccess.SerialPortMain.Read(buffer, 0, BytesFound);
                                         // A reply is accepted only when its bytes 3 and 4 echo the
                                         // address high and low bytes of the frame.
-                                        if (buffer[3] != addressMSB || buffer[4] != address)
+                                        if (BytesFound < 5 || buffer[3] != addressMSB || buffer[4] != address)
                                         {
                                             loop = true;
                                             continue;
@@ -249,7 +249,7 @@ namespace Solecis_Novara.Logic
                                     {
                                         // The fifth failed check aborts the download and reports
                                         // it in the progress window.
-                                        if (errorCt == 5)
+                                        if (errorCt >= 5)
                                         {
                                             messageFrm.labelMain.Text = "Download failed, please check connection, restart software and try again.";
                                             messageFrm.progressBar.Visible = false;
@@ -264,7 +264,7 @@ namespace Solecis_Novara.Logic
                                     }
                                 }
 
-                                if (errorDetected)
+                                if (errorDetected || resend)
                                 {
                                     break;
                                 }
@@ -276,6 +276,11 @@ namespace Solecis_Novara.Logic
                             break;
                         }
 
+                        if (resend)
+                        {
+                            continue;
+                        }
+
                         // count up the address.
                         address = address + lineCtByte;
                         // Carries into the high byte at 256. Starting from high 2, low 240, a
@@ -285,6 +290,11 @@ namespace Solecis_Novara.Logic
                             addressMSB = addressMSB + 1;
                             address = address - 256;
                         }
+                    }
+
+                    if (errorDetected)
+                    {
+                        break;
                     }
                 }
 
