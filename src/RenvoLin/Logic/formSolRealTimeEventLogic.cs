@@ -200,7 +200,8 @@ namespace Solecis_Novara.Logic
 
         /// <summary>
         /// Two steps: unlock the unit if it has a password, then ask for a new one. Returns false
-        /// when the unlock prompt is left empty or the wrong password is given.
+        /// when the unlock prompt is left empty, the wrong password is given or the new-password
+        /// prompt is cancelled.
         /// </summary>
         public bool SetVerifyPassword(ref string unitPassword, ref string password, ref Label labelPassword)
         {
@@ -236,7 +237,7 @@ namespace Solecis_Novara.Logic
                 }
                 using (formInputBoxDialog inputBox = new formInputBoxDialog("Please enter the required password.  This can be up to 8 characters long (no spaces).", "New Password", ""))
                 {
-                    inputBox.ShowDialog();
+                    if (inputBox.ShowDialog() != DialogResult.OK) return false;
                     strR = inputBox.InputResponse;
                 }
 

@@ -644,7 +644,7 @@ namespace Solecis_Novara.Forms
                     "Enter new password or leave blank to remove password. Max 8 Chars.",
                     "Password", ""))
                 {
-                    password.ShowDialog();
+                    if (password.ShowDialog() != DialogResult.OK) return false;
                     string strPassword = password.InputResponse;
                     if (strPassword.Length > 8)
                     {
@@ -660,8 +660,8 @@ namespace Solecis_Novara.Forms
                     }
                     m_Password = strPassword;
                 }
-                // The project is marked dirty even when the dialog is closed without changes,
-                // because the result is stored unconditionally.
+                // The project is marked dirty even when OK is pressed without changes, because
+                // the result is then stored unconditionally.
                 SetProjectScriptDirty();
                 result = true;
             }
