@@ -674,6 +674,7 @@ namespace Solecis_Novara.Forms
                 {
                     MessageBox.Show("Invalid entry, please select device and try again.");
                     this.SetTimerQuerySwitcher201301(true);
+                    this.m_DisplayDataLoaded = false;
                     return false;
                 }
                 if ((this.ComboBoxDisplayMake201301.Text != cNoDisplay) && (this.ListBoxDisplayModel201301.SelectedIndex != -1))
