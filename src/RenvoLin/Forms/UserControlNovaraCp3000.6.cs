@@ -158,12 +158,12 @@ namespace Solecis_Novara.Forms
 
         private void CopyEventsBlockTobeMoved()
         {
-            // Events are buffered in ascending index order. This assumes list box rows line up
-            // one-to-one with EventList.
+            // Events are buffered in ascending index order, each list box row mapped to its
+            // position in EventList.
             m_MoveEventBuffer.Clear();
 
             for (int i = 0; i < this.listBoxScript.SelectedIndices.Count; i++)
-                m_MoveEventBuffer.Add(m_ScriptForEvents.EventList[listBoxScript.SelectedIndices[i]]);
+                m_MoveEventBuffer.Add(m_ScriptForEvents.EventList[m_EventsInScriptDisplayPtrToEventsInMemory[listBoxScript.SelectedIndices[i]]]);
         }
 
         private void buttonClipboard_Click(Object sender, EventArgs e)
