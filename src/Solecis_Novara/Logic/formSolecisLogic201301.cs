@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Forms;
@@ -65,16 +66,16 @@ namespace Solecis_Novara.Logic
                     // so "V2.15.pff" yields "2.15". A shorter name or non-numeric text throws, and
                     // the catch below ends the whole scan.
                     strVersion = strFilePaths[i].Substring(strFilePaths[i].Length - 8, 4);
-                    if (double.Parse(strVersion) > newestFirmwareVersion)
+                    if (double.Parse(strVersion, CultureInfo.InvariantCulture) > newestFirmwareVersion)
                     {
-                        newestFirmwareVersion = double.Parse(strVersion);
+                        newestFirmwareVersion = double.Parse(strVersion, CultureInfo.InvariantCulture);
 
                         // A whole number such as 215 is rescaled to 2.15 (first digit, dot, next
                         // two). Later files are compared against this rescaled value, not the raw
                         // one.
-                        if (newestFirmwareVersion.ToString().IndexOf(".") == -1)
+                        if (newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).IndexOf(".") == -1)
                         {
-                            newestFirmwareVersion = double.Parse(newestFirmwareVersion.ToString().Substring(0, 1) + "." + newestFirmwareVersion.ToString().Substring(1, 2));
+                            newestFirmwareVersion = double.Parse(newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).Substring(0, 1) + "." + newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).Substring(1, 2), CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -101,9 +102,9 @@ namespace Solecis_Novara.Logic
             {
                 #region Variable declarations
 
-                // The file name is rebuilt from the double with two decimals, as in V2.10.pff, in
-                // the number formatting of the current culture.
-                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString("0.00") + ".pff";
+                // The file name is rebuilt from the double with two decimals and a dot, as in
+                // V2.10.pff.
+                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString("0.00", CultureInfo.InvariantCulture) + ".pff";
                 System.IO.FileInfo firmwareFile = new System.IO.FileInfo(m_FirmwarePath);
                 if(!firmwareFile.Exists)
                 {
@@ -118,7 +119,7 @@ namespace Solecis_Novara.Logic
                 fileList = m_MainFormLogic.IOAccess.ReadFileToEnd_ListStr();
                 // The first line must equal "V" plus the version, and the second line must start
                 // with "L" followed by the line count.
-                if ("V" + newestFirmware.ToString("0.00") != fileList[0] || fileList[1].Substring(0, 1) != "L")
+                if ("V" + newestFirmware.ToString("0.00", CultureInfo.InvariantCulture) != fileList[0] || fileList[1].Substring(0, 1) != "L")
                 {
                     System.Windows.Forms.MessageBox.Show("The firmware file is corrupt, you may need to re-install the software.", "Firmware File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     ignoreUpdate = true;
