@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using Solecis_Novara.Interface;
 using Solecis_Novara.Forms;
@@ -65,16 +66,16 @@ namespace Solecis_Novara.Logic
                     // so "V2.15.pff" yields "2.15". A shorter name or non-numeric text throws, and
                     // the catch below ends the whole scan.
                     strVersion = strFilePaths[i].Substring(strFilePaths[i].Length - 8, 4);
-                    if (double.Parse(strVersion) > newestFirmwareVersion)
+                    if (double.Parse(strVersion, CultureInfo.InvariantCulture) > newestFirmwareVersion)
                     {
-                        newestFirmwareVersion = double.Parse(strVersion);
+                        newestFirmwareVersion = double.Parse(strVersion, CultureInfo.InvariantCulture);
 
                         // A whole number such as 215 is rescaled to 2.15 (first digit, dot, next
                         // two). Later files are compared against this rescaled value, not the raw
                         // one.
-                        if (newestFirmwareVersion.ToString().IndexOf(".") == -1)
+                        if (newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).IndexOf(".") == -1)
                         {
-                            newestFirmwareVersion = double.Parse(newestFirmwareVersion.ToString().Substring(0, 1) + "." + newestFirmwareVersion.ToString().Substring(1, 2));
+                            newestFirmwareVersion = double.Parse(newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).Substring(0, 1) + "." + newestFirmwareVersion.ToString(CultureInfo.InvariantCulture).Substring(1, 2), CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -101,9 +102,9 @@ namespace Solecis_Novara.Logic
             {
                 #region Variable declarations
 
-                // The file name is rebuilt from the double's ToString, so it must match the number
-                // formatting of the current culture.
-                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString() + ".pff";
+                // The file name is rebuilt from the double with two decimals and a dot, as in
+                // V2.10.pff.
+                string m_FirmwarePath = m_2020FirmwarePath + "V" + newestFirmware.ToString("0.00", CultureInfo.InvariantCulture) + ".pff";
                 System.IO.FileInfo firmwareFile = new System.IO.FileInfo(m_FirmwarePath);
                 if(!firmwareFile.Exists)
                 {
@@ -118,7 +119,7 @@ namespace Solecis_Novara.Logic
                 fileList = m_MainFormLogic.IOAccess.ReadFileToEnd_ListStr();
                 // The first line must equal "V" plus the version, and the second line must start
                 // with "L" followed by the line count.
-                if ("V" + newestFirmware.ToString() != fileList[0] || fileList[1].Substring(0, 1) != "L")
+                if ("V" + newestFirmware.ToString("0.00", CultureInfo.InvariantCulture) != fileList[0] || fileList[1].Substring(0, 1) != "L")
                 {
                     System.Windows.Forms.MessageBox.Show("The firmware file is corrupt, you may need to re-install the software.", "Firmware File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     ignoreUpdate = true;
@@ -150,7 +151,7 @@ namespace Solecis_Novara.Logic
 
                 #endregion
 
-                for (int i = 1; i <= lineCt; i++)
+                for (int i = 2; i <= lineCt; i++)
                 {
                     messageFrm.progressBar.Value = i;
                     messageFrm.BringToFront();
@@ -177,9 +178,9 @@ namespace Solecis_Novara.Logic
                     writeByte[0] = m_NumConvert.ConvertHexToIntOneByte("H9F");
                     writeByte[1] = m_NumConvert.ConvertHexToIntOneByte("H15");
                     writeByte[2] = m_NumConvert.ConvertHexToIntOneByte("H2");
-                    writeByte[3] = m_NumConvert.ConvertHexToIntOneByte(addressMSB.ToString());
-                    writeByte[4] = m_NumConvert.ConvertHexToIntOneByte(address.ToString());
-                    writeByte[5] = m_NumConvert.ConvertHexToIntOneByte(lineCtByte.ToString());
+                    writeByte[3] = (byte)addressMSB;
+                    writeByte[4] = (byte)address;
+                    writeByte[5] = (byte)lineCtByte;
 
                     // add the data...
                     for (int j = 6; j <= lineCtByte + 5; j++)
@@ -211,14 +212,14 @@ namespace Solecis_Novara.Logic
                         // wait for a response, 1 second no response = error.
                         iSent = 0;
                         bool loop = true;
-                        // Polls every 10 ms. After 100 polls, about one second, the reply is
-                        // checked.
-                        while (m_MainFormLogic.IOAccess.SerialPortMain.BytesToRead == 0)
+                        // Polls every 10 ms. The reply is checked once it has arrived, or after
+                        // 100 polls, about one second.
+                        while (loop)
                         {
                             System.Threading.Thread.Sleep(10);
                             iSent = iSent + 1;
 
-                            if (iSent == 100)
+                            if (iSent >= 100 || m_MainFormLogic.IOAccess.SerialPortMain.BytesToRead >= 5)
                             {
                                 while(loop) // four attempts to get a reply.
                                 {
@@ -232,7 +233,7 @@ namespace Solecis_Novara.Logic
                                         m_MainFormLogic.IOAccess.SerialPortMain.Read(buffer, 0, BytesFound);
                                         // A reply is accepted only when its bytes 3 and 4 echo the
                                         // address high and low bytes of the frame.
-                                        if (buffer[3] != addressMSB || buffer[4] != address)
+                                        if (BytesFound < 5 || buffer[3] != addressMSB || buffer[4] != address)
                                         {
                                             loop = true;
                                             continue;
@@ -249,7 +250,7 @@ namespace Solecis_Novara.Logic
                                     {
                                         // The fifth failed check aborts the download and reports
                                         // it in the progress window.
-                                        if (errorCt == 5)
+                                        if (errorCt >= 5)
                                         {
                                             messageFrm.labelMain.Text = "Download failed, please check connection, restart software and try again.";
                                             messageFrm.progressBar.Visible = false;
@@ -264,7 +265,7 @@ namespace Solecis_Novara.Logic
                                     }
                                 }
 
-                                if (errorDetected)
+                                if (errorDetected || resend)
                                 {
                                     break;
                                 }
@@ -276,6 +277,11 @@ namespace Solecis_Novara.Logic
                             break;
                         }
 
+                        if (resend)
+                        {
+                            continue;
+                        }
+
                         // count up the address.
                         address = address + lineCtByte;
                         // Carries into the high byte at 256. Starting from high 2, low 240, a
@@ -285,6 +291,11 @@ namespace Solecis_Novara.Logic
                             addressMSB = addressMSB + 1;
                             address = address - 256;
                         }
+                    }
+
+                    if (errorDetected)
+                    {
+                        break;
                     }
                 }
 
