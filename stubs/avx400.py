@@ -4,39 +4,41 @@
 # demos of this program. It is NOT the device's firmware: it answers the bytes this program's own
 # code sends, in the shapes that code waits for and parses, and keeps what it is given in memory
 # (settings, a 64 KiB "SPI memory" initialised to FF, firmware version) so that later reads answer
-# from that state. Sources (src/Solecis_Novara/..., R = src/RenvoLin/...):
+# from that state. Sources (src/Solecis_Novara/...):
 #   probe  "F2 09 EA 80" -> 6E 26, device id 110 38 (Forms/formSolecisFindDevices.cs:187-246,
 #          258-345, 539-545, id 38 at :321; ClassAvx400CommonVars.cs:13,19; UserControlEnovaPanel.
-#          4.cs:536-547). Other probes (A6 5D 9D 16, formSolecisFindDevices.cs:527-530): no answer.
+#          Feedback.cs:536-547). Other probes (A6 5D 9D 16, formSolecisFindDevices.cs:527-530): no answer.
 #          Timing under Mono: the prober writes the probe twice and its 2nd call needs BytesToRead
 #          == 2 at a 10 ms poll, an empty-port ReadExisting (:223) waits ReadTimeout and throws, and
 #          bytes left when it closes the port are still there at the next open. So the id comes
 #          60 ms after the probe, and a probe repeated within 0.2 s of an answer gets none.
-#   Text commands end in 0D (R/Forms/UserControlEnovaPanel.cs:10-41, 697-709). Replies are parsed
-#   by UserControlEnovaPanel.4.cs (".4.cs") in the order of its else-if chain:
+#   Text commands end in 0D (Forms/UserControlEnovaPanel.InputGui.cs:10-41, 697-709). Replies
+#   are parsed by UserControlEnovaPanel.Feedback.cs ("F" below) in the order of its else-if chain:
 #   set    ATIn= ATA= VLA= VLB= TONn= (dB, 0.5 steps) RGNn= GGNn= BGNn= VEQn= (integers), FON, FOF,
-#          WBT, EMM/EMC + 3 address bytes -> "OK\r" (.4.cs:141-149, 200-210; Logic/ColleysDogConsole
-#          AppMisc.cs:1508-1540); bad value -> "ERROR\r", unknown -> "UNKNOWN COMMAND\r" (.4.cs:176-198).
-#          Ranges from the track bars (R/Forms/UserControlEnovaPanel.3.cs:1062-2125).
-#   INPn, INP? -> "INPUT=n\r" (.4.cs:565-605; UserControlEnovaPanel.3.cs:169-186)
-#   FWV?   -> "v1.50\r" (.4.cs:549-563; Logic/formEnovaMainLogic.cs:329-385; ColleysDog...:2049-2090)
-#   GCT?   -> "1=PC\r2=COMPONENT\r3=COMPOSITE\r4=HDMI\r" (.4.cs:642-678: Substring(2) of each line
-#          must leave the type, R/Forms/UserControlEnovaPanel.cs:331-424)
-#   VOL?   -> "VOLUME\rA=amp dB\rB=balanced dB\r" (.4.cs:755-795); ATT? -> "1=x dB\r..4=..\rAux=..dB\r"
-#          (.4.cs:796-826); VEQ? -> "EQ1=n\r..EQ4=n\r" (.4.cs:827-851); VGN? -> "R1=n\rG1=n\rB1=n\r..
-#          B4=n\r" (.4.cs:852-895); TON? -> "1=x dB\r..7=x dB\r" (.4.cs:896-922); POL? -> "POL=n\r",
-#          BMT? -> "BMT=1|0\r" from memory 00 0F 0A-0C (.4.cs:923-968, userControlEnovaPanel.cs:849-871)
-#   RMM 0D a2 a1 a0 len -> len raw bytes of memory (R/Forms/UserControlEnovaPanel.cs:867-891;
-#          .4.cs:233-547, 680-750). WMM 0D a2 a1 a0 len data.. sum -> "OK\r", sum = low byte of the
-#          data sum (UserControlEnovaPanel.3.cs:14-138, ColleysDog...:908-1035). EMM then EMC
-#          (3 address bytes each) erase the memory to FF (UserControlEnovaPanel.3.cs:140-164).
+#          WBT, EMM/EMC + 3 address bytes -> "OK\r" (F:141-149, 200-210; Logic/ColleysDogConsole
+#          AppMisc.cs:1508-1540); bad value -> "ERROR\r", unknown -> "UNKNOWN COMMAND\r" (F:176-198).
+#          Ranges from the track bars (Forms/UserControlEnovaPanel.Designer.cs:1062-2125).
+#   INPn, INP? -> "INPUT=n\r" (F:565-605; UserControlEnovaPanel.Programming.cs:169-186)
+#   FWV?   -> "v1.50\r" (F:549-563; Logic/formEnovaMainLogic.cs:329-385; ColleysDog...:2049-2090)
+#   GCT?   -> "1=PC\r2=COMPONENT\r3=COMPOSITE\r4=HDMI\r" (F:642-678: Substring(2) of each line
+#          must leave the type, Forms/UserControlEnovaPanel.InputGui.cs:331-424)
+#   VOL?   -> "VOLUME\rA=amp dB\rB=balanced dB\r" (F:755-795); ATT? -> "1=x dB\r..4=..\rAux=..dB\r"
+#          (F:796-826); VEQ? -> "EQ1=n\r..EQ4=n\r" (F:827-851); VGN? -> "R1=n\rG1=n\rB1=n\r..
+#          B4=n\r" (F:852-895); TON? -> "1=x dB\r..7=x dB\r" (F:896-922); POL? -> "POL=n\r",
+#          BMT? -> "BMT=1|0\r" from memory 00 0F 0A-0C (F:923-968, UserControlEnovaPanel.DisplayData.cs:
+#          849-871)
+#   RMM 0D a2 a1 a0 len -> len raw bytes of memory (Forms/UserControlEnovaPanel.InputGui.cs:867-891;
+#          F:233-547, 680-750). WMM 0D a2 a1 a0 len data.. sum -> "OK\r", sum = low byte of the
+#          data sum (UserControlEnovaPanel.Programming.cs:14-138, ColleysDog...:908-1035). EMM then
+#          EMC (3 address bytes each) erase the memory to FF (UserControlEnovaPanel.Programming.cs:
+#          140-164).
 #   LFW 0D -> '1', '2'; 16-byte header (bytes 4-7 = image length) -> '3'; image bytes with '9'
 #          after every 128; '4'; checksum byte (sum mod 256) -> '5' (Forms/formDcsFirmwareUpdate.cs:
 #          662-948, ColleysDog...:1575-1897). The new version is the first "v<d>.<dd>" text in the
 #          image, else --fw-after. A stream that stops for 2 s is dropped (previous firmware kept);
 #          a bad header or checksum gets the single byte 'E' (any byte but '3'/'5' is an error there).
-#   COM speed Default/High (J37) only changes the program's timer intervals (UserControlEnovaPanel.
-#          5.cs:86-107): nothing reaches the device, every answer here is immediate.
+#   COM speed Default/High only changes the program's timer intervals (UserControlEnovaPanel.
+#          ControlEvents.cs:86-107): nothing reaches the device, every answer here is immediate.
 # Usage: avx400.py [--fw 1.50] [--fw-after 1.50] [--inputs PC,COMPONENT,COMPOSITE,HDMI]
 #                  [--store state.json] [-v] PTY      (--store is also read back at start)
 # ---------------------------------------------------------------------------------------------

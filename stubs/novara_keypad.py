@@ -5,8 +5,8 @@
 # the bytes that this program's own code sends and keeps what it is programmed with.
 #   probe    formSolecisFindDevices.cs:271-287,527-535: the 4 bytes built from chars 166,93,157,22
 #            (A6 5D 9D 16) are answered with the single byte 55; "F2 09 EA 80" is not answered.
-#   connect  UserControlNovara1K2KPanel.2.cs VerifyDeviceConnected only opens the port: no bytes.
-#   program  UserControlNovara1K2KPanel.2.cs ProgramDevice/AddCommandData writes one block with no
+#   connect  UserControlNovara1K2KPanel.Vars.cs VerifyDeviceConnected only opens the port: no bytes.
+#   program  UserControlNovara1K2KPanel.Vars.cs ProgramDevice/AddCommandData writes one block with no
 #            reply awaited: event count (2 bytes, high first); per event the button number (0 for
 #            the ancillary actions), the action (NovaraVarsStruct.ButtonActions 0-9) and the
 #            number of script lines, each line as its length (2 bytes) and its bytes (first byte

@@ -9,20 +9,22 @@
 #   0201/0301  memory read "9F 15 01 AH AL N" -> N bytes; write "9F 15 02 AH AL N data" ->
 #              header echo (formDcsFirmwareUpdate.cs:1084-1093 checks reply bytes 3,4 = address);
 #              3-byte buttons "9F 15 xx", mic "9F 15 14 v" / "9F 15 15 b v".
-#              Memory map read by UserControlSolecisPanel.3.cs:266-272,1008-1136 and .4.cs:37-317:
-#              0x20 password(8), 0x30 '2' (marks a 0201/0301 image, UserControlSolecisPanel.3.cs:92),
+#              Memory map read by UserControlSolecisPanel.ComPort.cs:266-272,1008-1136 and
+#              .ButtonStates.cs:37-317: 0x20 password(8), 0x30 '2' (marks a 0201/0301 image,
+#              UserControlSolecisPanel.ComPort.cs:92),
 #              0x38 status(28: firmware text 8, mode, LEDs 4, levels 6,
 #              mic vol/gain/bass/mid/treble, 2 spare, input types 0x52, display source 0x53),
 #              0x54 display settings(23), 0x80 display record(16), 0x90 address, 0x91 reset on
 #              power-up, 0x92-93 locked buttons, 0x100-0x1EF display command slots (48 each).
-#   0401/0601  "38 62 DA" -> C8 addr (UserControlSolecisPanel.3.cs:431-446); "58 93 A5" -> 02 man
-#              type model on off (.5.cs:190-226); "EF addr 80" -> 01 addr video audio volume
-#              (.5.cs:264-321), "EF addr 40" -> 01 addr + 10 attenuations (.5.cs:231-259);
-#              "E8 addr ..." front panel (.4.cs:663, .6.cs:261-302, DeviceAudio401601.cs);
+#   0401/0601  "38 62 DA" -> C8 addr (UserControlSolecisPanel.ComPort.cs:431-446); "58 93 A5" ->
+#              02 man type model on off (.TimerHandlers.cs:190-226); "EF addr 80" -> 01 addr video
+#              audio volume (.TimerHandlers.cs:264-321), "EF addr 40" -> 01 addr + 10 attenuations
+#              (.TimerHandlers.cs:231-259); "E8 addr ..." front panel (.ButtonStates.cs:663,
+#              .EventHandlers.cs:261-302, DeviceAudio401601.cs);
 #              programming "58 93 BB slot ..." (acknowledged: its reply is read and dropped,
 #              formSolMainLogic.cs:936) / "58 93 BE slot" -> slot + stored bytes (:947-958),
 #              "58 93 A0 m t mo", "38 62 E1/E3/D9/DC" (UserControlSolecisPanel_Switcher_201301.cs:
-#              457-526, 201501Methods.cs:516-536, .6.cs:458, .3.cs:560).
+#              457-526, 201501Methods.cs:516-536, .EventHandlers.cs:458, .ComPort.cs:560).
 # Usage: solecis_switcher.py --model 0201|0401 [--address N] [--firmware 1.05] [--state F] [-v] PTY
 # ---------------------------------------------------------------------------------------------
 import argparse, json, os, select, sys, time, tty
@@ -110,13 +112,13 @@ class Switcher0201(Switcher):
         super().__init__(args)
         m = self.mem = bytearray(0x10000)
         m[0x20:0x28] = b'PASSWORD'                       # UserControlSolecisPanel.cs:16 default
-        m[0x30] = ord('2')                               # image byte 48: a 0201/0301 (.3.cs:92)
+        m[0x30] = ord('2')                               # image byte 48: a 0201/0301 (.ComPort.cs:92)
         m[0x38:0x40] = args.firmware.encode().ljust(8)[:8]
         m[0x40] = 1                                      # mode AV (201501Methods.cs:477)
         m[0x45:0x4B] = bytes([28] * 6)                   # levels shown as 128 - raw = 100
         m[0x4B:0x50] = bytes([28, 128, 128, 128, 128])   # mic vol, gain, bass, mid, treble
         m[0x54:0x56] = b'\xFF\xFF'                       # no legacy code: record at 0x80 is read
-        m[0x80:0x90] = b'\x00\x00\x00' + b' ' * 13      # no display (.2.cs:500)
+        m[0x80:0x90] = b'\x00\x00\x00' + b' ' * 13      # no display (.DeviceConfig.cs:500)
         m[0x90] = self.address & 0xFF
         self.select_input(7)
         self.set_led('off', 1)

@@ -3,7 +3,7 @@ namespace Solecis_Novara.Forms
     partial class FormDCSLibraryEditor
     {
         // The control fields, components and Dispose(bool) are declared in the code parts of this
-        // form (FormDCSLibraryEditor.cs and FormDCSLibraryEditor.4.cs).
+        // form (FormDCSLibraryEditor.cs and FormDCSLibraryEditor.CommandTest.cs).
 
         #region Windows Form Designer generated code
 
