@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # ---------------------------------------------------------------------------------------------
-# Stand-in for the serial-over-IP gateway box of the console mode (J39), for tests and demos of
+# Stand-in for the serial-over-IP gateway box of the console mode, for tests and demos of
 # this program; it is NOT that box's firmware. It listens on 127.0.0.1 only, takes one TCP client
 # at a time and passes bytes unchanged both ways between that client and one end of a pty pair,
 # on whose other end the AVX-400-SP stand-in (avx400.py) sits. Bytes from the pty while no
