@@ -241,23 +241,23 @@ namespace Solecis_Novara.Forms
                     EnableAllSP20009To16SeriesTo(true);
                     EnableAllSP200017To24SeriesTo(false);
                 }
-                else if (((object)m_SystemDevices).ToString().Contains("2016"))
+                else if (m_SystemDevices.ToString().Contains("2016"))
                 {
                     EnableAllSP20009To16SeriesTo(false);
                     EnableAllSP200017To24SeriesTo(true);
                 }
-                else if (((object)m_SystemDevices).ToString().Contains("9to16") ||
-                         ((object)m_SystemDevices).ToString().Contains("2016"))
+                else if (m_SystemDevices.ToString().Contains("9to16") ||
+                         m_SystemDevices.ToString().Contains("2016"))
                 {
                     EnableAllSP20009To16SeriesTo(false);
                     EnableAllSP200017To24SeriesTo(true);
                 }
-                else if (((object)m_SystemDevices).ToString().Contains("17to24"))
+                else if (m_SystemDevices.ToString().Contains("17to24"))
                 {
                     EnableAllSP20009To16SeriesTo(false);
                     EnableAllSP200017To24SeriesTo(false);
                 }
-                else if (!((object)m_SystemDevices).ToString().Contains("SP200"))
+                else if (!m_SystemDevices.ToString().Contains("SP200"))
                 {
                     EnableAllSP2000SeriesTo(false);
                 }

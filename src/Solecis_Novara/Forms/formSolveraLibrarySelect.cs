@@ -110,7 +110,7 @@ namespace Solecis_Novara.Forms
                 // several matching entries all appear in the list.
                 for (int i1 = 0; i1 < this.m_MainFormLogic.VarsStruct.RS232List.Count; i1++)
                 {
-                    this.m_StructRS232 = (Solecis_Novara.Logic.SolecisVarsStruct.StructRS232)this.m_MainFormLogic.VarsStruct.RS232List[i1];
+                    this.m_StructRS232 = this.m_MainFormLogic.VarsStruct.RS232List[i1];
 
                     if (this.m_StructRS232.ManufacturerName == this.ComboBox1_Manufacturer.Text && this.m_StructRS232.DeviceTypeDesc == this.ComboBox2_DeviceType.Text)
                     {
