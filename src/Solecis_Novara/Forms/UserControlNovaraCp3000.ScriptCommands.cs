@@ -36,30 +36,30 @@ namespace Solecis_Novara.Forms
 		/// </summary>
 		public bool PreFilterMessage(ref Message m)
 		{
-			bool flag = m.Msg >= 513 && m.Msg <= 515;
+			bool isClickMessage = m.Msg >= 513 && m.Msg <= 515;
 			bool result;
-			if (flag)
+			if (isClickMessage)
 			{
 				result = true;
 			}
 			else
 			{
-				flag = (m.Msg >= 201 && m.Msg <= 203);
-				if (flag)
+				isClickMessage = (m.Msg >= 201 && m.Msg <= 203);
+				if (isClickMessage)
 				{
 					result = true;
 				}
 				else
 				{
-					flag = (m.Msg >= 516 && m.Msg <= 518);
-					if (flag)
+					isClickMessage = (m.Msg >= 516 && m.Msg <= 518);
+					if (isClickMessage)
 					{
 						result = true;
 					}
 					else
 					{
-						flag = (m.Msg >= 204 && m.Msg <= 206);
-						result = flag;
+						isClickMessage = (m.Msg >= 204 && m.Msg <= 206);
+						result = isClickMessage;
 					}
 				}
 			}
@@ -79,9 +79,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error creating new project file in Novara CP3000";
-				MessageBox.Show(text, "New Project File Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_SolecisMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error creating new project file in Novara CP3000";
+				MessageBox.Show(errorMessage, "New Project File Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -119,9 +119,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error creating new project setup data in Novara CP3000";
-				MessageBox.Show(text, "New Project File Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_SolecisMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error creating new project setup data in Novara CP3000";
+				MessageBox.Show(errorMessage, "New Project File Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -136,8 +136,7 @@ namespace Solecis_Novara.Forms
 		{
 			FormPromptOverrideCp3KDeviceList formPromptOverrideCp3KDeviceList = new FormPromptOverrideCp3KDeviceList();
 			// Cancel leaves the device list and the receivers untouched.
-			bool flag = formPromptOverrideCp3KDeviceList.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (formPromptOverrideCp3KDeviceList.ShowDialog() != DialogResult.Cancel)
 			{
 				this.m_TestingUseLocalIPAddress = formPromptOverrideCp3KDeviceList.UseLocalIP;
 				int numberDeviceSenders = formPromptOverrideCp3KDeviceList.NumberDeviceSenders;
@@ -152,16 +151,16 @@ namespace Solecis_Novara.Forms
 				int numberDeviceReceivers = formPromptOverrideCp3KDeviceList.NumberDeviceReceivers;
 				// Receivers get consecutive ports starting at 815; for example, 3 receivers listen
 				// on 815, 816 and 817.
-				int num = 815;
+				int portNumber = 815;
 				for (int j = 0; j < numberDeviceReceivers; j++)
 				{
 					FormDataOverIpServerReceiver formDataOverIpServerReceiver = new FormDataOverIpServerReceiver();
-					formDataOverIpServerReceiver.PortNumber = num;
+					formDataOverIpServerReceiver.PortNumber = portNumber;
 					// Each receiver form is shown modelessly, so several can run side by side with
 					// this control.
 					formDataOverIpServerReceiver.Show();
 					formDataOverIpServerReceiver.StartServer();
-					num++;
+					portNumber++;
 				}
 			}
 		}
@@ -178,69 +177,61 @@ namespace Solecis_Novara.Forms
 			bool result = false;
 			try
 			{
-				bool flag = this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0;
-				if (flag)
+				if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
 				{
 					result = false;
 				}
 				else
 				{
 					int selectedIndicesCount = this.listBoxScript.SelectedIndices.Count;
-					bool flag2 = selectedIndicesCount <= 0;
-					if (flag2)
+					if (selectedIndicesCount <= 0)
 					{
 						result = false;
 					}
 					else
 					{
-						int num = 0;
+						int selectedRow = 0;
 						// Removal walks from the highest selected row down. When the
 						// display-to-memory map rises with display order, each removal leaves the
 						// indices still to be removed pointing at the same events.
 						for (int i = selectedIndicesCount - 1; i >= 0; i--)
 						{
-							num = this.listBoxScript.SelectedIndices[i];
-							this.m_ScriptForEvents.EventList.RemoveAt(this.m_EventsInScriptDisplayPtrToEventsInMemory[num]);
+							selectedRow = this.listBoxScript.SelectedIndices[i];
+							this.m_ScriptForEvents.EventList.RemoveAt(this.m_EventsInScriptDisplayPtrToEventsInMemory[selectedRow]);
 						}
 						this.PopulateEventScriptBox();
-						flag2 = (this.listBoxScript.Items.Count != 0);
-						if (flag2)
+						if (this.listBoxScript.Items.Count != 0)
 						{
-							// After the loop, num holds the lowest selected row. If the shorter
+							// After the loop, selectedRow holds the lowest selected row. If the shorter
 							// list no longer reaches that row, step back one. Example: 5 rows with
-							// rows 3 and 4 selected gives num 3 and 3 rows left, so row 2 is
+							// rows 3 and 4 selected gives selectedRow 3 and 3 rows left, so row 2 is
 							// selected.
-							flag2 = (this.listBoxScript.Items.Count <= num);
-							if (flag2)
+							if (this.listBoxScript.Items.Count <= selectedRow)
 							{
-								num--;
+								selectedRow--;
 							}
 							this.listBoxScript.SelectedItem = null;
-							this.listBoxScript.SetSelected(num, true);
+							this.listBoxScript.SetSelected(selectedRow, true);
 						}
 						else
 						{
 							// The script for this button is now empty, so clear the event flag on
 							// the selected timeout or schedule.
-							flag2 = (this.treeViewScriptSelector.SelectedNode != null);
-							if (flag2)
+							if (this.treeViewScriptSelector.SelectedNode != null)
 							{
-								flag2 = (this.treeViewScriptSelector.SelectedNode.Name == "nodeTimeout");
-								if (flag2)
+								if (this.treeViewScriptSelector.SelectedNode.Name == "nodeTimeout")
 								{
 									NovaraCp3000VarsStruct.TimeoutType timeoutType = NovaraCp3000VarsStruct.TimeoutType.Timeout_1;
 									// The combo text with spaces turned into underscores must
 									// match an enum name; otherwise Timeout_1 is used.
-									flag2 = Enum.IsDefined(typeof(NovaraCp3000VarsStruct.TimeoutType), this.comboBoxTimeout.SelectedItem.ToString().Replace(" ", "_"));
-									if (flag2)
+									if (Enum.IsDefined(typeof(NovaraCp3000VarsStruct.TimeoutType), this.comboBoxTimeout.SelectedItem.ToString().Replace(" ", "_")))
 									{
 										timeoutType = (NovaraCp3000VarsStruct.TimeoutType)Enum.Parse(typeof(NovaraCp3000VarsStruct.TimeoutType), this.comboBoxTimeout.SelectedItem.ToString().Replace(" ", "_"));
 									}
 									NovaraCp3000VarsStruct.StructCp3000Timeout structCp3000Timeout = default(NovaraCp3000VarsStruct.StructCp3000Timeout);
 									for (int j = 0; j < this.m_TimeoutList.Count; j++)
 									{
-										flag2 = (this.m_TimeoutList[j].TimeoutType == timeoutType);
-										if (flag2)
+										if (this.m_TimeoutList[j].TimeoutType == timeoutType)
 										{
 											structCp3000Timeout = this.m_TimeoutList[j];
 											// Read, change and store back. For a value-type
@@ -254,8 +245,7 @@ namespace Solecis_Novara.Forms
 								}
 								else
 								{
-									flag2 = (this.treeViewScriptSelector.SelectedNode.Name == "nodeSchedule");
-									if (flag2)
+									if (this.treeViewScriptSelector.SelectedNode.Name == "nodeSchedule")
 									{
 										NovaraCp3000VarsStruct.StructCp3000Scheduling structCp3000Scheduling = default(NovaraCp3000VarsStruct.StructCp3000Scheduling);
 										List<NovaraCp3000VarsStruct.StructCp3000Scheduling> scheduleList = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScheduleList;
@@ -263,8 +253,7 @@ namespace Solecis_Novara.Forms
 										{
 											// Schedule names are matched without regard to case,
 											// and only the combo side is trimmed.
-											flag2 = (scheduleList[k].Name.ToString().ToLower() == this.comboBoxScriptSchedules.SelectedItem.ToString().Trim().ToLower());
-											if (flag2)
+											if (scheduleList[k].Name.ToString().ToLower() == this.comboBoxScriptSchedules.SelectedItem.ToString().Trim().ToLower())
 											{
 												structCp3000Scheduling = scheduleList[k];
 												structCp3000Scheduling.EventExists = false;
@@ -285,9 +274,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in delete event in Novara CP3000";
-				MessageBox.Show(text, "Delete Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_NovaraMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in delete event in Novara CP3000";
+				MessageBox.Show(errorMessage, "Delete Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_NovaraMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -296,8 +285,7 @@ namespace Solecis_Novara.Forms
 		{
 			// The count is raised first. If it cannot be raised, nothing is inserted; if the
 			// insert fails, the count is lowered again.
-			bool flag = this.IncrementEvents(1) && !this.InsertEventToScript(false);
-			if (flag)
+			if (this.IncrementEvents(1) && !this.InsertEventToScript(false))
 			{
 				this.DecrementEvents(1);
 			}
@@ -305,22 +293,17 @@ namespace Solecis_Novara.Forms
 
 		public void AddEventToScript()
 		{
-			string str = this.comboBoxFeedbackAction.SelectedItem.ToString().ToLower();
+			string feedbackAction = this.comboBoxFeedbackAction.SelectedItem.ToString().ToLower();
 			// Group feedback actions only work on a button that belongs to a group, so the add is
 			// blocked until one is assigned.
-			bool flag = str.Contains("group off") || str.Contains("group backlight");
-			bool flag2 = flag;
-			if (flag2)
+			if (feedbackAction.Contains("group off") || feedbackAction.Contains("group backlight"))
 			{
-				bool flag3 = this.tabControlCp3000.SelectedTab == this.tabPageFeedback;
-				if (flag3)
+				if (this.tabControlCp3000.SelectedTab == this.tabPageFeedback)
 				{
 					string key = this.comboBoxFeedbackButton.Text;
-					bool flag4 = !this.IsButtonAssignedToGroup(key);
-					if (flag4)
+					if (!this.IsButtonAssignedToGroup(key))
 					{
-						bool flag5 = MessageBox.Show("Button '" + key + "' is not assigned to any group, feedback to a group of buttons cannot work without group assignment; Would you like to assign button(s) to group(s) now?", "Button Not Assigned To Group", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-						if (flag5)
+						if (MessageBox.Show("Button '" + key + "' is not assigned to any group, feedback to a group of buttons cannot work without group assignment; Would you like to assign button(s) to group(s) now?", "Button Not Assigned To Group", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
 							// Expects the button text to parse as a short.
 							this.LaunchAssignButtonGroupingForm(short.Parse(key.Trim()));
@@ -331,8 +314,7 @@ namespace Solecis_Novara.Forms
 					}
 				}
 			}
-			bool flag6 = this.IncrementEvents(1) && !this.InsertEventToScript(true);
-			if (flag6)
+			if (this.IncrementEvents(1) && !this.InsertEventToScript(true))
 			{
 				this.DecrementEvents(1);
 			}
@@ -344,8 +326,7 @@ namespace Solecis_Novara.Forms
 			try
 			{
 				this.m_ClearEventListboxSelection = false;
-				bool flag = this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0;
-				if (flag)
+				if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
 				{
 					result = false;
 				}
@@ -357,8 +338,7 @@ namespace Solecis_Novara.Forms
 					this.m_MultiLevelEventInClipboard = false;
 					for (int i = 0; i < this.listBoxScript.SelectedIndices.Count; i++)
 					{
-						flag = !this.m_MultiLevelEventInClipboard;
-						if (flag)
+						if (!this.m_MultiLevelEventInClipboard)
 						{
 							this.m_MultiLevelEventInClipboard = (this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndices[i]]].ButtonLevel > 1);
 						}
@@ -366,8 +346,7 @@ namespace Solecis_Novara.Forms
 						// the events in selection order.
 						this.m_CopyEventBuffer.Add(this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndices[i]]]);
 					}
-					flag = (this.m_CopyEventBuffer.Count > 0);
-					if (flag)
+					if (this.m_CopyEventBuffer.Count > 0)
 					{
 						this.buttonPasteEvent.Enabled = true;
 						this.buttonClipboard.Enabled = true;
@@ -377,8 +356,7 @@ namespace Solecis_Novara.Forms
 						this.buttonPasteEvent.Enabled = false;
 						this.buttonClipboard.Enabled = false;
 					}
-					flag = this.m_ClearEventListboxSelection;
-					if (flag)
+					if (this.m_ClearEventListboxSelection)
 					{
 						this.listBoxScript.SelectedIndex = -1;
 					}
@@ -387,9 +365,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in copy event in Novara CP3000";
-				MessageBox.Show(text, "Copy Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_NovaraMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in copy event in Novara CP3000";
+				MessageBox.Show(errorMessage, "Copy Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_NovaraMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -410,9 +388,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in cut event in Novara CP3000";
-				MessageBox.Show(text, "Cut Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_NovaraMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in cut event in Novara CP3000";
+				MessageBox.Show(errorMessage, "Cut Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_NovaraMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -461,113 +439,99 @@ namespace Solecis_Novara.Forms
 			bool result = false;
 			try
 			{
-				bool flag = this.m_MultiLevelEventInClipboard && !this.comboBoxScriptDisplayLevel.Enabled;
-				if (flag)
+				if (this.m_MultiLevelEventInClipboard && !this.comboBoxScriptDisplayLevel.Enabled)
 				{
 					MessageBox.Show("Unable to paste a multi-level script event(s) to a non multi-level button. Please change the button's behavior 'Action Type' to Toggle or Bank and re-try.", "Unable to Paste Event(s)", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 				}
 				else
 				{
-					// num records where the first pasted event landed so it can be selected
+					// firstPastedIndex records where the first pasted event landed so it can be selected
 					// afterwards; -1 means nothing was pasted.
-					int num = -1;
-					bool flag2 = pasteFromCopyCutBuffer && this.m_CopyEventBuffer.Count <= 0;
-					if (flag2)
+					int firstPastedIndex = -1;
+					if (pasteFromCopyCutBuffer && this.m_CopyEventBuffer.Count <= 0)
 					{
 						result = false;
 					}
 					else
 					{
-						flag = false;
+						bool isNewScript = false;
 						// A button with no script yet gets a new one. It is added to the project
-						// list only after the events are in it (see flag).
-						flag2 = (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0);
-						if (flag2)
+						// list only after the events are in it (see isNewScript).
+						if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
 						{
 							NovaraCp3000VarsStruct.StructScriptEvent structScriptEvent = default(NovaraCp3000VarsStruct.StructScriptEvent);
 							this.InitNewScriptEventStruct(ref structScriptEvent);
 							this.m_ScriptForEvents = structScriptEvent;
-							flag = true;
+							isNewScript = true;
 						}
 						if (pasteFromCopyCutBuffer)
 						{
 							// With no row or several rows selected, events are appended at the
 							// end; with exactly one, they are inserted before it.
-							flag2 = (this.listBoxScript.SelectedItems.Count == 0 || this.listBoxScript.SelectedItems.Count > 1);
-							if (flag2)
+							if (this.listBoxScript.SelectedItems.Count == 0 || this.listBoxScript.SelectedItems.Count > 1)
 							{
 								for (int i = 0; i < this.m_CopyEventBuffer.Count; i++)
 								{
 									// Checked before each add, so a script can reach at most 255
 									// events: at 254 one more is added, at 255 the paste stops.
-									flag2 = (this.m_ScriptForEvents.EventList.Count <= 254);
-									if (!flag2)
+									if (this.m_ScriptForEvents.EventList.Count > 254)
 									{
 										this.ShowMaxEventsReached();
 										break;
 									}
 									// Stops when the global event count cannot be raised; events
 									// already pasted stay in the script.
-									flag2 = !this.IncrementEvents(1);
-									if (flag2)
+									if (!this.IncrementEvents(1))
 									{
 										break;
 									}
-									flag2 = (num == -1);
-									if (flag2)
+									if (firstPastedIndex == -1)
 									{
-										num = this.m_ScriptForEvents.EventList.Count;
+										firstPastedIndex = this.m_ScriptForEvents.EventList.Count;
 									}
 									this.m_ScriptForEvents.EventList.Add(this.m_CopyEventBuffer[i]);
 								}
 							}
 							else
 							{
-								flag2 = (this.listBoxScript.SelectedItems.Count == 1);
-								if (flag2)
+								if (this.listBoxScript.SelectedItems.Count == 1)
 								{
-									int num2 = this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex];
+									int insertIndex = this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex];
 									for (int j = 0; j < this.m_CopyEventBuffer.Count; j++)
 									{
-										flag2 = (this.m_ScriptForEvents.EventList.Count <= 254);
-										if (!flag2)
+										if (this.m_ScriptForEvents.EventList.Count > 254)
 										{
 											this.ShowMaxEventsReached();
 											break;
 										}
-										flag2 = !this.IncrementEvents(1);
-										if (flag2)
+										if (!this.IncrementEvents(1))
 										{
 											break;
 										}
-										flag2 = (num == -1);
-										if (flag2)
+										if (firstPastedIndex == -1)
 										{
-											num = num2;
+											firstPastedIndex = insertIndex;
 										}
-										this.m_ScriptForEvents.EventList.Insert(num2, this.m_CopyEventBuffer[j]);
+										this.m_ScriptForEvents.EventList.Insert(insertIndex, this.m_CopyEventBuffer[j]);
 										// Moves the insert point past the event just added, so the
 										// pasted events keep their buffer order.
-										num2++;
+										insertIndex++;
 									}
 								}
 							}
 						}
 						else
 						{
-							flag2 = (this.m_MoveEventBuffer.Count > 1 && this.IncrementEvents(this.m_MoveEventBuffer.Count));
-							if (flag2)
+							if (this.m_MoveEventBuffer.Count > 1 && this.IncrementEvents(this.m_MoveEventBuffer.Count))
 							{
-								bool moveEventAddAfter = this.m_MoveEventAddAfter;
-								if (moveEventAddAfter)
+								if (this.m_MoveEventAddAfter)
 								{
 									// Converts the display row to its memory position and inserts
 									// after it. If that position is past the end, the block is
 									// appended.
 									this.m_OverrideEventIdxPos = this.m_EventsInScriptDisplayPtrToEventsInMemory[this.m_OverrideEventIdxPos];
-									flag2 = (this.m_ScriptForEvents.EventList.Count > this.m_OverrideEventIdxPos);
-									if (flag2)
+									if (this.m_ScriptForEvents.EventList.Count > this.m_OverrideEventIdxPos)
 									{
 										this.m_OverrideEventIdxPos++;
 										this.m_ScriptForEvents.EventList.InsertRange(this.m_OverrideEventIdxPos, this.m_MoveEventBuffer);
@@ -584,7 +548,7 @@ namespace Solecis_Novara.Forms
 								}
 							}
 						}
-						if (flag)
+						if (isNewScript)
 						{
 							this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList.Add(this.m_ScriptForEvents);
 						}
@@ -592,22 +556,19 @@ namespace Solecis_Novara.Forms
 						this.SetProjectScriptDirty();
 						if (pasteFromCopyCutBuffer)
 						{
-							bool flag3 = num != -1;
-							if (flag3)
+							if (firstPastedIndex != -1)
 							{
 								for (int k = 0; k < this.m_CopyEventBuffer.Count; k++)
 								{
-									flag3 = (this.listBoxScript.Items.Count - 1 >= num + k);
-									if (flag3)
+									if (this.listBoxScript.Items.Count - 1 >= firstPastedIndex + k)
 									{
-										this.listBoxScript.SelectedIndex = num + k;
+										this.listBoxScript.SelectedIndex = firstPastedIndex + k;
 									}
 								}
 							}
 							else
 							{
-								flag3 = (this.listBoxScript.Items.Count != 0);
-								if (flag3)
+								if (this.listBoxScript.Items.Count != 0)
 								{
 									this.listBoxScript.SelectedItem = null;
 									// Nothing was pasted, so the last row is selected to keep a
@@ -630,9 +591,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in paste event in Novara CP3000";
-				MessageBox.Show(text, "Paste Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_NovaraMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in paste event in Novara CP3000";
+				MessageBox.Show(errorMessage, "Paste Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_NovaraMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -642,38 +603,34 @@ namespace Solecis_Novara.Forms
 			bool result = false;
 			try
 			{
-				int num = 0;
+				int selectedRow = 0;
 				// Editing needs exactly one selected row; otherwise it returns false with no
 				// change.
-				bool flag = this.listBoxScript.SelectedItems.Count == 1;
-				if (flag)
+				if (this.listBoxScript.SelectedItems.Count == 1)
 				{
-					bool flag2 = this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0;
-					if (flag2)
+					if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
 					{
 						result = false;
 					}
 					else
 					{
 						NovaraCp3000VarsStruct.StructEvent structEvent = this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex]];
-						num = this.listBoxScript.SelectedIndex;
-						flag2 = (this.m_FormEditScriptEvent == null);
-						if (flag2)
+						selectedRow = this.listBoxScript.SelectedIndex;
+						if (this.m_FormEditScriptEvent == null)
 						{
 							// Created once and reused for later edits.
 							this.m_FormEditScriptEvent = new FormNovaraCp3000EditScriptEvent(this, ref this.m_DCSLibrary, ref this.m_SolecisMainLogic);
 						}
 						this.SetupScriptEditor(structEvent);
 						this.m_FormEditScriptEvent.ShowDialog();
-						flag2 = (this.m_FormEditScriptEvent.DialogResult == DialogResult.OK);
-						if (flag2)
+						if (this.m_FormEditScriptEvent.DialogResult == DialogResult.OK)
 						{
 							// Only an OK result writes the edited event back; the row is selected
 							// again after the list is rebuilt.
-							this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[num]] = this.m_FormEditScriptEvent.EventItem;
+							this.m_ScriptForEvents.EventList[this.m_EventsInScriptDisplayPtrToEventsInMemory[selectedRow]] = this.m_FormEditScriptEvent.EventItem;
 							this.SetProjectScriptDirty();
 							this.PopulateEventScriptBox();
-							this.listBoxScript.SelectedIndex = num;
+							this.listBoxScript.SelectedIndex = selectedRow;
 							this.listBoxScript.Focus();
 							result = true;
 						}
@@ -682,28 +639,27 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in edit event in Novara CP3000";
-				MessageBox.Show(text, "Edit Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_NovaraMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in edit event in Novara CP3000";
+				MessageBox.Show(errorMessage, "Edit Event Script", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_NovaraMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
 
 		public void ShowClipboard()
 		{
-			List<string> list = new List<string>();
+			List<string> clipboardCommands = new List<string>();
 			for (int i = 0; i < this.m_CopyEventBuffer.Count; i++)
 			{
-				list.Add(this.m_CopyEventBuffer[i].Command);
+				clipboardCommands.Add(this.m_CopyEventBuffer[i].Command);
 			}
-			using (formDCSClipboard formDCSClipboard = new formDCSClipboard(ref list))
+			using (formDCSClipboard formDCSClipboard = new formDCSClipboard(ref clipboardCommands))
 			{
 				formDCSClipboard.ShowDialog();
 			}
 			// The clipboard dialog can empty the list it was given; in that case the copy buffer
 			// and its buttons are reset to match.
-			bool flag = list.Count == 0;
-			if (flag)
+			if (clipboardCommands.Count == 0)
 			{
 				this.m_MultiLevelEventInClipboard = false;
 				this.m_CopyEventBuffer.Clear();
@@ -718,8 +674,7 @@ namespace Solecis_Novara.Forms
 			try
 			{
 				this.PromptSaveProjectConfigLayout(existingFileName);
-				bool flag = this.m_FormProjectConfigLayoutTreeViews.NewProjectConfigTree(false);
-				if (flag)
+				if (this.m_FormProjectConfigLayoutTreeViews.NewProjectConfigTree(false))
 				{
 					this.ShowProjectConfigLayout();
 					// Old device properties are cleared before the file's properties replace them.
@@ -731,8 +686,7 @@ namespace Solecis_Novara.Forms
 				// Cleared even when loading fails. The file name and loaded state are recorded
 				// only on success.
 				this.m_ProjectConfigLayoutDirty = false;
-				bool flag6 = result;
-				if (flag6)
+				if (result)
 				{
 					this.ShowProjectConfigLayout();
 					this.m_ProjectConfigLayoutFilename = fileName;
@@ -741,9 +695,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in open project config. in Novara CP3000.";
-				MessageBox.Show(text, "Open Project Config.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_SolecisMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in open project config. in Novara CP3000.";
+				MessageBox.Show(errorMessage, "Open Project Config.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
@@ -764,8 +718,7 @@ namespace Solecis_Novara.Forms
 					this.NewProjectScriptSetupData(existingFileName);
 					this.m_AllowSetScriptDirty = false;
 					NovaraCp3000VarsStruct.StructCp3000ProjectDeviceScripts structCp3000ProjectDeviceScripts = default(NovaraCp3000VarsStruct.StructCp3000ProjectDeviceScripts);
-					bool flag = !this.m_Serializer.DeSerializeNovaraCp3000ProjectScriptFromXml(fileName, ref structCp3000ProjectDeviceScripts);
-					if (flag)
+					if (!this.m_Serializer.DeSerializeNovaraCp3000ProjectScriptFromXml(fileName, ref structCp3000ProjectDeviceScripts))
 					{
 						this.SetCursorToDefault();
 						result = false;
@@ -786,18 +739,15 @@ namespace Solecis_Novara.Forms
 						this.m_VolumeControlDefault = this.m_StructCp3000ProjectScriptData.VolumeControlMin;
 						this.m_CustomAssignButtonNameList = this.m_StructCp3000ProjectScriptData.CustomAssignedButtonNameList;
 						this.m_ButtonGroupingList = this.m_StructCp3000ProjectScriptData.ButtonGroupingList;
-						bool flag2 = this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames != null && this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames.Count > 0;
-						if (flag2)
+						if (this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames != null && this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames.Count > 0)
 						{
 							// A non-empty custom-name list is read as 8 slots, so it must hold at
 							// least 8 entries.
 							for (int i = 0; i < 8; i++)
 							{
-								bool flag3 = this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames[i] != null && this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames[i].Length > 0;
-								if (flag3)
+								if (this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames[i] != null && this.m_StructCp3000ProjectScriptData.ButtonGroupingCustomNames[i].Length > 0)
 								{
-									bool flag4 = this.m_ButtonFeedbackGroupingNames.Length < 8;
-									if (flag4)
+									if (this.m_ButtonFeedbackGroupingNames.Length < 8)
 									{
 										// A names array shorter than 8 is replaced by a new 8-slot
 										// array before slot i is written.
@@ -809,8 +759,7 @@ namespace Solecis_Novara.Forms
 								{
 									// For an empty name, the grouping list grows by one while it
 									// is under 8 entries; otherwise that slot is blanked.
-									bool flag5 = this.m_ButtonGroupingList.Count < 8;
-									if (flag5)
+									if (this.m_ButtonGroupingList.Count < 8)
 									{
 										this.m_ButtonGroupingList.Add("");
 									}
@@ -821,60 +770,52 @@ namespace Solecis_Novara.Forms
 								}
 							}
 						}
-						flag2 = (this.m_StructCp3000ProjectScriptData.Rs232DeviceCOMSelection != null && this.m_StructCp3000ProjectScriptData.Rs232DeviceCOMSelection.Count > 0);
-						if (flag2)
+						if (this.m_StructCp3000ProjectScriptData.Rs232DeviceCOMSelection != null && this.m_StructCp3000ProjectScriptData.Rs232DeviceCOMSelection.Count > 0)
 						{
 							this.m_Rs232DeviceCOMPortSelect = this.m_StructCp3000ProjectScriptData.Rs232DeviceCOMSelection;
 						}
-						bool flag6 = false;
-						bool flag7 = this.m_ButtonList.Count > 0;
-						if (flag7)
+						bool button23Found = false;
+						if (this.m_ButtonList.Count > 0)
 						{
 							foreach (NovaraCp3000VarsStruct.StructButton structButton in this.m_ButtonList)
 							{
-								flag7 = (structButton.Name == "button23");
-								if (flag7)
+								if (structButton.Name == "button23")
 								{
-									flag6 = true;
+									button23Found = true;
 									break;
 								}
 							}
 						}
 						// Files without button23 get one with default settings: backlight level 1
 						// and the selected colour.
-						bool flag8 = !flag6;
-						if (flag8)
+						if (!button23Found)
 						{
-							string text = "button" + 23.ToString();
-							this.m_ButtonListNames.Add(text);
+							string buttonName = "button" + 23.ToString();
+							this.m_ButtonListNames.Add(buttonName);
 							NovaraCp3000VarsStruct.StructButton structButton2 = default(NovaraCp3000VarsStruct.StructButton);
 							structButton2.BacklightLevel = 1;
-							structButton2.Name = text;
+							structButton2.Name = buttonName;
 							structButton2.ColorBacklight = this.m_ButtonSelectedColor;
 							structButton2.ColorRGB.ColorName = this.m_ButtonSelectedColor.Name;
 							this.GetDefaultRGBValueByColor(ref structButton2.ColorRGB);
 							this.m_ButtonList.Add(structButton2);
 						}
-						bool flag9 = this.m_StructCp3000ProjectScriptData.TimeoutList.Count > 0;
-						if (flag9)
+						if (this.m_StructCp3000ProjectScriptData.TimeoutList.Count > 0)
 						{
 							this.m_TimeoutList = this.m_StructCp3000ProjectScriptData.TimeoutList;
 						}
 						this.checkBoxButtonSetupApplyAllButtons.Checked = this.m_StructCp3000ProjectScriptData.ButtonSetupApplyAllButtons;
 						this.m_IgnoreSettingButtonBacklight = false;
-						bool @checked = this.checkBoxButtonSetupApplyAllButtons.Checked;
-						if (@checked)
+						if (this.checkBoxButtonSetupApplyAllButtons.Checked)
 						{
 							this.hScrollBarButtonSetupBacklightLevel.Value = this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightLevel;
 							this.m_IgnoreSettingButtonBacklight = true;
 						}
-						int num = this.GetIndexFromButtonListUsingActiveButton(true);
-						bool flag10 = this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor != null && this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor.Length > 0;
-						if (flag10)
+						int activeButtonIndex = this.GetIndexFromButtonListUsingActiveButton(true);
+						if (this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor != null && this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor.Length > 0)
 						{
 							// A saved white backlight is shown as Cyan at level 10.
-							bool flag11 = this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor.ToLower() == "white";
-							if (flag11)
+							if (this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor.ToLower() == "white")
 							{
 								this.comboBoxButtonSetupBacklightColor.Text = "Cyan";
 								this.hScrollBarButtonSetupBacklightLevel.Value = 10;
@@ -888,14 +829,12 @@ namespace Solecis_Novara.Forms
 						{
 							// With no saved colour, the active button's colour is used; its level
 							// is applied only when above 0.
-							bool flag12 = num >= 0;
-							if (flag12)
+							if (activeButtonIndex >= 0)
 							{
-								this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor = this.m_ButtonList[num].ColorBacklightName;
-								bool flag13 = this.m_ButtonList[num].BacklightLevel > 0;
-								if (flag13)
+								this.m_StructCp3000ProjectScriptData.ButtonSetupBacklightColor = this.m_ButtonList[activeButtonIndex].ColorBacklightName;
+								if (this.m_ButtonList[activeButtonIndex].BacklightLevel > 0)
 								{
-									this.hScrollBarButtonSetupBacklightLevel.Value = this.m_ButtonList[num].BacklightLevel;
+									this.hScrollBarButtonSetupBacklightLevel.Value = this.m_ButtonList[activeButtonIndex].BacklightLevel;
 								}
 							}
 						}
@@ -923,26 +862,23 @@ namespace Solecis_Novara.Forms
 						this.PopulateEventScriptBox();
 						// Counts every event in every script and adds the total back to the count
 						// cleared by NewProjectScriptSetupData.
-						bool flag14 = this.m_StructCp3000ProjectScriptData.ScriptEventList.Count > 0;
-						if (flag14)
+						if (this.m_StructCp3000ProjectScriptData.ScriptEventList.Count > 0)
 						{
-							int num2 = 0;
+							int eventCount = 0;
 							foreach (NovaraCp3000VarsStruct.StructScriptEvent structScriptEvent in this.m_StructCp3000ProjectScriptData.ScriptEventList)
 							{
 								foreach (NovaraCp3000VarsStruct.StructEvent structEvent in structScriptEvent.EventList)
 								{
-									num2++;
+									eventCount++;
 								}
 							}
-							bool flag15 = num2 > 0;
-							if (flag15)
+							if (eventCount > 0)
 							{
-								this.IncrementEvents(num2);
+								this.IncrementEvents(eventCount);
 							}
 						}
 						this.SetRGBValues();
-						bool flag16 = this.m_IrlFilepathPort1 != null && this.m_IrlFilepathPort1.Length > 0;
-						if (flag16)
+						if (this.m_IrlFilepathPort1 != null && this.m_IrlFilepathPort1.Length > 0)
 						{
 							// LoadIrlFilePopulate works on the selected port, so each port is
 							// selected before its file is loaded.
@@ -950,21 +886,19 @@ namespace Solecis_Novara.Forms
 							this.LoadIrlFilePopulate(false);
 						}
 						// Port 2 loads only when the combo lists a second port.
-						bool flag17 = this.m_IrlFilepathPort2 != null && this.m_IrlFilepathPort2.Length > 0 && this.comboBoxIRPort.Items.Count > 1;
-						if (flag17)
+						if (this.m_IrlFilepathPort2 != null && this.m_IrlFilepathPort2.Length > 0 && this.comboBoxIRPort.Items.Count > 1)
 						{
 							this.comboBoxIRPort.SelectedIndex = 1;
 							this.LoadIrlFilePopulate(false);
 						}
 						this.comboBoxIRPort.SelectedIndex = 0;
-						bool flag18 = num >= 0;
-						if (flag18)
+						if (activeButtonIndex >= 0)
 						{
-							this.SetBankAndToggleForFocusedButton(num, false);
+							this.SetBankAndToggleForFocusedButton(activeButtonIndex, false);
 						}
 						else
 						{
-							this.SetBankAndToggleForFocusedButton(num, true);
+							this.SetBankAndToggleForFocusedButton(activeButtonIndex, true);
 						}
 						this.UpdateButtonActionTextBox(true);
 						// Cleared last, after all control changes above have run.
@@ -976,9 +910,9 @@ namespace Solecis_Novara.Forms
 				catch (Exception ex)
 				{
 					this.SetCursorToDefault();
-					string text2 = "Error in opening device script file in Novara CP3000.";
-					MessageBox.Show(text2, "Open Device Script File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					this.m_SolecisMainLogic.IOAccess.LogExceptionError(text2 + "\r\n" + ex.ToString());
+					string errorMessage = "Error in opening device script file in Novara CP3000.";
+					MessageBox.Show(errorMessage, "Open Device Script File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 				}
 			}
 			finally
@@ -996,12 +930,10 @@ namespace Solecis_Novara.Forms
 			try
 			{
 				// An empty tree is not saved; a message is shown and false is returned.
-				bool flag = this.m_FormProjectConfigLayoutTreeViews.TreeViewProjectDeviceConfig.Nodes.Count > 0;
-				if (flag)
+				if (this.m_FormProjectConfigLayoutTreeViews.TreeViewProjectDeviceConfig.Nodes.Count > 0)
 				{
 					result = this.m_TreeViewSerializer.SerializeSaveTreeViewDataToXml(this.m_FormProjectConfigLayoutTreeViews.TreeViewProjectDeviceConfig, this.m_FormProjectConfigLayoutTreeViews.DevicePropsList, fileName);
-					bool flag2 = result;
-					if (flag2)
+					if (result)
 					{
 						MessageBox.Show(Path.GetFileNameWithoutExtension(fileName) + " has been saved successfully.", "Save Project Device Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						// Only a successful save clears the dirty flag and records the file name.
@@ -1016,9 +948,9 @@ namespace Solecis_Novara.Forms
 			}
 			catch (Exception ex)
 			{
-				string text = "Error in saving project config. in Novara CP3000.";
-				MessageBox.Show(text, "Save Project Config. Layout", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				this.m_SolecisMainLogic.IOAccess.LogExceptionError(text + "\r\n" + ex.ToString());
+				string errorMessage = "Error in saving project config. in Novara CP3000.";
+				MessageBox.Show(errorMessage, "Save Project Config. Layout", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMessage + "\r\n" + ex.ToString());
 			}
 			return result;
 		}
