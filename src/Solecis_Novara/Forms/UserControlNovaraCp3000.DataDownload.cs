@@ -23,7 +23,7 @@ namespace Solecis_Novara.Forms
     {
         public bool MoveScriptEventUpInList()
         {
-            bool flag = false;
+            bool moved = false;
             try
             {
                 // With false the paste goes before the target position; MoveScriptEventDownInList
@@ -31,8 +31,7 @@ namespace Solecis_Novara.Forms
                 this.m_MoveEventAddAfter = false;
                 // Also loads m_ScriptForEvents by ref. A negative result means no script exists
                 // for the current button or trigger, and nothing is moved.
-                int num4 = this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents);
-                if (num4 < 0)
+                if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
                 {
                     return false;
                 }
@@ -41,19 +40,19 @@ namespace Solecis_Novara.Forms
                 // branch deletes it and then pastes this copy back.
                 this.CopyEventsBlockTobeMoved();
                 NovaraCp3000VarsStruct.StructEvent item = new NovaraCp3000VarsStruct.StructEvent();
-                int num = -1;
+                int memoryIndex = -1;
                 if (this.listBoxScript.SelectedItems.Count == 1)
                 {
                     selectedIndex = this.listBoxScript.SelectedIndex;
-                    num = this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex];
+                    memoryIndex = this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex];
                     // An event already at memory index 0 cannot move up, so nothing changes and
                     // the method returns false.
-                    if (num > 0)
+                    if (memoryIndex > 0)
                     {
-                        item = this.m_ScriptForEvents.EventList[num];
-                        this.m_ScriptForEvents.EventList.RemoveAt(num);
-                        // The selected event is removed at num and reinserted at the memory index
-                        // of the row above it. That index is smaller than num, so the removal does
+                        item = this.m_ScriptForEvents.EventList[memoryIndex];
+                        this.m_ScriptForEvents.EventList.RemoveAt(memoryIndex);
+                        // The selected event is removed at memoryIndex and reinserted at the memory index
+                        // of the row above it. That index is smaller than memoryIndex, so the removal does
                         // not shift it. With the display map [0,2,5] and row 2 selected, the event
                         // at 5 moves to 2.
                         this.m_ScriptForEvents.EventList.Insert(this.m_EventsInScriptDisplayPtrToEventsInMemory[this.listBoxScript.SelectedIndex - 1], item);
@@ -61,7 +60,7 @@ namespace Solecis_Novara.Forms
                         this.PopulateEventScriptBox();
                         this.listBoxScript.SelectedIndex = selectedIndex - 1;
                         this.listBoxScript.Focus();
-                        flag = true;
+                        moved = true;
                     }
                 }
                 else
@@ -81,17 +80,16 @@ namespace Solecis_Novara.Forms
                 MessageBox.Show(ErrMsg, "Move Event Script Up", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_NovaraMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
             }
-            return flag;
+            return moved;
         }
 
         public bool MoveScriptEventDownInList()
         {
-            bool flag = false;
+            bool moved = false;
             try
             {
                 this.m_MoveEventAddAfter = true;
-                int num5 = this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents);
-                if (num5 < 0)
+                if (this.GetScriptIndexForCurrentButton(ref this.m_ScriptForEvents) < 0)
                 {
                     return false;
                 }
@@ -99,21 +97,21 @@ namespace Solecis_Novara.Forms
                 this.CopyEventsBlockTobeMoved();
                 NovaraCp3000VarsStruct.StructEvent item = new NovaraCp3000VarsStruct.StructEvent();
 
-                int num = -1;
-                int num4 = -1;
+                int memoryIndex = -1;
+                int rowIndex = -1;
                 if (this.listBoxScript.SelectedItems.Count == 1)
                 {
                     selectedIndex = this.listBoxScript.SelectedIndex;
-                    num4 = this.listBoxScript.SelectedIndex;
+                    rowIndex = this.listBoxScript.SelectedIndex;
                     // The last row cannot move down. Otherwise the next row's event is taken out
                     // and put in front of the selected one, which moves the selected event down by
                     // one.
-                    if ((num4 + 1) < this.listBoxScript.Items.Count)
+                    if ((rowIndex + 1) < this.listBoxScript.Items.Count)
                     {
-                        num4++;
-                        num = this.m_EventsInScriptDisplayPtrToEventsInMemory[num4];
-                        item = this.m_ScriptForEvents.EventList[num];
-                        this.m_ScriptForEvents.EventList.RemoveAt(num);
+                        rowIndex++;
+                        memoryIndex = this.m_EventsInScriptDisplayPtrToEventsInMemory[rowIndex];
+                        item = this.m_ScriptForEvents.EventList[memoryIndex];
+                        this.m_ScriptForEvents.EventList.RemoveAt(memoryIndex);
                         // The next row's memory index is greater than the selected one, so
                         // removing it first leaves the selected row's memory index valid as the
                         // insert point.
@@ -122,7 +120,7 @@ namespace Solecis_Novara.Forms
                         this.PopulateEventScriptBox();
                         this.listBoxScript.SelectedIndex = selectedIndex + 1;
                         this.listBoxScript.Focus();
-                        flag = true;
+                        moved = true;
                     }
                 }
                 else
@@ -142,7 +140,7 @@ namespace Solecis_Novara.Forms
                 MessageBox.Show(ErrMsg, "Move Event Script Down", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_NovaraMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
             }
-            return flag;
+            return moved;
         }
 
         /// <summary>
@@ -153,14 +151,14 @@ namespace Solecis_Novara.Forms
         private bool ConnectSendDataToDevice()
         {
             string RetStr;
-            int num = 0;
+            int totalDataChunks = 0;
             // On a retry of failed devices, or on the second firmware pass, the buffers from the
             // previous run are kept so the same data is sent again.
             if (!(this.m_ReprogramFailed | this.m_NeedFirmwareUpdateTwice))
             {
                 this.ClearDataBufferToDevice();
             }
-            var flag = false;
+            var result = false;
             this.m_DeviceNetServiceListForProgrammingFailed.Clear();
             this.m_DeviceFailedReasons.Clear();
             this.m_ThreadObjectList.Clear();
@@ -172,16 +170,16 @@ namespace Solecis_Novara.Forms
             {
                 NetService deviceInfo = null;
                 IPAddress EndPointIpAddress = null;
-                var num4 = -1;
+                var portNo = -1;
                 // On a firmware retry the data is already loaded, so the loading block below is
                 // skipped and the existing chunks are used.
-                var flag2 = this.m_ReprogramFailed && (this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate);
+                var firmwareLoaded = this.m_ReprogramFailed && (this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate);
                 if ((this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate) && (!this.m_ReprogramFailed && (this.m_FirmwareFile.Length > 0)))
                 {
                     var file = new FileStream(this.m_FirmwareFile, FileMode.Open, FileAccess.Read);
                     var fileInfo = new FileInfo(this.m_FirmwareFile);
-                    var str3 = Path.GetExtension(this.m_FirmwareFile).ToLower();
-                    if ((str3 == ".fsf") || this.m_FirmwareFile.ToLower().Contains(".fsf.out"))
+                    var firmwareExtension = Path.GetExtension(this.m_FirmwareFile).ToLower();
+                    if ((firmwareExtension == ".fsf") || this.m_FirmwareFile.ToLower().Contains(".fsf.out"))
                     {
                         file.Close();
                         try
@@ -194,9 +192,9 @@ namespace Solecis_Novara.Forms
                         catch (Exception exception2)
                         {
                             Exception exception = exception2;
-                            string str4 = "Error extracting FSF file in Novara CP3000.";
-                            MessageBox.Show(str4, "Firmware Update", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            this.m_SolecisMainLogic.IOAccess.LogExceptionError((str4 + "\r\n") + exception.ToString());
+                            string errMsg = "Error extracting FSF file in Novara CP3000.";
+                            MessageBox.Show(errMsg, "Firmware Update", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            this.m_SolecisMainLogic.IOAccess.LogExceptionError((errMsg + "\r\n") + exception.ToString());
                         }
                         finally
                         {
@@ -206,10 +204,10 @@ namespace Solecis_Novara.Forms
                         // extraction error has already been shown.
                         if (this.m_FsfFileInfoList.Count > 0)
                         {
-                            var str = string.Empty;
-                            var str5 = string.Empty;
-                            var num5 = this.m_FsfFileInfoList.Count - 1;
-                            for (var i = 0; i <= num5; i++)
+                            var entryName = string.Empty;
+                            var entryExtension = string.Empty;
+                            var lastEntryIndex = this.m_FsfFileInfoList.Count - 1;
+                            for (var i = 0; i <= lastEntryIndex; i++)
                             {
                                 this.m_FsfFileInfo = this.m_FsfFileInfoList[i];
                                 // Inside an FSF package the ".out" entry is the firmware and a
@@ -219,15 +217,15 @@ namespace Solecis_Novara.Forms
                                 {
                                     // Stored names are ASCII and zero-padded, so the zeros are
                                     // stripped before reading the extension.
-                                    str = Encoding.ASCII.GetString(this.m_FsfFileInfo.FileName);
-                                    str = str.Replace("\0", "");
-                                    str5 = Path.GetExtension(str).ToLower();
-                                    if (str5 == ".out")
+                                    entryName = Encoding.ASCII.GetString(this.m_FsfFileInfo.FileName);
+                                    entryName = entryName.Replace("\0", "");
+                                    entryExtension = Path.GetExtension(entryName).ToLower();
+                                    if (entryExtension == ".out")
                                     {
                                         this.m_FirmwareDataBytes = this.m_FsfFileInfo.FileData;
                                         this.SetupFirmwareDataChunks();
                                     }
-                                    else if (str5 == ".fsf")
+                                    else if (entryExtension == ".fsf")
                                     {
                                         this.m_WebpageDataBytes = this.m_FsfFileInfo.FileData;
                                         if (this.m_WebpageDataBytes.Length > 0)
@@ -238,7 +236,7 @@ namespace Solecis_Novara.Forms
                                 }
                                 else
                                 {
-                                    str = string.Empty;
+                                    entryName = string.Empty;
                                 }
                             }
                         }
@@ -249,7 +247,7 @@ namespace Solecis_Novara.Forms
                     }
                     else
                     {
-                        if (str3 != ".out")
+                        if (firmwareExtension != ".out")
                         {
                             file.Close();
                             MessageBox.Show("Invalid firmware file...", "Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -291,7 +289,7 @@ namespace Solecis_Novara.Forms
                     {
                         this.SetMsgHeaderFileDownload(ref this.m_WebPageBytesHeader, this.m_WebpageDataBytes, 0x40, this.m_WebPageFilename, 0x22);
                     }
-                    flag2 = true;
+                    firmwareLoaded = true;
                 }
                 else if (this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.ScriptConfig)
                 {
@@ -320,21 +318,21 @@ namespace Solecis_Novara.Forms
                 }
                 try
                 {
-                    var num6 = this.m_DeviceNetServiceListForProgramming.Count - 1;
-                    for (var j = 0; j <= num6; j++)
+                    var lastDeviceIndex = this.m_DeviceNetServiceListForProgramming.Count - 1;
+                    for (var j = 0; j <= lastDeviceIndex; j++)
                     {
                         deviceInfo = this.m_DeviceNetServiceListForProgramming[j];
                         var name = deviceInfo.Name;
                         RetStr = deviceInfo.IPAddressPort;
-                        var str7 = deviceInfo.IPAddress;
+                        var ipAddress = deviceInfo.IPAddress;
                         // A device with neither an IP address nor an endpoint string gets no
                         // thread. When only the endpoint is given, it must parse into an address
                         // and port.
-                        if ((str7.Length <= 0) && (RetStr.Length <= 0))
+                        if ((ipAddress.Length <= 0) && (RetStr.Length <= 0))
                         {
                             continue;
                         }
-                        if (str7.Length > 0 || this.m_MiscFunctions.ParseIpEndPoints(RetStr, ref EndPointIpAddress, ref num4))
+                        if (ipAddress.Length > 0 || this.m_MiscFunctions.ParseIpEndPoints(RetStr, ref EndPointIpAddress, ref portNo))
                         {
                             // The forced-failure state is reset for every device, because it is
                             // passed by value into that device's thread.
@@ -353,7 +351,7 @@ namespace Solecis_Novara.Forms
                                 }
                                 // The config file and web logo are built per device, so the config
                                 // header is rebuilt inside the loop.
-                                this.SetDeviceConfigFileAndWebsLogo(deviceInfo, num4, EndPointIpAddress);
+                                this.SetDeviceConfigFileAndWebsLogo(deviceInfo, portNo, EndPointIpAddress);
                                 if (this.m_DeviceConfigBytes.Length > 0)
                                 {
                                     this.SetMsgHeaderFileDownload(ref this.m_DeviceConfigBytesHeader, this.m_DeviceConfigBytes, 0x40, "Config.txt", 7);
@@ -377,20 +375,20 @@ namespace Solecis_Novara.Forms
                                 }
                                 // The progress maximum is the total chunk count of every file
                                 // sent. Script 10, config 1, IRL 0 and 0, and logo 3 give 14.
-                                num = (((this.m_DeviceConfigBytesDataChunks.Length + this.m_ScriptBytesDataChunks.Length) + this.m_IrlBytesDataChunksPort1.Length) + this.m_IrlBytesDataChunksPort2.Length) + this.m_DeviceWebLogoBytesDataChunks.Length;
+                                totalDataChunks = (((this.m_DeviceConfigBytesDataChunks.Length + this.m_ScriptBytesDataChunks.Length) + this.m_IrlBytesDataChunksPort1.Length) + this.m_IrlBytesDataChunksPort2.Length) + this.m_DeviceWebLogoBytesDataChunks.Length;
                             }
-                            else if (flag2)
+                            else if (firmwareLoaded)
                             {
                                 // The web page chunks are counted, and presumably sent, only when
                                 // the device supports FSF files or the firmware version allows the
                                 // override.
                                 if (this.m_FWSupportsFsfFiles || this.m_FirmwareAllowAllOverride)
                                 {
-                                    num = this.m_FirmwareBytesDataChunks.Length + this.m_WebPageBytesDataChunks.Length;
+                                    totalDataChunks = this.m_FirmwareBytesDataChunks.Length + this.m_WebPageBytesDataChunks.Length;
                                 }
                                 else
                                 {
-                                    num = this.m_FirmwareBytesDataChunks.Length;
+                                    totalDataChunks = this.m_FirmwareBytesDataChunks.Length;
                                 }
                             }
                             IPAddress notSetIpAddress = null;
@@ -402,12 +400,12 @@ namespace Solecis_Novara.Forms
                             }
                             // The j + 1 value gives each thread its position in the device list,
                             // counted from 1.
-                            var programDevice = new NovaraCp3KThreadsProgramDevice(this, str7, EndPointIpAddress, num4, name, this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate, this.m_FirmwareBytesHeader, this.m_FirmwareBytesDataChunks, this.m_WebPageBytesHeader, this.m_WebPageBytesDataChunks, this.m_DeviceConfigBytesHeader, this.m_DeviceConfigBytesDataChunks, this.m_ScriptBytesHeader, this.m_ScriptBytesDataChunks, this.m_IrlBytesHeaderPort1, this.m_IrlBytesDataChunksPort1, this.m_IrlBytesHeaderPort2, this.m_IrlBytesDataChunksPort2, this.m_DeviceWebLogoBytesHeader, this.m_DeviceWebLogoBytesDataChunks, this.m_DeviceRebootBytes, j + 1, this.m_DeviceConfigBytes, this.m_FWSupportsFsfFiles, num, this.m_ForceFailed, this.m_ForceFailedReason, this.m_WebpageDataBytes, notSetIpAddress);
+                            var programDevice = new NovaraCp3KThreadsProgramDevice(this, ipAddress, EndPointIpAddress, portNo, name, this.m_ProgrammingType == ClassNovaraCP3000CommonVars.ProgrammingType.FirmwareUpdate, this.m_FirmwareBytesHeader, this.m_FirmwareBytesDataChunks, this.m_WebPageBytesHeader, this.m_WebPageBytesDataChunks, this.m_DeviceConfigBytesHeader, this.m_DeviceConfigBytesDataChunks, this.m_ScriptBytesHeader, this.m_ScriptBytesDataChunks, this.m_IrlBytesHeaderPort1, this.m_IrlBytesDataChunksPort1, this.m_IrlBytesHeaderPort2, this.m_IrlBytesDataChunksPort2, this.m_DeviceWebLogoBytesHeader, this.m_DeviceWebLogoBytesDataChunks, this.m_DeviceRebootBytes, j + 1, this.m_DeviceConfigBytes, this.m_FWSupportsFsfFiles, totalDataChunks, this.m_ForceFailed, this.m_ForceFailedReason, this.m_WebpageDataBytes, notSetIpAddress);
                             programDevice.StartThread();
                             var threadObject = default(DeviceThreadObject);
                             threadObject.Name = name;
                             threadObject.ProgressCtr = 0;
-                            threadObject.ProgressMax = num;
+                            threadObject.ProgressMax = totalDataChunks;
                             threadObject.Status = ProgrammingStatus.InProgress;
                             this.m_ThreadObjectList.Add(threadObject);
                         }
@@ -425,7 +423,7 @@ namespace Solecis_Novara.Forms
                         }
                         // The monitor's overall maximum is the count worked out for the last
                         // device in the loop.
-                        this.m_FormDeviceProgramThreadsMonitor.ProgressMax = num;
+                        this.m_FormDeviceProgramThreadsMonitor.ProgressMax = totalDataChunks;
                         this.m_FormDeviceProgramThreadsMonitor.SetObjectList(this.m_ThreadObjectList);
                         this.m_FormDeviceProgramThreadsMonitor.ShowDialog();
                         // Buffers must stay filled for a retry or for a pending second firmware
@@ -458,24 +456,24 @@ namespace Solecis_Novara.Forms
                             MessageBox.Show("This firmware update requires a 2-step process, please click\r\n'Firmware Update' again after devices have rebooted.", "Requires Firmware Update Again", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    return flag;
+                    return result;
                 }
                 catch (Exception exception3)
                 {
                     var exception2 = exception3;
-                    var str9 = "Error creating device sender threads in Novara CP3000.";
-                    MessageBox.Show(str9, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.m_SolecisMainLogic.IOAccess.LogExceptionError(str9 + "\r\n" + exception2.ToString());
-                    return flag;
+                    var errMsg = "Error creating device sender threads in Novara CP3000.";
+                    MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception2.ToString());
+                    return result;
                 }
             }
             catch (Exception exception)
             {
-                string str10 = "Error in ConnectSendDataToDevice in Novara CP3000.";
-                MessageBox.Show(str10, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str10 + "\r\n" + exception.ToString());
+                string errMsg = "Error in ConnectSendDataToDevice in Novara CP3000.";
+                MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception.ToString());
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -484,7 +482,7 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private bool SetupFirmwareDataChunks()
         {
-            var flag = false;
+            var chunksReady = false;
             if (this.m_FirmwareDataBytes[0] != 0x84)
             {
                 MessageBox.Show("Invalid firmware file, please verify file and try again.", "Invalid Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -495,22 +493,22 @@ namespace Solecis_Novara.Forms
             if (this.m_FirmwareDataBytes.Length > 0)
             {
                 this.m_FirmwareFileVersion = string.Empty;
-                var num2 = 0;
+                var versionByteIndex = 0;
                 // The version comes from bytes 1 to 3 joined with dots. Bytes 84 02 0A 05 give
                 // "2.10.5".
                 do
                 {
-                    if (num2 == 0)
+                    if (versionByteIndex == 0)
                     {
-                        this.m_FirmwareFileVersion = this.m_FirmwareFileVersion + this.m_FirmwareDataBytes[num2 + 1].ToString();
+                        this.m_FirmwareFileVersion = this.m_FirmwareFileVersion + this.m_FirmwareDataBytes[versionByteIndex + 1].ToString();
                     }
                     else
                     {
-                        this.m_FirmwareFileVersion = this.m_FirmwareFileVersion + "." + this.m_FirmwareDataBytes[num2 + 1].ToString();
+                        this.m_FirmwareFileVersion = this.m_FirmwareFileVersion + "." + this.m_FirmwareDataBytes[versionByteIndex + 1].ToString();
                     }
-                    num2++;
+                    versionByteIndex++;
                 }
-                while (num2 <= 2);
+                while (versionByteIndex <= 2);
                 this.m_FirmwareAllowAllOverride = false;
                 if (this.m_FirmwareFileVersion.Length > 0)
                 {
@@ -531,9 +529,9 @@ namespace Solecis_Novara.Forms
                 // it never reads the file length.
                 this.m_FirmwarePayLoadSize = this.m_FirmwareDataBytes.Length;
                 this.m_FirmwareBytesDataChunks = this.m_MiscFunctions.GetByteChunksFromLargeByteArray(this.m_FirmwareDataBytes, 0x200);
-                flag = true;
+                chunksReady = true;
             }
-            return flag;
+            return chunksReady;
         }
 
         /// <summary>
@@ -585,7 +583,7 @@ namespace Solecis_Novara.Forms
         private void SetDeviceRebootCommand()
         {
             this.m_DeviceRebootBytes = new byte[16];
-            byte[] bytes = BitConverter.GetBytes((int)0x20);
+            byte[] bytes = BitConverter.GetBytes(0x20);
             if (BitConverter.IsLittleEndian)
                 System.Array.Reverse(bytes);
             System.Buffer.BlockCopy(bytes, 0, this.m_DeviceRebootBytes, 0, bytes.Length);
@@ -621,9 +619,9 @@ namespace Solecis_Novara.Forms
             catch (Exception exception1)
             {
                 Exception exception = exception1;
-                string str = "Error setting msg header in Novara CP3000.";
-                MessageBox.Show(str, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + exception.ToString());
+                string errMsg = "Error setting msg header in Novara CP3000.";
+                MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception.ToString());
             }
         }
 
@@ -649,13 +647,13 @@ namespace Solecis_Novara.Forms
                 // plain ASCII.
                 byte[] array = Encoding.ASCII.GetBytes(dataFilenameStr);
                 var list = new List<byte>();
-                int num2 = array.Length - 1;
+                int lastNameByteIndex = array.Length - 1;
                 int i = 0;
                 // The filename is always exactly 20 bytes. Longer names are cut at 20 and shorter
                 // ones are zero-padded; "Script.bin" gives 10 name bytes plus 10 zeros.
                 while (i <= 19)
                 {
-                    if (i <= num2)
+                    if (i <= lastNameByteIndex)
                     {
                         list.Add(array[i]);
                     }
@@ -676,29 +674,29 @@ namespace Solecis_Novara.Forms
                     System.Array.Reverse(buffer3);
                     System.Array.Reverse(buffer5);
                 }
-                int num4 = 0;
-                System.Buffer.BlockCopy(bytes, 0, dst, num4, bytes.Length);
-                num4 = num4 + 4;
-                System.Buffer.BlockCopy(src, 0, dst, num4, src.Length);
-                num4 = num4 + 4;
-                System.Buffer.BlockCopy(buffer3, 0, dst, num4, buffer3.Length);
-                num4 = num4 + 4;
-                System.Buffer.BlockCopy(buffer4, 0, dst, num4, buffer4.Length);
-                num4 = num4 + 4;
+                int offset = 0;
+                System.Buffer.BlockCopy(bytes, 0, dst, offset, bytes.Length);
+                offset = offset + 4;
+                System.Buffer.BlockCopy(src, 0, dst, offset, src.Length);
+                offset = offset + 4;
+                System.Buffer.BlockCopy(buffer3, 0, dst, offset, buffer3.Length);
+                offset = offset + 4;
+                System.Buffer.BlockCopy(buffer4, 0, dst, offset, buffer4.Length);
+                offset = offset + 4;
                 // Always copies exactly 4 bytes, the int length of the data file.
-                System.Buffer.BlockCopy(buffer5, 0, dst, num4, 4);
-                num4 = num4 + 4;
-                dst[num4] = (byte)fileDownloadType;
-                num4++;
-                System.Buffer.BlockCopy(array, 0, dst, num4, array.Length);
+                System.Buffer.BlockCopy(buffer5, 0, dst, offset, 4);
+                offset = offset + 4;
+                dst[offset] = (byte)fileDownloadType;
+                offset++;
+                System.Buffer.BlockCopy(array, 0, dst, offset, array.Length);
                 headerBytes = dst;
             }
             catch (Exception exception1)
             {
                 Exception exception = exception1;
-                string str = "Error setting msg header file download in Novara CP3000.";
-                MessageBox.Show(str, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + exception.ToString());
+                string errMsg = "Error setting msg header file download in Novara CP3000.";
+                MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception.ToString());
             }
         }
 
@@ -709,7 +707,7 @@ namespace Solecis_Novara.Forms
         /// </summary>
         private int GetScriptIndexForCurrentButton(ref NovaraCp3000VarsStruct.StructScriptEvent scriptEventStruct)
         {
-            int num = -1;
+            int scriptIndex = -1;
             try
             {
                 string buttonName = string.Empty;
@@ -739,32 +737,32 @@ namespace Solecis_Novara.Forms
                         return -1;
                     }
                 }
-                bool flag = false;
-                bool flag2 = false;
-                string str2 = string.Empty;
+                bool isPortName = false;
+                bool isButton24Or25 = false;
+                string scriptButtonName = string.Empty;
                 if (this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None)
                 {
                     // Names containing "Port" and buttons 24 and 25 are matched on button number
                     // alone, without comparing the action.
-                    flag = buttonName.Contains("Port");
-                    flag2 = (buttonName == "button24") || buttonName.Contains("button24_") || ((buttonName == "button25") || buttonName.Contains("button25_"));
+                    isPortName = buttonName.Contains("Port");
+                    isButton24Or25 = (buttonName == "button24") || buttonName.Contains("button24_") || ((buttonName == "button25") || buttonName.Contains("button25_"));
                 }
                 int index = -1;
-                if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None) && !this.m_DoAnyButtonNumberMatch) && (!this.m_VirtualButtonActive && !flag))
+                if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.None) && !this.m_DoAnyButtonNumberMatch) && (!this.m_VirtualButtonActive && !isPortName))
                 {
                     index = buttonName.IndexOf("_");
                     if (index >= 0)
                         buttonName.Substring(0, index);
                 }
-                int num3 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList.Count - 1;
-                for (int i = 0; i <= num3; i++)
+                int lastScriptIndex = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList.Count - 1;
+                for (int i = 0; i <= lastScriptIndex; i++)
                 {
                     if (this.m_ButtonActiveType != NovaraCp3000VarsStruct.ScriptType.None)
                     {
                         if (((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Boot_Up) && (this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ScriptType == NovaraCp3000VarsStruct.ScriptType.Boot_Up)) || ((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Boot_Up) && this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup))
                         {
                             scriptEventStruct = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i];
-                            num = i;
+                            scriptIndex = i;
                             break;
                         }
                         if ((this.m_ButtonActiveType == NovaraCp3000VarsStruct.ScriptType.Timeout) && (this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ScriptType == NovaraCp3000VarsStruct.ScriptType.Timeout))
@@ -780,7 +778,7 @@ namespace Solecis_Novara.Forms
                             if (this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].TimeoutType == type.ToString())
                             {
                                 scriptEventStruct = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i];
-                                num = i;
+                                scriptIndex = i;
                                 break;
                             }
                         }
@@ -794,18 +792,18 @@ namespace Solecis_Novara.Forms
                             if (this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ScheduleName.ToLower() == this.comboBoxScriptSchedules.SelectedItem.ToString().Trim().ToLower())
                             {
                                 scriptEventStruct = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i];
-                                num = i;
+                                scriptIndex = i;
                                 this.m_SelectedScheduleScriptIdx = i;
                                 break;
                             }
                         }
                         continue;
                     }
-                    else if (((!this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup && !this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup) && !this.m_VirtualButtonActive) && !flag)
+                    else if (((!this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup && !this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup) && !this.m_VirtualButtonActive) && !isPortName)
                     {
-                        if (flag || this.m_DoAnyButtonNumberMatch)
+                        if (isPortName || this.m_DoAnyButtonNumberMatch)
                         {
-                            str2 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
+                            scriptButtonName = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
                         }
                         else
                         {
@@ -814,17 +812,17 @@ namespace Solecis_Novara.Forms
                             index = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName.IndexOf("_");
                             if (index >= 0)
                             {
-                                str2 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName.Substring(0, index);
+                                scriptButtonName = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName.Substring(0, index);
                             }
                             else
                             {
-                                str2 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
+                                scriptButtonName = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
                             }
                         }
                     }
                     else if (!this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].IsBootup)
                     {
-                        str2 = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
+                        scriptButtonName = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonName;
                     }
                     else
                     {
@@ -833,26 +831,26 @@ namespace Solecis_Novara.Forms
                     }
                     NovaraCp3000VarsStruct.ButtonActions actions = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i].ButtonAction;
                     // short.Parse throws on a name with no number, and the catch then returns -1.
-                    short num5 = short.Parse(this.GetButtonNumberFromName(str2));
-                    short num6 = 0;
+                    short scriptButtonNumber = short.Parse(this.GetButtonNumberFromName(scriptButtonName));
+                    short selectedButtonNumber = 0;
                     // A non-numeric button number in the combo box counts as 0.
                     if (this.m_MiscFunctions.IsNumeric(this.comboBoxEventButtonNumber.Text))
                     {
-                        num6 = short.Parse(this.comboBoxEventButtonNumber.Text);
+                        selectedButtonNumber = short.Parse(this.comboBoxEventButtonNumber.Text);
                     }
-                    if ((this.m_VirtualButtonActive || flag) || flag2)
+                    if ((this.m_VirtualButtonActive || isPortName) || isButton24Or25)
                     {
-                        if (num5 == num6)
+                        if (scriptButtonNumber == selectedButtonNumber)
                         {
                             scriptEventStruct = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i];
-                            num = i;
+                            scriptIndex = i;
                             break;
                         }
                     }
-                    else if ((num5 == num6) && (actions == this.m_ButtonAction))
+                    else if ((scriptButtonNumber == selectedButtonNumber) && (actions == this.m_ButtonAction))
                     {
                         scriptEventStruct = this.m_MainLogicCp3000.StructCp3000ProjectScriptData.ScriptEventList[i];
-                        num = i;
+                        scriptIndex = i;
                         break;
                     }
                 }
@@ -864,7 +862,7 @@ namespace Solecis_Novara.Forms
                 MessageBox.Show(ErrMsg, "Active Button Event", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_SolecisMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
             }
-            return num;
+            return scriptIndex;
         }
     }
 }
