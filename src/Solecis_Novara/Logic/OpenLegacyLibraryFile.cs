@@ -696,42 +696,42 @@ namespace Solecis_Novara.Logic
                                         if ((bIR_Flag == true) && !(coulonFile.ToUpper().Contains("FORMULA") || (coulonFile.ToUpper().Contains("STATUS"))) ||
                                             (bIR_Flag == false))
                                         {
-                                            string Text1 = coulonFile.Substring(0, pos2).Trim();
-                                            string Text2 = coulonFile.Substring(pos2 + 3).Trim();
+                                            string entryName = coulonFile.Substring(0, pos2).Trim();
+                                            string entryData = coulonFile.Substring(pos2 + 3).Trim();
 
-                                            Text1 = Text1.Trim();
-                                            Text2 = Text2.Trim();
+                                            entryName = entryName.Trim();
+                                            entryData = entryData.Trim();
 
                                             // ----------------------- Legacy Commands like "POn"  "activate/close positive"
 
                                             if (bIR_Flag == true) // RS232?
                                             {
-                                                AddRS232Command(Text1, Text2, true);
+                                                AddRS232Command(entryName, entryData, true);
                                             }
                                             else
                                             {
-                                                IRCommandDefinition irCmdDef = new IRCommandDefinition(Text2, "", "", "");
-                                                AddIRCommand(Text1, irCmdDef, true);
+                                                IRCommandDefinition irCmdDef = new IRCommandDefinition(entryData, "", "", "");
+                                                AddIRCommand(entryName, irCmdDef, true);
                                             }
                                         }
                                         else if ((bIR_Flag == true) && ((coulonFile.ToUpper().Contains("FORMULA") || (coulonFile.ToUpper().Contains("STATUS")))))
                                         {
-                                            string Text1 = coulonFile.Substring(0, pos2).Trim();
-                                            string Text2 = coulonFile.Substring(pos2 + 3).Trim();
+                                            string entryName = coulonFile.Substring(0, pos2).Trim();
+                                            string entryData = coulonFile.Substring(pos2 + 3).Trim();
 
-                                            Text1 = Text1.Trim();
-                                            Text2 = Text2.Trim();
+                                            entryName = entryName.Trim();
+                                            entryData = entryData.Trim();
 
                                             // ----------------------- Legacy commands of Status Response Type
 
                                             if (bIR_Flag == true) // RS232?
                                             {
-                                                AddRS232Status(Text1, Text2, true);
+                                                AddRS232Status(entryName, entryData, true);
                                             }
                                             else
                                             {
-                                                IRCommandDefinition irCmdDef = new IRCommandDefinition(Text2, "", "", "");
-                                                AddIRCommand(Text1, irCmdDef, true);
+                                                IRCommandDefinition irCmdDef = new IRCommandDefinition(entryData, "", "", "");
+                                                AddIRCommand(entryName, irCmdDef, true);
                                             }
                                         }
                                     }
@@ -1085,11 +1085,11 @@ namespace Solecis_Novara.Logic
                                     // library but add no command.
                                     if (!string.IsNullOrEmpty(devCmdName))
                                     {
-                                        string str3 = "";
+                                        string irHexData = "";
                                         // The arguments map as frequency = intFreq, pulsesCount =
                                         // intPhases, carrier = intLast and xLenF = intOnce.
-                                        str3 = ConvertNativeIRCommandsToHex(strData, intFreq, intPhases, intLast, intOnce);
-                                        IRCommandDefinition irCmdDef = new IRCommandDefinition(str3, intFreq.ToString(), intPhases.ToString(), intLast.ToString());
+                                        irHexData = ConvertNativeIRCommandsToHex(strData, intFreq, intPhases, intLast, intOnce);
+                                        IRCommandDefinition irCmdDef = new IRCommandDefinition(irHexData, intFreq.ToString(), intPhases.ToString(), intLast.ToString());
                                         CurrentLegacyLibrary.AddIRCommand(devCmdName, irCmdDef, true);
                                     }
 
@@ -1435,17 +1435,17 @@ namespace Solecis_Novara.Logic
 
             try
             {
-                int[] arr = new int[500];
+                int[] oneRunTotals = new int[500];
                 
                 int decimalValue;
 
-                string str1 = string.Empty;
-                string str2 = string.Empty;
-                string str3 = string.Empty;
+                string entryBitsThenRunWords = string.Empty;
+                string bitStringThenHeader = string.Empty;
+                string hexWord = string.Empty;
                 if (xLenF > 0)
                 {
-                    str1 = string.Empty;
-                    str2 = string.Empty;
+                    entryBitsThenRunWords = string.Empty;
+                    bitStringThenHeader = string.Empty;
 
                     // The caller always passes 60 entries, so xLenF above 60 yields an empty
                     // string.
@@ -1467,7 +1467,7 @@ namespace Solecis_Novara.Logic
                             // uses three entries.
                             if (decimalValue == 255)
                             {
-                                str1 = string.Empty;
+                                entryBitsThenRunWords = string.Empty;
                                 // These two reads do not check the two-character rule or xLenF
                                 // again. An index past the array end lands in the catch and gives
                                 // an empty result.
@@ -1476,7 +1476,7 @@ namespace Solecis_Novara.Logic
                                 decimalValue = IrCalc(irCommandBytes[index]);
                                 for (int i = 1; i <= decimalValue; i++)
                                 {
-                                    str1 += "11111111";
+                                    entryBitsThenRunWords += "11111111";
                                 }
 
                                 index++;
@@ -1486,7 +1486,7 @@ namespace Solecis_Novara.Logic
                                 {
                                     for (int i = 1; i <= decimalValue; i++)
                                     {
-                                        str1 += "1";
+                                        entryBitsThenRunWords += "1";
                                     }
                                 }
                             }
@@ -1494,75 +1494,73 @@ namespace Solecis_Novara.Logic
                             {
                                 // Any other byte becomes 8 bits, least significant first. For
                                 // example, "06" gives "01100000".
-                                Bicon(ref decimalValue, ref str1);
+                                Bicon(ref decimalValue, ref entryBitsThenRunWords);
                             }
-                            str2 += str1;
+                            bitStringThenHeader += entryBitsThenRunWords;
                         }
 
-                        str2.Trim();
-                        int num7 = 0;
-                        int length = str2.Length;
-                        int num9 = 0;
+                        bitStringThenHeader.Trim();
+                        int runTotal = 0;
+                        int length = bitStringThenHeader.Length;
+                        int oneRunCount = 0;
                         // From here on decimalValue holds pulsesCount, so every bit adds
-                        // pulsesCount to the current run total in num7.
+                        // pulsesCount to the current run total in runTotal.
                         decimalValue = pulsesCount;
 
                         int numBitStart = 0;
-                        str1 = string.Empty;
+                        entryBitsThenRunWords = string.Empty;
                         for (int index =  0; index < 500; index++)
                         {
-                            arr[index] = 0;
+                            oneRunTotals[index] = 0;
                         }
 
                         // The scan alternates between 0-runs and 1-runs. Each 1-run is preceded by
                         // the total of the 0-run before it, so a bit string that starts with "1"
                         // writes "0000" first. With bits "0110" and pulsesCount 10, the output is
-                        // "000A 0014 000A" and num9 is 1.
-                        bool flag1 = true;
-                        while (flag1)
+                        // "000A 0014 000A" and oneRunCount is 1.
+                        while (true)
                         {
                             // An empty bit string throws here because Substring(0, 1) has nothing
                             // to read. The method then returns an empty string.
-                            if (str2.Substring(numBitStart, 1) == "1")
+                            if (bitStringThenHeader.Substring(numBitStart, 1) == "1")
                             {
-                                str3 = num7.ToString("X");
-                                Tidy(ref str3);
-                                str1 = str1 + str3 + " ";
+                                hexWord = runTotal.ToString("X");
+                                Tidy(ref hexWord);
+                                entryBitsThenRunWords = entryBitsThenRunWords + hexWord + " ";
 
-                                num7 = 0;
+                                runTotal = 0;
                                 
-                                bool flag2 = true;
-                                bool flag3 = false;
-                                while (flag2)
+                                bool bitsEndedInOneRun = false;
+                                while (true)
                                 {
-                                    if (str2.Substring(numBitStart, 1) == "0")
+                                    if (bitStringThenHeader.Substring(numBitStart, 1) == "0")
                                     {
-                                        num9++;
-                                        // arr keeps each finished 1-run total at indexes 1..num9.
-                                        // More than 499 such runs would index past arr and end in
+                                        oneRunCount++;
+                                        // oneRunTotals keeps each finished 1-run total at indexes 1..oneRunCount.
+                                        // More than 499 such runs would index past oneRunTotals and end in
                                         // the catch.
-                                        arr[num9] = num7;
-                                        str3 = num7.ToString("X");
-                                        Tidy(ref str3);
-                                        str1 = str1 + str3 + " ";
+                                        oneRunTotals[oneRunCount] = runTotal;
+                                        hexWord = runTotal.ToString("X");
+                                        Tidy(ref hexWord);
+                                        entryBitsThenRunWords = entryBitsThenRunWords + hexWord + " ";
 
-                                        num7 = 0;
+                                        runTotal = 0;
                                         break;
                                     }
 
-                                    num7 += decimalValue;
+                                    runTotal += decimalValue;
                                     numBitStart++;
                                     if (numBitStart == length)
                                     {
                                         // When the bits end inside a 1-run, that run is counted in
-                                        // num9 but not stored in arr. Its total is written as the
+                                        // oneRunCount but not stored in oneRunTotals. Its total is written as the
                                         // final word below.
-                                        num9++;
-                                        flag3 = true;
+                                        oneRunCount++;
+                                        bitsEndedInOneRun = true;
                                         break;
                                     }
                                 }
-                                if (!flag3)
+                                if (!bitsEndedInOneRun)
                                 {
                                     // The outer loop resumes on the "0" bit that ended the 1-run
                                     // without advancing past it, so that bit starts the next 0-run
@@ -1572,7 +1570,7 @@ namespace Solecis_Novara.Logic
                                 break;
                             }
 
-                            num7 += decimalValue;
+                            runTotal += decimalValue;
                             numBitStart++;
                             if (numBitStart == length)
                             {
@@ -1582,58 +1580,58 @@ namespace Solecis_Novara.Logic
 
                         // This is the last run total, written without a trailing space. It is
                         // either the trailing 0-run or the unfinished 1-run.
-                        str3 = num7.ToString("X");
-                        Tidy(ref str3);
-                        str1 = str1 + str3;
+                        hexWord = runTotal.ToString("X");
+                        Tidy(ref hexWord);
+                        entryBitsThenRunWords = entryBitsThenRunWords + hexWord;
 
-                        str2 = string.Empty;
-                        str2 = str2 + "0000 ";
+                        bitStringThenHeader = string.Empty;
+                        bitStringThenHeader = bitStringThenHeader + "0000 ";
 
                         // For example, frequency 38 gives 228, written as "00E4".
-                        str3 = (frequency * 6).ToString("X");
-                        Tidy(ref str3);
-                        str2 = str2 + str3 + " ";
+                        hexWord = (frequency * 6).ToString("X");
+                        Tidy(ref hexWord);
+                        bitStringThenHeader = bitStringThenHeader + hexWord + " ";
 
-                        // With carrier 128, the 1-runs are split in two. num10 is the highest
-                        // index below num9 whose run exceeds 0xFF, with a minimum of 1. For
-                        // example, arr[1..4] = 20, 300, 20, 20 gives num10 = 2, so both counts are
+                        // With carrier 128, the 1-runs are split in two. splitIndex is the highest
+                        // index below oneRunCount whose run exceeds 0xFF, with a minimum of 1. For
+                        // example, oneRunTotals[1..4] = 20, 300, 20, 20 gives splitIndex = 2, so both counts are
                         // written as "0002".
                         if (carrier == 128)
                         {
-                            int num10 = 0;
-                            num10 = num9 - 1;
-                            while (num10 > 0)
+                            int splitIndex = 0;
+                            splitIndex = oneRunCount - 1;
+                            while (splitIndex > 0)
                             {
-                                if (arr[num10] > 0xff)
+                                if (oneRunTotals[splitIndex] > 0xff)
                                 {
                                     break;
                                 }
-                                num10--;
+                                splitIndex--;
                             }
-                            if (num10 < 1)
+                            if (splitIndex < 1)
                             {
-                                num10 = 1;
+                                splitIndex = 1;
                             }
 
-                            str3 = num10.ToString("X");
-                            Tidy(ref str3);
-                            str2 = str2 + str3 + " ";
+                            hexWord = splitIndex.ToString("X");
+                            Tidy(ref hexWord);
+                            bitStringThenHeader = bitStringThenHeader + hexWord + " ";
 
                             // After this step the two count words always add up to the original
                             // number of 1-runs.
-                            num9 -= num10;
+                            oneRunCount -= splitIndex;
 
                         }
                         else
                         {
-                            str2 = str2 + "0000 ";
+                            bitStringThenHeader = bitStringThenHeader + "0000 ";
                         }
 
-                        str3 = num9.ToString("X");
-                        Tidy(ref str3);
-                        str2 = str2 + str3 + " ";
+                        hexWord = oneRunCount.ToString("X");
+                        Tidy(ref hexWord);
+                        bitStringThenHeader = bitStringThenHeader + hexWord + " ";
 
-                        bitConvert = str2 + str1;
+                        bitConvert = bitStringThenHeader + entryBitsThenRunWords;
                     }
                 }
             }
