@@ -65,8 +65,8 @@ namespace Solecis_Novara.Interface
         int ValidateMinMaxRangeRBG(int value, int min, int max);
         int StartLightLevel(NovaraCp3000VarsStruct.StructColorRGB colorRgb);
         int GetBankInfo(string selectedBank, bool isBankType);
-        int CompareScriptButtonsStringAsInteger(string str1, string str2, string scriptType1, string scriptType2, string fullStr1, string fullStr2);
-        int CompareStringAsInteger(string str1, string str2);
+        int CompareScriptButtonsStringAsInteger(string numberStr1, string numberStr2, string scriptType1, string scriptType2, string fullStr1, string fullStr2);
+        int CompareStringAsInteger(string numberStr1, string numberStr2);
     }
 
     /// <summary>

@@ -1900,11 +1900,11 @@ namespace Solecis_Novara.Logic
         }
 
         /// <summary>
-        /// When both script types are "none", str1 and str2 are compared as integers and must
+        /// When both script types are "none", numberStr1 and numberStr2 are compared as integers and must
         /// parse. Otherwise the full strings are compared, and a "none" side sorts before the
         /// other. Only the sign of a string comparison is meaningful.
         /// </summary>
-        public int CompareScriptButtonsStringAsInteger(string str1, string str2, string scriptType1, string scriptType2, string fullStr1, string fullStr2)
+        public int CompareScriptButtonsStringAsInteger(string numberStr1, string numberStr2, string scriptType1, string scriptType2, string fullStr1, string fullStr2)
         {
             int retComparisionType = 0;
             if (scriptType1.ToLower() != "none" || scriptType2.ToLower() != "none")
@@ -1930,8 +1930,8 @@ namespace Solecis_Novara.Logic
             }
             else
             {
-                int number1 = int.Parse(str1);
-                int number2 = int.Parse(str2);
+                int number1 = int.Parse(numberStr1);
+                int number2 = int.Parse(numberStr2);
 
                 if (number1 == number2)
                     retComparisionType = 0;
@@ -1949,12 +1949,12 @@ namespace Solecis_Novara.Logic
         /// <summary>
         /// Returns -1, 0 or 1. Non-integer text throws FormatException to the caller.
         /// </summary>
-        public int CompareStringAsInteger(string str1, string str2)
+        public int CompareStringAsInteger(string numberStr1, string numberStr2)
         {
             int retComparisionType = 0;
 
-            int number1 = int.Parse(str1);
-            int number2 = int.Parse(str2);
+            int number1 = int.Parse(numberStr1);
+            int number2 = int.Parse(numberStr2);
 
             if (number1 == number2)
                 retComparisionType = 0;
