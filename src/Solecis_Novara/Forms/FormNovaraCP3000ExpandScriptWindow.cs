@@ -141,10 +141,10 @@ namespace Solecis_Novara.Forms
 						// SelectedIndices is in ascending order, so the first and last entries
 						// bound the block. For example, with 10 items and 3, 4 and 7 selected, Up
 						// is on (3 > 0) and Down is on (7 < 9).
-						int num = this.listBoxScript.SelectedIndices[0];
-						int num2 = this.listBoxScript.SelectedIndices[this.listBoxScript.SelectedIndices.Count - 1];
-						this.buttonEventMoveUp.Enabled = (num > 0);
-						this.buttonEventMoveDown.Enabled = (num2 < this.listBoxScript.Items.Count - 1);
+						int firstSelectedIndex = this.listBoxScript.SelectedIndices[0];
+						int lastSelectedIndex = this.listBoxScript.SelectedIndices[this.listBoxScript.SelectedIndices.Count - 1];
+						this.buttonEventMoveUp.Enabled = (firstSelectedIndex > 0);
+						this.buttonEventMoveDown.Enabled = (lastSelectedIndex < this.listBoxScript.Items.Count - 1);
 					}
 				}
 			}

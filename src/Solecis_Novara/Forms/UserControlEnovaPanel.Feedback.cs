@@ -940,20 +940,20 @@ namespace Solecis_Novara.Forms
                                     string[] eq = m_FeedbackDataFromDevice.Split('\r');
                                     if (eq[0].Length >= 5)
                                     {
-                                        int num;
+                                        int pollRate;
                                         // The value after "POL=" is clamped to 4 to 60 before it
                                         // reaches the control. For example, "POL=90" gives 60 and
                                         // "POL=2" gives 4.
-                                        num = int.Parse(eq[0].Substring(4));
-                                        if (num > 60)
+                                        pollRate = int.Parse(eq[0].Substring(4));
+                                        if (pollRate > 60)
                                         {
-                                            num = 60;
+                                            pollRate = 60;
                                         }
-                                        else if (num < 4)
+                                        else if (pollRate < 4)
                                         {
-                                            num = 4;
+                                            pollRate = 4;
                                         }
-                                        numericUpDownDisplayPollRate.Value = num;
+                                        numericUpDownDisplayPollRate.Value = pollRate;
                                     }
                                     m_JustRequestedDisplayPollRate = false;
                                     m_JustRequestedDisplayUnmuteAudio = true;

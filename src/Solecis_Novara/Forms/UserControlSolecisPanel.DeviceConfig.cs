@@ -24,7 +24,7 @@ namespace Solecis_Novara.Forms
         public bool HasDeviceConfigDataBeenProgrammedToDevice()
         {
             // Other device types, and any exception, give false.
-            bool flag = false;
+            bool programmed = false;
             try
             {
                 if (this.m_SystemDevices == DcsSystemDevices.Solecis_AVS_SL_PR_0201_0301_Switcher)
@@ -38,16 +38,16 @@ namespace Solecis_Novara.Forms
                         {
                             // Otherwise the answer comes from the main form's programmed history
                             // for this library entry.
-                            flag = this.m_PtrMainForm.DeviceExistsInProgrammedHistory(this.m_RecentDeviceLibrary);
+                            programmed = this.m_PtrMainForm.DeviceExistsInProgrammedHistory(this.m_RecentDeviceLibrary);
                         }
                         else
                         {
-                            flag = false;
+                            programmed = false;
                         }
                     }
                     else
                     {
-                        flag = true;
+                        programmed = true;
                     }
                 }
                 else if (this.m_SystemDevices == DcsSystemDevices.Solecis_AVS_SL_PR_0401_0601_Switcher)
@@ -56,31 +56,31 @@ namespace Solecis_Novara.Forms
                     {
                         if (this.m_RecentDeviceLibrary.DeviceManTypeModelName.Length > 0)
                         {
-                            flag = this.m_PtrMainForm.DeviceExistsInProgrammedHistory(this.m_RecentDeviceLibrary);
+                            programmed = this.m_PtrMainForm.DeviceExistsInProgrammedHistory(this.m_RecentDeviceLibrary);
                         }
                         else
                         {
-                            flag = false;
+                            programmed = false;
                         }
                     }
                     else
                     {
-                        flag = true;
+                        programmed = true;
                     }
                 }
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "Solecis_IsDeviceConfigSaveable";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "Solecis_IsDeviceConfigSaveable";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
-            return flag;
+            return programmed;
         }
 
         public bool RefreshDCSLibrary()
         {
-            bool flag = false;
+            bool refreshed = false;
             try
             {
                 // The manufacturer list is reloaded before repopulating, so make lookups see the
@@ -100,15 +100,15 @@ namespace Solecis_Novara.Forms
                     this.PopulateDisplay401601();
                     this.DisplayMakeChanged401601();
                 }
-                flag = true;
+                refreshed = true;
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_RefreshDCSLibrary";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_RefreshDCSLibrary";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
-            return flag;
+            return refreshed;
         }
 
         public void ExecuteUpdateSolecisPanel(bool firmwareUpdatedToDevice)
@@ -134,7 +134,7 @@ namespace Solecis_Novara.Forms
                     if (this.tabControlDeviceSetup.TabPages.IndexOfKey(cTabPageSettings) < 0)
                     {
                         this.tabControlDeviceSetup.TabPages.Insert(1, cTabPageSettings, "Settings");
-                        this.panelSettings_201301.Parent = (Control)this.tabControlDeviceSetup.TabPages[cTabPageSettings];
+                        this.panelSettings_201301.Parent = this.tabControlDeviceSetup.TabPages[cTabPageSettings];
                         this.panelSettings_201301.Show();
                     }
                     this.DisplaySwitcher201301(true);
@@ -154,34 +154,34 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_ExecuteUpdateSolecisPanel";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_ExecuteUpdateSolecisPanel";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
         }
 
         public bool OpenDeviceConfigFile201301(string fileName)
         {
-            bool flag = false;
+            bool fileSynced = false;
             try
             {
-                flag = this.OpenDeviceConfigFile201301SupportLegacyFormat(fileName);
+                fileSynced = this.OpenDeviceConfigFile201301SupportLegacyFormat(fileName);
                 // PC1 auto-activation is requested only when the file was loaded and synced to the
                 // device.
-                this.m_AutoSetPc1Active = flag;
+                this.m_AutoSetPc1Active = fileSynced;
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_OpenDeviceConfigFile201301";
-                MessageBox.Show(str, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_OpenDeviceConfigFile201301";
+                MessageBox.Show(errorMsg, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
-            return flag;
+            return fileSynced;
         }
 
         public bool SaveDeviceConfigFile201301(string fileName)
         {
-            bool flag = false;
+            bool saved = false;
             try
             {
                 // Stop new queries first so the queue can drain. Then pump messages until at most
@@ -205,40 +205,40 @@ namespace Solecis_Novara.Forms
                     m_LibraryData.Add(this.m_DisplayTypeDesc);
                     m_LibraryData.Add(this.m_DisplayModel);
                 }
-                flag = this.m_SolecisLogic201301.SaveDeviceConfigData201301CurrentlyProgrammedOnDeviceLegacyFormat(fileName, m_LibraryData);
+                saved = this.m_SolecisLogic201301.SaveDeviceConfigData201301CurrentlyProgrammedOnDeviceLegacyFormat(fileName, m_LibraryData);
                 this.timerDoQueueAndGetFeedback201301.Enabled = true;
                 this.SetTimerQuerySwitcher201301(true);
-                if (flag)
+                if (saved)
                 {
                     MessageBox.Show("Device configuration settings successfully saved", "Save Configuration File");
                 }
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_SaveDeviceConfigFile201301";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_SaveDeviceConfigFile201301";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
-            return flag;
+            return saved;
         }
 
         public bool ProgramDevice()
         {
-            bool flag = false;
+            bool programmed = false;
 
             if (this.m_SystemDevices == DcsSystemDevices.Solecis_AVS_SL_PR_0201_0301_Switcher)
             {
-                flag = this.ProgramDevice201301(false);
+                programmed = this.ProgramDevice201301(false);
             }
             else if (this.m_SystemDevices == DcsSystemDevices.Solecis_AVS_SL_PR_0401_0601_Switcher)
             {
-                flag = this.ProgramDevice401601(false);
+                programmed = this.ProgramDevice401601(false);
             }
 
             // Cleared after either programming path and also for an unknown device type, which
             // returns false.
             this.m_ProgramDeviceInProgress = false;
-            return flag;
+            return programmed;
         }
 
         private void InitializeVars()
@@ -404,9 +404,9 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Error in device manufacturer selection Switcher 401";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in device manufacturer selection Switcher 401";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
         }
 
@@ -466,9 +466,9 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "Solecis_SelectPreviousModelIfApplicable";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "Solecis_SelectPreviousModelIfApplicable";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
             return flag;
         }
@@ -501,18 +501,18 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_RemoveDisplayFromDevice201301";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_RemoveDisplayFromDevice201301";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
         }
 
         private bool OpenDeviceConfigFile201301SupportLegacyFormat(string fileName)
         {
-            bool flag = false;
+            bool synced = false;
             try
             {
-                int num2;
+                int byteIndex;
                 // These suppress flags hold back prompts while the file drives the controls. They
                 // are cleared after the try/catch, so an exception while loading does not leave
                 // them set.
@@ -521,38 +521,38 @@ namespace Solecis_Novara.Forms
                 this.m_SuppressDisplayEnabledMsg201301 = true;
                 // Contains, not an equality test, decides this flag, which is passed through to
                 // the sync call unchanged.
-                bool flag2 = System.IO.Path.GetExtension(fileName).Contains(".ddf");
-                string param1 = string.Empty;
-                string param2 = string.Empty;
+                bool legacyDataFile = System.IO.Path.GetExtension(fileName).Contains(".ddf");
+                string firstLine = string.Empty;
+                string restOfFile = string.Empty;
                 this.m_SolecisMainLogic.IOAccess.FileName = fileName;
-                this.m_SolecisMainLogic.IOAccess.ReadFirtsLineAndToEOF(ref param1, ref param2);
-                bool flag1 = param1.Contains("Solecis AVS-SL-PR-0201-0301");
+                this.m_SolecisMainLogic.IOAccess.ReadFirtsLineAndToEOF(ref firstLine, ref restOfFile);
+                bool hasModelHeader = firstLine.Contains("Solecis AVS-SL-PR-0201-0301");
                 // Only two headers are accepted: a first line of exactly "2020", or one containing
                 // the model name. Any other file is rejected before anything on the panel or
                 // device is touched.
-                if ((param1 != "2020") && !flag1)
+                if ((firstLine != "2020") && !hasModelHeader)
                 {
-                    string str2 = "Invalid configuration file for Solecis AVS-SL-PR-0201-0301";
-                    MessageBox.Show(str2, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string invalidFileMsg = "Invalid configuration file for Solecis AVS-SL-PR-0201-0301";
+                    MessageBox.Show(invalidFileMsg, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
-                string[] strArray = new string[0];
-                if (flag1)
+                string[] headerFields = new string[0];
+                if (hasModelHeader)
                 {
                     // A model-name header carries the display selection as four '|' fields, e.g.
                     // "Solecis AVS-SL-PR-0201-0301|MakeA|TypeB|ModelC" gives make = [1], type =
                     // [2], model = [3]. Any other field count turns display control off. A "2020"
                     // header leaves the checkbox as it is.
-                    strArray = param1.Split(new char[] { '|' });
-                    if (strArray.Length == 4)
+                    headerFields = firstLine.Split(new char[] { '|' });
+                    if (headerFields.Length == 4)
                     {
                         this.checkBoxEnabledDisplay201301.Checked = true;
-                        this.ComboBoxDisplayMake201301.Text = strArray[1];
-                        this.ComboBoxDisplayType201301.Text = strArray[2];
+                        this.ComboBoxDisplayMake201301.Text = headerFields[1];
+                        this.ComboBoxDisplayType201301.Text = headerFields[2];
                         // Setting the list's Text selects the matching item, and
                         // LoadDisplayDataIntoMem201301 needs that selection, so the three controls
                         // must be set before the load.
-                        this.ListBoxDisplayModel201301.Text = strArray[3];
+                        this.ListBoxDisplayModel201301.Text = headerFields[3];
                         this.LoadDisplayDataIntoMem201301();
                     }
                     else
@@ -560,28 +560,28 @@ namespace Solecis_Novara.Forms
                         this.checkBoxEnabledDisplay201301.Checked = false;
                     }
                 }
-                if (param2.Length >= 0x200)
+                if (restOfFile.Length >= 0x200)
                 {
-                    param2 = param2.Substring(0, 0x200);
+                    restOfFile = restOfFile.Substring(0, 0x200);
                 }
                 // The device image is always exactly 0x200 (512) bytes. A longer payload is cut to
-                // 512 characters, and the loop reads exactly 512, so param2 must hold at least
+                // 512 characters, and the loop reads exactly 512, so restOfFile must hold at least
                 // that many or Substring throws into the catch below.
                 byte[] buffer = new byte[0x200];
                 
-                for (num2 = 0; num2 < 0x200; num2++)
+                for (byteIndex = 0; byteIndex < 0x200; byteIndex++)
                 {
                     // Each character becomes one byte through Asc; the byte cast keeps only the
                     // low 8 bits of the value.
-                    buffer[num2] = (byte)this.m_MiscFunctions.Asc(param2.Substring(num2, 1));
+                    buffer[byteIndex] = (byte)this.m_MiscFunctions.Asc(restOfFile.Substring(byteIndex, 1));
                 }
                 // Nothing is written to the device unless the user confirms. The project filename
                 // changes only after a successful sync, so a declined or failed sync keeps the
                 // previous project.
                 if (MessageBox.Show("Syncing device will clear current settings on device.\r\nSync configuration data to device ?", "Sync Device", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    flag = this.SycnConfigDatatoDevice201301(buffer, flag2);
-                    if (flag)
+                    synced = this.SycnConfigDatatoDevice201301(buffer, legacyDataFile);
+                    if (synced)
                     {
                         this.m_ProjectFilename = fileName;
                     }
@@ -589,14 +589,14 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Invalid Solecis AVS-SL-PR-0201-0301 configuration file...";
-                MessageBox.Show(str, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Invalid Solecis AVS-SL-PR-0201-0301 configuration file...";
+                MessageBox.Show(errorMsg, "Error Loading Device Config. File", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
             this.m_SuppressProgrammingMsg = false;
             this.m_SuppressSetDisplayMatchToDevice = false;
             this.m_SuppressDisplayEnabledMsg201301 = false;
-            return flag;
+            return synced;
         }
 
         private void SetImagesParentForTransparentColor_201301()
@@ -664,7 +664,7 @@ namespace Solecis_Novara.Forms
 
         private bool LoadDisplayDataIntoMem201301()
         {
-            bool flag = false;
+            bool loaded = false;
             try
             {
                 // The switcher query timer is paused while the library is read. It is
@@ -685,11 +685,11 @@ namespace Solecis_Novara.Forms
                     {
                         // The composite radio button decides which source data is taken from the
                         // library for this display.
-                        flag = this.m_DcsMainLogic.LoadRs232DataFromDcsXmlLibraryFile(DcsSystemDevices.Solecis_AVS_SL_PR_0201_0301_Switcher, ref this.m_DCSLibrary, ref this.m_StructDisplayLibrarySolecis, DcsSystemTypes.Solecis, this.m_DisplayModelID, this.radioButtonCompositeSourceDisplay301.Checked, true);
+                        loaded = this.m_DcsMainLogic.LoadRs232DataFromDcsXmlLibraryFile(DcsSystemDevices.Solecis_AVS_SL_PR_0201_0301_Switcher, ref this.m_DCSLibrary, ref this.m_StructDisplayLibrarySolecis, DcsSystemTypes.Solecis, this.m_DisplayModelID, this.radioButtonCompositeSourceDisplay301.Checked, true);
                     }
                     else
                     {
-                        flag = false;
+                        loaded = false;
                         MessageBox.Show("Unable to find display in library...", "Missing Library Data");
                     }
                 }
@@ -698,21 +698,21 @@ namespace Solecis_Novara.Forms
                     this.m_DisplayManIDFromDevice_201301 = 0;
                     this.m_DisplayTypeIDFromDevice_201301 = 0;
                     this.m_DisplayModelID = 0;
-                    flag = false;
+                    loaded = false;
 
                 }
                 // Mirrors the result, so other code can test whether display data is in memory
                 // without reloading.
-                this.m_DisplayDataLoaded = flag;
+                this.m_DisplayDataLoaded = loaded;
                 this.SetTimerQuerySwitcher201301(true);
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_LoadDisplayData";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_LoadDisplayData";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
-            return flag;
+            return loaded;
         }
 
         private void SaveGuiDataToStructToSerialize201301()
@@ -764,9 +764,9 @@ namespace Solecis_Novara.Forms
             }
             catch (Exception ex)
             {
-                string str = "Error in " + "UserControlSolecisPanel_SaveGuiDataToStructToSerialize201301";
-                MessageBox.Show(str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.m_SolecisMainLogic.IOAccess.LogExceptionError(str + "\r\n" + ex.ToString());
+                string errorMsg = "Error in " + "UserControlSolecisPanel_SaveGuiDataToStructToSerialize201301";
+                MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.m_SolecisMainLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
             }
         }
 
