@@ -73,9 +73,8 @@ namespace Solecis_Novara.Forms
                     this.PasteEventToScript(false);
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string ErrMsg = "Error in moving script event up in list in Novara CP3000";
                 MessageBox.Show(ErrMsg, "Move Event Script Up", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_NovaraMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
@@ -133,9 +132,8 @@ namespace Solecis_Novara.Forms
                     this.PasteEventToScript(false);
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string ErrMsg = "Error in moving script event down in list in Novara CP3000";
                 MessageBox.Show(ErrMsg, "Move Event Script Down", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_NovaraMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
@@ -189,9 +187,8 @@ namespace Solecis_Novara.Forms
                             this.m_FsfFileInfoList = this.m_FsfFile.ExtractFilesFromFsfFile(this.m_FirmwareFile);
                             this.m_FsfFileInFirmwareOutFile = true;
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
-                            Exception exception = exception2;
                             string errMsg = "Error extracting FSF file in Novara CP3000.";
                             MessageBox.Show(errMsg, "Firmware Update", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.m_SolecisMainLogic.IOAccess.LogExceptionError((errMsg + "\r\n") + exception.ToString());
@@ -458,9 +455,8 @@ namespace Solecis_Novara.Forms
                     }
                     return result;
                 }
-                catch (Exception exception3)
+                catch (Exception exception2)
                 {
-                    var exception2 = exception3;
                     var errMsg = "Error creating device sender threads in Novara CP3000.";
                     MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception2.ToString());
@@ -616,9 +612,8 @@ namespace Solecis_Novara.Forms
                 bytes.CopyTo(headerBytes, 0);
                 src.CopyTo(headerBytes, 4);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string errMsg = "Error setting msg header in Novara CP3000.";
                 MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception.ToString());
@@ -691,9 +686,8 @@ namespace Solecis_Novara.Forms
                 System.Buffer.BlockCopy(array, 0, dst, offset, array.Length);
                 headerBytes = dst;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string errMsg = "Error setting msg header file download in Novara CP3000.";
                 MessageBox.Show(errMsg, "Program Devices", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_SolecisMainLogic.IOAccess.LogExceptionError(errMsg + "\r\n" + exception.ToString());
@@ -855,9 +849,8 @@ namespace Solecis_Novara.Forms
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string ErrMsg = "Error in get event for active button in Novara CP3000";
                 MessageBox.Show(ErrMsg, "Active Button Event", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.m_SolecisMainLogic.IOAccess.LogExceptionError((ErrMsg + "\r\n") + exception.ToString());
