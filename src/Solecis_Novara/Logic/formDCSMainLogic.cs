@@ -243,10 +243,10 @@ namespace Solecis_Novara.Logic
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Enova;
 						else if (resultStr[0].ToString() == CommonVars.DcsSystemTypes.Solecis.ToString())
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Solecis;
-						else if (Enum.IsDefined(typeof(CommonVars.DcsSystemTypes), resultStr[0]))
-							sNode.DcsSystemType = (CommonVars.DcsSystemTypes)Enum.Parse(typeof(CommonVars.DcsSystemTypes), resultStr[0]);
 						else if (resultStr[0].ToString() == CommonVars.DcsSystemTypes.Novara.ToString())
 							sNode.DcsSystemType = CommonVars.DcsSystemTypes.Novara;
+						else if (Enum.IsDefined(typeof(CommonVars.DcsSystemTypes), resultStr[0]))
+							sNode.DcsSystemType = (CommonVars.DcsSystemTypes)Enum.Parse(typeof(CommonVars.DcsSystemTypes), resultStr[0]);
 
 						// Any second field other than the Rs232 enum name is read back as IR.
 						if (resultStr[1].ToString() == CommonVars.DeviceFormatType.Rs232.ToString())
