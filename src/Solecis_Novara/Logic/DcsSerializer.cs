@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Windows.Forms;
@@ -75,6 +77,7 @@ namespace Solecis_Novara.Logic
             {
                 str = File.Open(filename, FileMode.Open);
                 bf = new BinaryFormatter();
+                bf.Binder = new ParameterFileBinder();
                 objDcsEnovaObjectToSerialize = (DcsEnovaObjectToSerialize)bf.Deserialize(str);
                 str.Close();
                 return objDcsEnovaObjectToSerialize;
@@ -116,6 +119,7 @@ namespace Solecis_Novara.Logic
             {
                 str = File.Open(filename, FileMode.Open);
                 bf = new BinaryFormatter();
+                bf.Binder = new ParameterFileBinder();
                 objDcsNovaraObjectToSerialize = (DcsNovaraObjectToSerialize)bf.Deserialize(str);
                 str.Close();
                 return objDcsNovaraObjectToSerialize;
@@ -152,6 +156,7 @@ namespace Solecis_Novara.Logic
             try
             {
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new ParameterFileBinder();
                 scriptMemStream.Position = 0;
                 objDcsNovaraObjectToSerialize = (DcsNovaraCp3000ObjectToSerialize)bf.Deserialize(scriptMemStream);
             }
@@ -273,6 +278,7 @@ namespace Solecis_Novara.Logic
                     using (CryptoStream cryptoStream = new CryptoStream(fileStr, m_CryptorTripleDes.CreateDecryptor(), CryptoStreamMode.Read))
                     {
                         BinaryFormatter bf = new BinaryFormatter();
+                        bf.Binder = new ParameterFileBinder();
                         objectDetails = (DcsNovaraCp3000ObjectToSerialize)bf.Deserialize(cryptoStream);
                         cryptoStream.Close();
                         fileStr.Close();
@@ -322,6 +328,7 @@ namespace Solecis_Novara.Logic
             {
                 str = File.Open(filename, FileMode.Open);
                 bf = new BinaryFormatter();
+                bf.Binder = new ParameterFileBinder();
                 objDcsSolecisObjectToSerialize = (DcsSolecisObjectToSerialize201301)bf.Deserialize(str);
                 str.Close();
                 return objDcsSolecisObjectToSerialize;
@@ -366,6 +373,7 @@ namespace Solecis_Novara.Logic
             {
                 str = File.Open(filename, FileMode.Open);
                 bf = new BinaryFormatter();
+                bf.Binder = new ParameterFileBinder();
                 objDcsSolecisObjectToSerialize = (DcsSolecisObjectToSerialize401601)bf.Deserialize(str);
                 str.Close();
                 return objDcsSolecisObjectToSerialize;
@@ -379,5 +387,37 @@ namespace Solecis_Novara.Logic
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// A parameter file may come from someone else, so reading one brings back only the types
+        /// these files hold: the program's own, lists and arrays of them, and plain values. Any
+        /// other type ends the read, as a damaged file does.
+        /// </summary>
+        private sealed class ParameterFileBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsParameterFileType(type))
+                {
+                    throw new SerializationException("A parameter file cannot hold " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsParameterFileType(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsParameterFileType(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    return type.GetGenericTypeDefinition() == typeof(List<>) && IsParameterFileType(type.GetGenericArguments()[0]);
+                }
+                return type.Assembly == typeof(DcsSerializer).Assembly || type.IsPrimitive || type == typeof(string) ||
+                       type == typeof(decimal) || type == typeof(DateTime) || type == typeof(System.Drawing.Color);
+            }
+        }
     }
 }
