@@ -220,6 +220,12 @@ namespace GallaLin.Tests
                 Assert.Equal(new[] { "Acme" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.True(library.IsDirty);
                 dialogs.Messages.RemoveAt(0); // the delete confirmation
+
+                // A manufacturer renamed leaves the caption at "(none)", with no error.
+                Select(editor, "Acme");
+                Ui.Call(editor, "treeViewDeviceLibrary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "Acme Corp"));
+                Assert.Equal("Acme Corp", library.ActiveManufacturerRow.Name);
+                Assert.Equal("(none)", Ui.Field<Label>(editor, "labelSelectedDevice").Text);
             });
         }
 
@@ -538,7 +544,8 @@ namespace GallaLin.Tests
         // J76 + J77: in the legacy library viewer (File > View Legacy Library) New Device opens
         // formSolecisLibraryAdd, whose Create writes a new RS-232 library file under Program
         // Files\ProCon\Library\RS232 (under Mono: /ProCon/Library/RS232); the viewer selects and
-        // shows it; an edit saved with Save is in the file (the old one kept as .bak).
+        // shows it; an edit saved with Save is in the file (the old one kept as .bak); a save
+        // after the file is gone shows an error.
         [Fact]
         public void LegacyLibraryNewDeviceEditedAndSaved()
         {
@@ -550,7 +557,7 @@ namespace GallaLin.Tests
             {
                 WithLegacyProjector((main, dir) =>
                 {
-                    string shown = null, selected = null;
+                    string shown = null, selected = null, saved = null;
                     using (var dialogs = new Dialogs(f =>
                     {
                         if (f is formSolecisLibraryAdd)
@@ -568,18 +575,24 @@ namespace GallaLin.Tests
                         selected = Ui.Field<TreeView>(f, "treeViewDevices").SelectedNode?.FullPath;
                         text.Text = text.Text.Replace("Power On - ", "Power On - 02 50 4F 4E 03");
                         Ui.Click(Ui.Field<Button>(f, "buttonSave"));
+                        saved = File.ReadAllText(created);
+                        // Saved again after the file was taken away: an error is shown.
+                        File.Delete(created);
+                        Ui.Click(Ui.Field<Button>(f, "buttonSave"));
                         f.Close();
                         return true;
                     }))
                     {
                         Ui.Click(Ui.Field<ToolStripItem>(main, "toolStripMenuItemViewLegacyLibrary"));
-                        Assert.Equal(2, dialogs.Messages.Count);
+                        Assert.Empty(dialogs.Errors);
+                        Assert.Equal(3, dialogs.Messages.Count);
                         Assert.Equal("new device created", dialogs.Messages[0]);
                         Assert.StartsWith("Old library file backed up to", dialogs.Messages[1]);
+                        Assert.Equal("Error in saving the library file", dialogs.Messages[2]);
                     }
                     Assert.Equal("RS232\\" + maker + "\\Screen", selected);
                     Assert.Contains("Manufacturer - " + maker, shown);
-                    Assert.Contains("Power On - 02 50 4F 4E 03", File.ReadAllText(created));
+                    Assert.Contains("Power On - 02 50 4F 4E 03", saved);
                     Assert.True(File.Exists(Path.ChangeExtension(created, "bak")));
                 });
             }

@@ -132,13 +132,14 @@ namespace Solecis_Novara.Forms
                             {
                                 this.buttonPasteMethod.Enabled = false;
                             }
-                            // A CALLABEX-created model can only be changed in creation mode. Paste
-                            // is only narrowed here, never turned on.
+                            // A CALLABEX-created model can only be changed in creation mode. Cut
+                            // and paste are only narrowed here, never turned on.
                             if (m_DCSLibrary.ActiveDeviceModelRow.CreatedByAMX == true)
                             {
                                 this.buttonAddMethod.Enabled = m_AMXLibraryCreationMode;
                                 SetButtonAddAVXApplicability();
                                 this.buttonDeleteMethod.Enabled = m_AMXLibraryCreationMode;
+                                this.buttonCutMethod.Enabled = this.buttonCutMethod.Enabled && m_AMXLibraryCreationMode;
                                 this.buttonDelete.Enabled = m_AMXLibraryCreationMode;
                                 if (buttonPasteMethod.Enabled)
                                 {
@@ -286,8 +287,9 @@ namespace Solecis_Novara.Forms
                 }
 
                 // The caption is built from all three active rows, e.g. "Maker - Projector -
-                // P100", so an active manufacturer, device type and model are all read here.
-                if (e.CancelEdit == false)
+                // P100". A manufacturer or device type selection clears the active model and its
+                // caption shows "(none)", so only a model rename updates it.
+                if (e.CancelEdit == false && m_DCSLibrary.ActiveDeviceModelRow != null)
                 {
                     labelSelectedDevice.Text = m_DCSLibrary.ActiveManufacturerRow.Name + " - " +
                                                m_DCSLibrary.ActiveDeviceTypeRow.Name + " - " +
