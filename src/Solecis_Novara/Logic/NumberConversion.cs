@@ -119,7 +119,7 @@ namespace Solecis_Novara.Logic
                         }
                         else
                         {
-                            preIR = irCode.Substring(0, i - 1);
+                            preIR = irCode.Substring(0, i);
                             lastIR = irCode.Substring(i + 2);
                             irCode = preIR + "  " + lastIR;
                         }
@@ -133,14 +133,14 @@ namespace Solecis_Novara.Logic
                         }
                         else
                         {
-                            preIR = irCode.Substring(0, i - 1);
+                            preIR = irCode.Substring(0, i);
                             lastIR = irCode.Substring(i + 1);
                             irCode = preIR + "*" + lastIR;
                         }
                     }
                 }
 
-                if (irCode.IndexOf("*") != 0)
+                if (irCode.IndexOf("*") >= 0)
                 {
                     myIR = string.Empty;
                     for (i = 0; i < irCode.Length; i += 2)
@@ -446,14 +446,15 @@ namespace Solecis_Novara.Logic
         public byte FromRTC(byte RTCValue)
         {
             byte result = 0;
-            // 255 is returned unchanged, without the hex round trip.
+            // 255 is returned unchanged. Other values hold one decimal digit per nibble, as ToRTC
+            // packs them, so 0x25 gives 25.
             if (RTCValue == 255)
             {
                 result = 255;
             }
             else
             {
-                result = ConvertHexToIntOneByte(ConvertDecToHex(RTCValue));
+                result = (byte)((10 * (RTCValue / 16)) + (RTCValue % 16));
             }
             return result;
         }
