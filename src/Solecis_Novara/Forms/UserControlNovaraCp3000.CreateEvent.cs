@@ -211,6 +211,11 @@ namespace Solecis_Novara.Forms
  MessageBox.Show("Please 'Select Device' to load device library data.", "IP Library Data Missing", MessageBoxButtons.OK, MessageBoxIcon.Information);
  return false;
  }
+ NewScriptEventVar.EventType = NovaraCp3000VarsStruct.ScriptEventType.IP;
+ NewScriptEventVar.IpManufacturer = m_DeviceManufacturerName;
+ NewScriptEventVar.IpDeviceModel = comboBoxIPDevice.Text;
+ NewScriptEventVar.IpFunction = comboBoxIPFunction.Text;
+ NewScriptEventVar.Action = comboBoxIPAction.SelectedIndex;
  if (textBoxIPAddress.Text.Length > 0)
  {
  NewScriptActionEntry += ":" + textBoxIPAddress.Text;
