@@ -199,6 +199,20 @@ namespace GallaLin.Tests
                 Assert.Contains("49 4E 50 20 31 0D", state);
                 var history = Ui.Field<System.Collections.IList>(f, "m_ProgrammedDeviceHistoryList");
                 Assert.Contains(history.Cast<CommonVars.StructRecentDeviceLibrary>(), h => h.DeviceManTypeModelName == "Maker Projector PJ-100");
+
+                // A display whose library gives the "Power Status On" reply alone is programmed
+                // too (its power-state tests are sent as zeros).
+                var library = (DCSLibrary)Ui.Field<IDCSLibrary>(f, "m_DCSLibrary");
+                library.SetActiveDeviceModelRowByID(library.AddDevice("Maker", "Projector", "PJ-200", false, true));
+                foreach (string command in new[] { "Power On", "Power Off", "Input PC1", "Input Video 1", "Input S-Video" })
+                    library.AddActiveCommandDataRow(DCSLibraryConnectionTypes.RS232, command, "50 32 " + command.Length.ToString("X2") + " 0D", true);
+                library.AddActiveStatusDataRow(DCSLibraryConnectionTypes.RS232, "Power Status Request", "50 3F 0D", true);
+                library.AddActiveStatusDataRow(DCSLibraryConnectionTypes.RS232, "Power Status On", "50 31 0D", true);
+                p.RefreshDCSLibrary();
+                Ui.Field<ComboBox>(p, "ComboBoxDisplayMake201301").SelectedItem = "Maker";
+                Ui.Field<ListBox>(p, "ListBoxDisplayModel201301").SelectedItem = "PJ-200";
+                Ui.Click(p, "buttonProgramDeviceSwitcher301_Click");
+                Assert.Contains("50 32 08 0D", SolecisWindow.State("0201"));
             }, d => { var c = d.Controls.Find("buttonContinue", true); if (c.Length == 0) return false; Ui.Click((Button)c[0]); return true; }, 120);
             Assert.Contains(dialogs, d => d.Contains(": Program Device"));
         }

@@ -145,8 +145,8 @@ namespace Solecis_Novara.Forms
                 if (m_StructDisplayLibrarySolecis.OnRet_PowerStatusOn.Trim() == string.Empty && m_StructDisplayLibrarySolecis.OffRet_PowerStatusOff.Trim() == string.Empty)
                 {
                     // With neither an On nor an Off reply given, the four state triples are sent
-                    // as twelve zero bytes. Only the both-empty case takes this path. One empty
-                    // and one filled goes through the scan with MinPos 0.
+                    // as twelve zero bytes. One empty and one filled goes through the scan with
+                    // MinPos 0 and ends the same way below.
                     Str2 = Str2 + "00 00 00 00 00 00 00 00 00 00 00 00 ";
                     HaveNone = true;
                 }
@@ -220,6 +220,17 @@ namespace Solecis_Novara.Forms
                         }
                     }
 
+                    // With no byte that tells the replies apart, as when only one of On and Off is
+                    // given, the triples are sent as zeros, as when neither is given.
+                    if (Pos == 0)
+                    {
+                        Str2 = Str2 + "00 00 00 00 00 00 00 00 00 00 00 00 ";
+                        HaveNone = true;
+                    }
+                }
+
+                if (!HaveNone)
+                {
                     //On
                     Str2 = Str2 + m_NumConversion.ConvertDecToHex((byte)m_NumConversion.ConvertHexToByteArray(m_StructDisplayLibrarySolecis.OnRet_PowerStatusOn).Length) + " ";
                     // Each power state is sent as a triple: the full reply length, the 1-based
