@@ -149,8 +149,8 @@ namespace Solecis_Novara
         /// Layout: 31-byte manufacturer, 21-byte hand control, 21-byte model name, a 2-byte
         /// description length, the description, then function records. Text fields keep what comes
         /// before the first NUL. A missing file throws to the caller before the try block. Other
-        /// errors show a message and keep what was parsed so far. m_FunctionList keeps entries from
-        /// earlier loads, and a number already present makes Add throw, which ends parsing.
+        /// errors show a message and keep what was parsed so far. Each load starts from empty
+        /// lists; a function number repeated within the file makes Add throw, which ends parsing.
         /// </summary>
         private void ReadIrlFile(string filename)
         {
@@ -158,6 +158,7 @@ namespace Solecis_Novara
             FileStream IRLFilestream = new FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             m_IrInfo = new IrInfo();
             m_IrFunctions = new List<IrFunction>();
+            m_FunctionList = new Dictionary<int, byte[]>();
 
             try
             {
