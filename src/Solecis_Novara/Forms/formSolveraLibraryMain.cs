@@ -339,17 +339,30 @@ namespace Solecis_Novara.Forms
                 return;
             }
 
-            // The backup path replaces the last three characters with "bak". For example,
-            // "dev.txt" becomes "dev.bak". An earlier backup is overwritten. The copy runs before
-            // the save so the backup keeps the previous contents.
-            System.IO.File.Copy(this.m_SelectedDeviceFile, this.m_SelectedDeviceFile.Substring(0, (this.m_SelectedDeviceFile.Length - 3)) + "bak", true);
+            try
+            {
+                // The backup path replaces the last three characters with "bak". For example,
+                // "dev.txt" becomes "dev.bak". An earlier backup is overwritten. The copy runs
+                // before the save so the backup keeps the previous contents.
+                System.IO.File.Copy(this.m_SelectedDeviceFile, this.m_SelectedDeviceFile.Substring(0, (this.m_SelectedDeviceFile.Length - 3)) + "bak", true);
 
-            // The whole editor text is passed as one list element.
-            lstFileData.Add(this.textbox1_LibraryFile.Text);
-            this.m_MainFormLogic.IOAccess.SaveDeviceFile(this.m_SelectedDeviceFile, lstFileData, false);
-            System.Windows.Forms.MessageBox.Show("Old library file backed up to " + this.m_SelectedDeviceFile.Substring(0, (this.m_SelectedDeviceFile.Length - 3)) + "bak", "Library File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                // The whole editor text is passed as one list element. A failed save has shown
+                // its error, and the edits stay marked as unsaved.
+                lstFileData.Add(this.textbox1_LibraryFile.Text);
+                if (!this.m_MainFormLogic.IOAccess.SaveDeviceFile(this.m_SelectedDeviceFile, lstFileData, false))
+                {
+                    return;
+                }
+                System.Windows.Forms.MessageBox.Show("Old library file backed up to " + this.m_SelectedDeviceFile.Substring(0, (this.m_SelectedDeviceFile.Length - 3)) + "bak", "Library File", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
-            this.m_DataChanged = false;
+                this.m_DataChanged = false;
+            }
+            catch (Exception ex)
+            {
+                string errorMsg = "Error in saving the library file";
+                System.Windows.Forms.MessageBox.Show(errorMsg, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.m_MainFormLogic.IOAccess.LogExceptionError(errorMsg + "\r\n" + ex.ToString());
+            }
         }
 
         private void treeViewDevices_AfterSelect(object sender, TreeViewEventArgs e)
